@@ -1,0 +1,48 @@
+/*  日期：2022/07/18
+ *  說明：查詢前行工作尚未投入工站Repository
+ *  修改歷程：2022/09/30 - 修改模組設計
+*/
+
+using System.Linq;
+
+namespace Dordario.CTM.Server.Context
+{
+    /// <summary>
+    /// 查詢前行工作尚未投入工站Repository
+    /// </summary>
+    public class VIEWCTM5023Repository : EntityRepository<VIEWCTM5023>
+    {
+        public VIEWCTM5023Repository(DatabaseContext context) : base(context) { }
+        /// <summary>
+        /// Returns the query unchanged, adding no filter or ordering.
+        /// </summary>
+        protected override IQueryable<VIEWCTM5023> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM5023> query)
+        {
+            return query;
+        }
+        /// <summary>
+        /// This view has no key lookup and throws NotSupportedException; filter through Query()
+        /// instead.
+        /// </summary>
+        public override IQueryable<VIEWCTM5023> QueryByKey(VIEWCTM5023 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5023Repository.QueryByKey");
+        }
+        /// <summary>
+        /// Add, Update and Delete all throw NotSupportedException, which makes this repository
+        /// read-only.
+        /// </summary>
+        public override void Add(VIEWCTM5023 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5023Repository.Add");
+        }
+        public override void Update(VIEWCTM5023 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5023Repository.Update");
+        }
+        public override void Delete(VIEWCTM5023 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5023Repository.Delete");
+        }
+    }
+}

@@ -1,0 +1,48 @@
+/*  日期：2022/07/18
+ *  說明：前行工作資訊登錄Repository
+ *  修改歷程：2022/09/30 - 修改模組設計
+*/
+
+using System.Linq;
+
+namespace Dordario.CTM.Server.Context
+{
+    /// <summary>
+    /// 前行工作資訊登錄Repository
+    /// </summary>
+    public class VIEWCTM5045Repository : EntityRepository<VIEWCTM5045>
+    {
+        public VIEWCTM5045Repository(DatabaseContext context) : base(context) { }
+        /// <summary>
+        /// Returns the query unchanged, adding no filter or ordering.
+        /// </summary>
+        protected override IQueryable<VIEWCTM5045> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM5045> query)
+        {
+            return query;
+        }
+        /// <summary>
+        /// This view has no key lookup and throws NotSupportedException; filter through Query()
+        /// instead.
+        /// </summary>
+        public override IQueryable<VIEWCTM5045> QueryByKey(VIEWCTM5045 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5045Repository.QueryByKey");
+        }
+        /// <summary>
+        /// Add, Update and Delete all throw NotSupportedException, which makes this repository
+        /// read-only.
+        /// </summary>
+        public override void Add(VIEWCTM5045 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5045Repository.Add");
+        }
+        public override void Update(VIEWCTM5045 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5045Repository.Update");
+        }
+        public override void Delete(VIEWCTM5045 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5045Repository.Delete");
+        }
+    }
+}

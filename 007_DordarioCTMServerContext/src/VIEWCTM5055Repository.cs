@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+using System.Data.SqlClient;
+
+namespace Dordario.CTM.Server.Context
+{
+    /// <summary>
+    /// VIEWCTM5055パラメータビューに対する操作の実装です。
+    /// </summary>
+    public class VIEWCTM5055Repository : EntityRepository<VIEWCTM5055>
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="context">データベースのエンティティ</param>
+        public VIEWCTM5055Repository(DatabaseContext context)
+            : base(context)
+        {
+        }
+
+        /// <summary>
+        /// パラメータビューの一覧を取得する正規のクエリを返却します。
+        /// </summary>
+        /// <param name="query">クエリ</param>
+        /// <returns>正規のクエリ</returns>
+        protected override IQueryable<VIEWCTM5055> BuildQuery(ObjectQuery<VIEWCTM5055> query)
+        {
+            // The view is returned unfiltered, so callers get every row.
+            return query;
+        }
+
+        /// <summary>
+        /// プライマリキーでVIEWを取得するクエリを返却します。
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        /// <returns>クエリ</returns>
+        public override IQueryable<VIEWCTM5055> QueryByKey(VIEWCTM5055 entity)
+        {
+            // This repository is read-only. Key lookups and all writes throw
+            // NotSupportedException.
+            throw new NotSupportedException("VIEWCTM5055Repository.QueryByKey");
+        }
+
+        /// <summary>
+        /// 登録
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        public override void Add(VIEWCTM5055 entity)
+        {
+            throw new NotSupportedException("VIEWCTM5055Repository.Add");
+        }
+
+        /// <summary>
+        /// 更新
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        public override void Update(VIEWCTM5055 entity)
+        {
+            throw new NotSupportedException("VIEWCTM5055Repository.Update");
+        }
+
+        /// <summary>
+        /// 削除
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        public override void Delete(VIEWCTM5055 entity)
+        {
+            throw new NotSupportedException("VIEWCTM5055Repository.Delete");
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+using System.Data.SqlClient;
+
+namespace Dordario.CTM.Server.Context
+{
+    /// <summary>
+    /// VIEWCTM5076パラメータビューに対する操作の実装です。
+    /// </summary>
+    public class VIEWCTM5076Repository : EntityRepository<VIEWCTM5076>
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="context">データベースのエンティティ</param>
+        public VIEWCTM5076Repository(DatabaseContext context)
+            : base(context)
+        {
+        }
+
+        /// <summary>
+        /// パラメータビューの一覧を取得する正規のクエリを返却します。
+        /// </summary>
+        /// <param name="query">クエリ</param>
+        /// <returns>正規のクエリ</returns>
+        protected override IQueryable<VIEWCTM5076> BuildQuery(ObjectQuery<VIEWCTM5076> query)
+        {
+            // The view is returned unfiltered, so callers get every row.
+            return query;
+        }
+
+        /// <summary>
+        /// プライマリキーでVIEWを取得するクエリを返却します。
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        /// <returns>クエリ</returns>
+        public override IQueryable<VIEWCTM5076> QueryByKey(VIEWCTM5076 entity)
+        {
+            // This repository is read-only. Key lookups and all writes throw
+            // NotSupportedException.
+            throw new NotSupportedException("VIEWCTM5076Repository.QueryByKey");
+        }
+
+        /// <summary>
+        /// 登録
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        public override void Add(VIEWCTM5076 entity)
+        {
+            throw new NotSupportedException("VIEWCTM5076Repository.Add");
+        }
+
+        /// <summary>
+        /// 更新
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        public override void Update(VIEWCTM5076 entity)
+        {
+            throw new NotSupportedException("VIEWCTM5076Repository.Update");
+        }
+
+        /// <summary>
+        /// 削除
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        public override void Delete(VIEWCTM5076 entity)
+        {
+            throw new NotSupportedException("VIEWCTM5076Repository.Delete");
+        }
+    }
+}

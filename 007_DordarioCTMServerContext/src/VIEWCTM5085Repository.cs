@@ -1,0 +1,48 @@
+/*  日期：2022/07/18
+ *  說明：查詢前行工作尚未投入工站Repository
+ *  修改歷程：2022/09/30 - 修改模組設計
+*/
+
+using System.Linq;
+
+namespace Dordario.CTM.Server.Context
+{
+    /// <summary>
+    /// 查詢前行工作尚未投入工站Repository
+    /// </summary>
+    public class VIEWCTM5085Repository : EntityRepository<VIEWCTM5085>
+    {
+        public VIEWCTM5085Repository(DatabaseContext context) : base(context) { }
+        /// <summary>
+        /// Returns the query unchanged, adding no filter or ordering.
+        /// </summary>
+        protected override IQueryable<VIEWCTM5085> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM5085> query)
+        {
+            return query;
+        }
+        /// <summary>
+        /// This view has no key lookup and throws NotSupportedException; filter through Query()
+        /// instead.
+        /// </summary>
+        public override IQueryable<VIEWCTM5085> QueryByKey(VIEWCTM5085 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5085Repository.QueryByKey");
+        }
+        /// <summary>
+        /// Add, Update and Delete all throw NotSupportedException, which makes this repository
+        /// read-only.
+        /// </summary>
+        public override void Add(VIEWCTM5085 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5085Repository.Add");
+        }
+        public override void Update(VIEWCTM5085 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5085Repository.Update");
+        }
+        public override void Delete(VIEWCTM5085 entity)
+        {
+            throw new System.NotSupportedException("VIEWCTM5085Repository.Delete");
+        }
+    }
+}
