@@ -92,9 +92,7 @@ namespace Dordario.CTM.Server.ProcedureCommand
             System.Console.WriteLine("    /P Parameter：Enter the procedure parameters in the format name=value [[name=value] ...]");
             System.Console.WriteLine("");
             System.Console.WriteLine("e.g.");
-            // The example spells "DayIinterval", which does not match the DayInterval key, so that
-            // value would be ignored and the default of 30 used.
-            System.Console.WriteLine("    CTMProcedureCommand.exe /F PROCDELDATABYDAYINTERVAL /P DayIinterval=30 Terminal=1 WifiAccesspoint=1 Mail=1 Log=1 DeleteTask=1");
+            System.Console.WriteLine("    CTMProcedureCommand.exe /F PROCDELDATABYDAYINTERVAL /P DayInterval=30 Terminal=1 WifiAccesspoint=1 Mail=1 Log=1 DeleteTask=1");
             System.Console.WriteLine("    CTMProcedureCommand.exe /F PROCDELDATABYDATE /P StartDate=yyyyMMdd Terminal=1 WifiAccesspoint=1 Mail=1 Log=1 DeleteTask=1");
             System.Console.WriteLine("    CTMProcedureCommand.exe /F PROCEXCEPTDEVICE /P ID=deviceID");
             System.Console.WriteLine("");

@@ -1,6 +1,5 @@
 using System.Linq;
-using System.Data.Objects;
-using Dordario.CTM.Server.Entity;
+using System.Data.Entity.Core.Objects;
 
 namespace Dordario.CTM.Server.Context
 {

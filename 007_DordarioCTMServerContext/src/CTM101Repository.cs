@@ -13,7 +13,7 @@ namespace Dordario.CTM.Server.Context
     public class CTM101Repository : EntityRepository<CTM101>, ICTM101Repository
     {
         public CTM101Repository(DatabaseContext context) : base(context) { }
-        protected override IQueryable<CTM101> BuildQuery(System.Data.Objects.ObjectQuery<CTM101> query)
+        protected override IQueryable<CTM101> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<CTM101> query)
         {
             return query;
         }

@@ -1,7 +1,6 @@
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlTypes;
 using System.Linq;
-using Dordario.CTM.Server.Entities;
 using CTMServerLibrary.Properties;
 
 namespace Dordario.CTM.Server.Context
@@ -15,7 +14,7 @@ namespace Dordario.CTM.Server.Context
         {
         }
 
-        protected override IQueryable<CTM104> BuildQuery(System.Data.Objects.ObjectQuery<CTM104> query)
+        protected override IQueryable<CTM104> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<CTM104> query)
         {
             return query;
         }

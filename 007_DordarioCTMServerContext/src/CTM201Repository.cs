@@ -1,7 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace Dordario.CTM.Server.Context
 {

@@ -13,7 +13,7 @@ namespace Dordario.CTM.Server.Context
     public class CTM501Repository : EntityRepository<CTM501>, ICTM501Repository
     {
         public CTM501Repository(DatabaseContext context) : base(context) { }
-        protected override IQueryable<CTM501> BuildQuery(System.Data.Objects.ObjectQuery<CTM501> query)
+        protected override IQueryable<CTM501> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<CTM501> query)
         {
             return query;
         }

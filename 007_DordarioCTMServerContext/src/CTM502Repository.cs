@@ -13,7 +13,7 @@ namespace Dordario.CTM.Server.Context
     public class CTM502Repository : EntityRepository<CTM502>, ICTM502Repository
     {
         public CTM502Repository(DatabaseContext context) : base(context) { }
-        protected override IQueryable<CTM502> BuildQuery(System.Data.Objects.ObjectQuery<CTM502> query)
+        protected override IQueryable<CTM502> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<CTM502> query)
         {
             return query;
         }

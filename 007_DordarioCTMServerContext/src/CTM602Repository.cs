@@ -1,7 +1,6 @@
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlTypes;
 using System.Linq;
-using Dordario.CTM.Server.Entities;
 using CTMServerLibrary.Properties;
 
 namespace Dordario.CTM.Server.Context
@@ -18,7 +17,7 @@ namespace Dordario.CTM.Server.Context
         /// <summary>
         /// No filter, include or ordering is added to the base query for this table.
         /// </summary>
-        protected override IQueryable<CTM602> BuildQuery(System.Data.Objects.ObjectQuery<CTM602> query)
+        protected override IQueryable<CTM602> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<CTM602> query)
         {
             return query;
         }

@@ -7,7 +7,6 @@ using Dordario.CTM.Server.Context;
 using Dordario.CTM.Server.Utility;
 using System.Collections;
 using System.Diagnostics;
-using Dordario.CTM.Server.Application.Model;
 using System.Data.Entity;
 
 namespace Dordario.CTM.Server.Context
@@ -1143,13 +1142,13 @@ namespace Dordario.CTM.Server.Context
             // integer that is not one of these cases, returns false.
             switch (modelNo)
             {
-                case (int)ModelNo.CA80L2:
-                case (int)ModelNo.CA80D1:
-                case (int)ModelNo.CT80P1:
-                case (int)ModelNo.CA80A1:
-                case (int)ModelNo.CA80A2:
-                case (int)ModelNo.CA80A3:
-                case (int)ModelNo.CA8500:
+                case (int)CTMModelNo.DT_5300_WCE:
+                case (int)CTMModelNo.DT_5300_WM:
+                case (int)CTMModelNo.DT_X8_WCE:
+                case (int)CTMModelNo.IT_G500_WEC:
+                case (int)CTMModelNo.IT_G500_WEH:
+                case (int)CTMModelNo.DT_X100_WEC:
+                case (int)CTMModelNo.DT_X200_WEC:
                     return true;
 
                 default:
@@ -1200,7 +1199,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="str">対象の文字列</param>
         /// <param name="def">nullまたは空文字列だった（int型へのキャストが失敗した）場合に設定する値</param>
         /// <returns>int値</returns>
-        private static int? NullOrEmptyToInt32(string str, int? def)
+        private static int? NullOrEmptyToInt32(string str, int? def = null)
         {
             // def is returned only for null or empty input. Any other text goes to
             // Convert.ToInt32, which throws FormatException for non-numeric text and

@@ -1,4 +1,3 @@
-using Dordario.CTM.Server.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -155,7 +154,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="predicate">取得条件</param>
         /// <param name="rep">リポジトリ</param>
         /// <returns></returns>
-        private static IQueryable<T> Query<T>(IRepository<T> rep, Expression<Func<T, bool>> predicate)
+        private static IQueryable<T> Query<T>(this IRepository<T> rep, Expression<Func<T, bool>> predicate)
         {
             IQueryable<T> ret;
             // A null predicate returns every row rather than none.
@@ -242,7 +241,7 @@ namespace Dordario.CTM.Server.Context
         /// <typeparam name="T">エンティティの型</typeparam>
         /// <param name="data">挿入するデータのリスト</param>
         /// <param name="rep">リポジトリ</param>
-        private static void Insert<T>(IRepository<T> rep, IEnumerable<T> data, bool commit)
+        private static void Insert<T>(this IRepository<T> rep, IEnumerable<T> data, bool commit)
         {
             // The save runs only when at least one entity was added, so an empty list with commit
             // true does not call SaveChanges.
@@ -295,7 +294,7 @@ namespace Dordario.CTM.Server.Context
         /// <typeparam name="T">エンティティの型</typeparam>
         /// <param name="data">更新するデータのリスト</param>
         /// <param name="rep">リポジトリ</param>
-        private static void Update<T>(IRepository<T> rep, IEnumerable<T> data, bool commit)
+        private static void Update<T>(this IRepository<T> rep, IEnumerable<T> data, bool commit)
         {
             bool isUpdate = false;
             if (data != null)
@@ -346,7 +345,7 @@ namespace Dordario.CTM.Server.Context
         /// <typeparam name="T">エンティティの型</typeparam>
         /// <param name="data">削除するデータのリスト</param>
         /// <param name="rep">リポジトリ</param>
-        private static void Delete<T>(IRepository<T> rep, IEnumerable<T> data, bool commit)
+        private static void Delete<T>(this IRepository<T> rep, IEnumerable<T> data, bool commit)
         {
             bool isUpdate = false;
             if (data != null)
@@ -397,7 +396,7 @@ namespace Dordario.CTM.Server.Context
         /// <typeparam name="T">エンティティの型</typeparam>
         /// <param name="predicate">条件</param>
         /// <param name="rep">リポジトリ</param>
-        private static int DeleteByQuery<T>(IRepository<T> rep, Expression<Func<T, bool>> predicate, bool commit)
+        private static int DeleteByQuery<T>(this IRepository<T> rep, Expression<Func<T, bool>> predicate, bool commit)
         {
             // The count is read from DeleteByWhere before saving. With commit false, the rows are
             // still pending and the count reflects what is pending, not what was saved.

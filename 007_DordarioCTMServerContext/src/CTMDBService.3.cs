@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Diagnostics;
 
-using Dordario.CTM.Server.Models;
 using Dordario.CTM.Server.Utility;
 
 namespace Dordario.CTM.Server.Context

@@ -525,7 +525,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="newLists">New settings.</param>
         /// <param name="func">Function for finding entity.</param>
         /// <param name="commit">If <c>true</c>, commits in database.</param>
-        private static void UpdateSetting<T>(IRepository<T> rep, List<T> nowLists, List<T> newLists, Func<List<T>, T, IEnumerable<T>> func, bool commit)
+        private static void UpdateSetting<T>(IRepository<T> rep, List<T> nowLists, List<T> newLists, Func<List<T>, T, IEnumerable<T>> func, bool commit = false)
         {
             var createList = new List<T>();
             var updateList = new List<T>();

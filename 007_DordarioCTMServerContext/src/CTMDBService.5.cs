@@ -2,8 +2,6 @@ namespace Dordario.CTM.Server.Context
 {
     #region Using Directives
 
-    using Data;
-    using Models;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
@@ -325,7 +323,7 @@ namespace Dordario.CTM.Server.Context
             }
 
             string modelNameSuffix = string.Empty;
-            // A model name ending in J or E decides the suffix even if modelNo is DT_X8_101_WCE.
+            // A model name ending in J or E decides the suffix even if modelNo is DT_5300_WCE.
             // For that model number only, the DT or IT start of the name is checked after that.
             if (modelName.EndsWith("J"))
             {
@@ -335,7 +333,7 @@ namespace Dordario.CTM.Server.Context
             {
                 modelNameSuffix = "-E_";
             }
-            else if (modelNo == (int)DeviceModelNo.DT_X8_101_WCE)
+            else if (modelNo == (int)CTMModelNo.DT_5300_WCE)
             {
                 if (modelName.StartsWith("DT"))
                 {
@@ -397,25 +395,25 @@ namespace Dordario.CTM.Server.Context
             // before the registry is read.
             switch (modelNo)
             {
-                case (int)DeviceModelNo.DT_X8_101_WCE:
+                case (int)CTMModelNo.DT_5300_WCE:
                     modelNoSuffix = "DT-5300_WCE";
                     break;
-                case (int)DeviceModelNo.DT_X8_101_WM:
+                case (int)CTMModelNo.DT_5300_WM:
                     modelNoSuffix = "DT-5300_WM";
                     break;
-                case (int)DeviceModelNo.DT_X8_102_WCE:
+                case (int)CTMModelNo.DT_X8_WCE:
                     modelNoSuffix = "DT-X8_WCE";
                     break;
-                case (int)DeviceModelNo.IT_G500_WEC:
+                case (int)CTMModelNo.IT_G500_WEC:
                     modelNoSuffix = "IT-G500_WEC";
                     break;
-                case (int)DeviceModelNo.IT_G500_WEH:
+                case (int)CTMModelNo.IT_G500_WEH:
                     modelNoSuffix = "IT-G500_WEH";
                     break;
-                case (int)DeviceModelNo.DT_X100_WEC:
+                case (int)CTMModelNo.DT_X100_WEC:
                     modelNoSuffix = "DT-X100_WEC";
                     break;
-                case (int)DeviceModelNo.DT_X200_WEC:
+                case (int)CTMModelNo.DT_X200_WEC:
                     modelNoSuffix = "DT-X200_WEC";
                     break;
                 default:

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core;
 using System.Diagnostics;
 using System.Reflection;
 using Dordario.CTM.Server.Utility;
@@ -178,7 +179,7 @@ namespace Dordario.CTM.Server.Context
                 res.Confirmation = false;
                 if (result == TaskResult.Succeeded && res.TaskKind == (short)Dordario.CTM.Common.TaskKind.BackupNetChange)
                 {
-                    res.Status = (short)Dordario.CTM.Common.Status.Active;
+                    res.Status = (byte)Dordario.CTM.Common.Status.Active;
                 }
                 SetCommonField<CTM505>(context, res);
                 rep.Update(res);
@@ -263,7 +264,7 @@ namespace Dordario.CTM.Server.Context
                         res511.DetailedResult = res.DetailedResult;
                         if (result == TaskResult.Succeeded && res.TaskKind == (short)Dordario.CTM.Common.TaskKind.BackupNetChange)
                         {
-                            res511.Status = (short)Dordario.CTM.Common.Status.Active;
+                            res511.Status = (byte)Dordario.CTM.Common.Status.Active;
                         }
                         SetCommonField<CTM511>(context, res511);
                         rep511.Update(res511);

@@ -5,6 +5,7 @@ namespace Dordario.CTM.Server.Context
 	using System;
 	using System.Collections.Generic;
 	using System.Data.Entity;	
+	using System.Data.Entity.Core;
 	using System.Linq;
 	using System.Data;
 	using System.Data.SqlClient;
@@ -26,7 +27,7 @@ namespace Dordario.CTM.Server.Context
 		}
 
 		private static void SetEntityInitialize<T>(T entity)
-			where T : System.Data.Objects.DataClasses.EntityObject {
+			where T : System.Data.Entity.Core.Objects.DataClasses.EntityObject {
 			if (entity == null) {
 				throw new ArgumentNullException(CTMErrorUtility.GetErrorMessage(CTMErrorNo.ArgumentNull));
 			}

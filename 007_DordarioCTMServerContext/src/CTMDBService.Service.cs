@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Dordario.CTM.Server.Models;
-using Dordario.CTM.Server.Repositories;
 using Dordario.CTM.Server.Utility;
 
 namespace Dordario.CTM.Server.Context

@@ -3,8 +3,6 @@ namespace Dordario.CTM.Server.Context
     using System;
     using System.Linq;
     using System.Reflection;
-    using Dordario.CTM.Server.Models;
-    using Dordario.CTM.Server.Repositories;
     using Dordario.CTM.Server.Utility;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Dordario.CTM.Server.Entity;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,10 +6,11 @@ using System.Reflection;
 using System.Threading;
 
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core;
 using System.Data.Common;
 using System.Data.SqlClient;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.Diagnostics;
 
 using Dordario.CTM.Server.Utility;

@@ -2,8 +2,10 @@ namespace Dordario.CTM.Server.Context
 {
     using System;
     using System.Data;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity;
+    using System.Data.Entity.Core;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Diagnostics;
     using System.Linq;
     using System.Linq.Expressions;

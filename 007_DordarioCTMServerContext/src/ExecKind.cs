@@ -15,6 +15,11 @@ namespace Dordario.CTM.Server.Context {
         /// </summary>
         ExecTarminal,
 
+        /// <summary>
+        /// クライアントログ取得（端末機側の実行）
+        /// </summary>
+        AcquisitionClientLog = ExecTarminal,
+
     }
 
 }

@@ -1,4 +1,3 @@
-using Dordario.CTM.Server.Entity;
 
 namespace Dordario.CTM.Server.Context
 {

@@ -1,4 +1,3 @@
-using Dordario.CTM.Server.Entity;
 
 namespace Dordario.CTM.Server.Context
 {
@@ -24,6 +23,8 @@ namespace Dordario.CTM.Server.Context
         CollectApplicationList = 53,
         CollectFile = 55,
         CollectLog = 56,
+        CollectHistoryLog = CollectFile,
+        DeliverAppGetAppLog = DeliveryFile,
         ExecTerminalFile = 91,
         DeleteTerminalFile = 92,
     }

@@ -9,7 +9,7 @@ namespace Dordario.CTM.Server.Context
     {
         public VIEWCTM1031Repository(DatabaseContext context) : base(context) { }
 
-        protected override System.Linq.IQueryable<VIEWCTM1031> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM1031> query)
+        protected override System.Linq.IQueryable<VIEWCTM1031> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<VIEWCTM1031> query)
         {
             return query;
         }

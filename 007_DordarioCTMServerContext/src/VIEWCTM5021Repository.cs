@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq.Expressions;
-using Dordario.CTM.Server.Entity;
 
 namespace Dordario.CTM.Server.Context
 {

@@ -16,7 +16,7 @@ namespace Dordario.CTM.Server.Context
         /// <summary>
         /// Returns the query unchanged, adding no filter or ordering.
         /// </summary>
-        protected override IQueryable<VIEWCTM5042> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM5042> query)
+        protected override IQueryable<VIEWCTM5042> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<VIEWCTM5042> query)
         {
             return query;
         }

@@ -1,7 +1,7 @@
 namespace Dordario.CTM.Server.Context
 {
     using System;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     using System.Linq;
     using System.Linq.Expressions;
     using Dordario.CTM.Server.Utility;

@@ -1,8 +1,7 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlTypes;
 using System.Linq;
-using Dordario.CTM.Server.Entities;
 using CTMServerLibrary.Properties;
 
 namespace Dordario.CTM.Server.Context
@@ -19,7 +18,7 @@ namespace Dordario.CTM.Server.Context
         /// <summary>
         /// The view is read through the base query unfiltered.
         /// </summary>
-        protected override IQueryable<VIEWCTM6012> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM6012> query)
+        protected override IQueryable<VIEWCTM6012> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<VIEWCTM6012> query)
         {
             return query;
         }

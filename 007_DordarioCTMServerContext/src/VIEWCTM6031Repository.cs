@@ -16,7 +16,7 @@ namespace Dordario.CTM.Server.Context
         /// <summary>
         /// Returns the query unchanged, adding no filter or ordering.
         /// </summary>
-        protected override IQueryable<VIEWCTM6031> BuildQuery(System.Data.Objects.ObjectQuery<VIEWCTM6031> query)
+        protected override IQueryable<VIEWCTM6031> BuildQuery(System.Data.Entity.Core.Objects.ObjectQuery<VIEWCTM6031> query)
         {
             return query;
         }
