@@ -1,0 +1,72 @@
+#!/bin/bash
+# Database setup for the data library (007): PostgreSQL 15 stands in for the SQL Server database
+# the code was written for. Run as root. It
+#   1. starts the PostgreSQL 15 cluster "main" if it is not running,
+#   2. creates (or re-keys) the login role CTMDB and drops and recreates the database CTMDB,
+#   3. loads 01_tables.sql, 02_views.sql and 03_functions.sql (from this folder) as role CTMDB,
+#   4. seeds the licence table CTM106 with the trial-start row a fresh install has
+#      (Flag 0, RegistrationDate = now; no licence key is made or stored),
+#   5. writes the environment file CTMSystemEnv.xml that DatabaseContext reads
+#      (Server=localhost, Provider=EF6PostgreSql, the password set in step 2).
+# Running it again gives a fresh, empty database and a new password.
+set -euo pipefail
+
+SQL_DIR="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
+DB_NAME="CTMDB"
+DB_USER="CTMDB"
+PROVIDER="EF6PostgreSql"
+# Resource.Environment reads <CommonApplicationData>\DORDARIO\CTM\CTMSystemEnv.xml;
+# under Mono CommonApplicationData is /usr/share.
+ENV_DIR="/usr/share/DORDARIO/CTM"
+ENV_FILE="$ENV_DIR/CTMSystemEnv.xml"
+
+pg() { PGOPTIONS="-c client_min_messages=warning" runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 "$@"; }
+
+# 1. start PostgreSQL if needed
+if ! pg_ctlcluster 15 main status >/dev/null 2>&1; then
+    pg_ctlcluster 15 main start
+fi
+for _ in $(seq 1 30); do
+    pg_isready -q -h localhost -p 5432 && break
+    sleep 1
+done
+pg_isready -q -h localhost -p 5432
+
+# 2. role and database
+DB_PASSWORD="$(head -c 18 /dev/urandom | od -An -tx1 | tr -d ' \n')"
+pg -d postgres -v user="$DB_USER" -v pass="$DB_PASSWORD" -v db="$DB_NAME" <<'SQL'
+SELECT format('CREATE ROLE %I LOGIN', :'user')
+ WHERE NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = :'user') \gexec
+ALTER ROLE :"user" WITH LOGIN PASSWORD :'pass';
+DROP DATABASE IF EXISTS :"db" WITH (FORCE);
+CREATE DATABASE :"db" OWNER :"user" TEMPLATE template0 ENCODING 'UTF8' LC_COLLATE 'C' LC_CTYPE 'C';
+SQL
+
+# 3. schema, loaded as the owner role
+pg -d "$DB_NAME" -c "SET ROLE \"$DB_USER\"" \
+    -f "$SQL_DIR/01_tables.sql" -f "$SQL_DIR/02_views.sql" -f "$SQL_DIR/03_functions.sql"
+
+# 4. trial-start row of the licence table, as a fresh install has it
+pg -d "$DB_NAME" -v user="$DB_USER" <<'SQL'
+SET ROLE :"user";
+INSERT INTO ctm106 (key, count, flag, registrationdate, lastmodifyuser, lastmodifydate)
+VALUES ('', 0, 0, localtimestamp(0), 'setup', localtimestamp(0));
+SQL
+
+# 5. environment file
+mkdir -p "$ENV_DIR"
+cat > "$ENV_FILE" <<XML
+<?xml version="1.0" encoding="UTF-8"?>
+<root>
+  <CTMServer />
+  <CTMDB>
+    <Server>localhost</Server>
+    <Database>$DB_NAME</Database>
+    <UserID>$DB_USER</UserID>
+    <Password>$DB_PASSWORD</Password>
+    <Provider>$PROVIDER</Provider>
+  </CTMDB>
+</root>
+XML
+chmod 644 "$ENV_FILE"
+echo "database $DB_NAME ready; environment file $ENV_FILE written"
