@@ -40,6 +40,12 @@ namespace Tests
             CTMDBService.SetCTM603(dbc, UpdateMode.Insert, new CTM603 { RuleID = ruleID, SendDateTime = sent, Target = 1, TargetID = 110000001 }, true);
         }
 
+        private static void RemoveRows(DatabaseContext dbc, string user, int ruleID)
+        {
+            CTMDBService.SetCTM401(dbc, UpdateMode.Delete, CTMDBService.GetCTM401(dbc, l => l.ExecUser == user).ToList(), true);
+            CTMDBService.SetCTM603(dbc, UpdateMode.Delete, CTMDBService.GetCTM603(dbc, m => m.RuleID == ruleID).ToList(), true);
+        }
+
         private static void AddLog(DatabaseContext dbc, string user, DateTime when)
         {
             CTMDBService.CreateLog(dbc, new CTM401 { ExecDateTime = when, Module = 1, Action = 1, Target = 1, TargetID = 0, Result = 0, ExecUser = user }, true);
@@ -65,6 +71,7 @@ namespace Tests
         {
             using (var dbc = new DatabaseContext())
             {
+                RemoveRows(dbc, "ProcedureTests.ByDate", 390000001);
                 var date = new DateTime(2020, 6, 1);
                 AddMail(dbc, 390000001, date.AddDays(-1));
                 AddMail(dbc, 390000001, date.AddDays(1));
@@ -75,7 +82,7 @@ namespace Tests
                 var mails = CTMDBService.GetCTM603(dbc, m => m.RuleID == 390000001).ToList();
                 Assert.Equal(new[] { date.AddDays(1) }, mails.Select(m => m.SendDateTime).ToArray());
                 Assert.Single(CTMDBService.GetCTM401(dbc, l => l.ExecUser == "ProcedureTests.ByDate"));
-                CTMDBService.SetCTM603(dbc, UpdateMode.Delete, mails, true);
+                RemoveRows(dbc, "ProcedureTests.ByDate", 390000001);
             }
         }
 
@@ -84,6 +91,7 @@ namespace Tests
         {
             using (var dbc = new DatabaseContext())
             {
+                RemoveRows(dbc, "ProcedureTests.ByInterval", 390000002);
                 AddLog(dbc, "ProcedureTests.ByInterval", DateTime.Today.AddDays(-11));
                 AddLog(dbc, "ProcedureTests.ByInterval", DateTime.Today.AddDays(-9));
                 AddMail(dbc, 390000002, DateTime.Today.AddDays(-11));
@@ -94,7 +102,7 @@ namespace Tests
                 Assert.Equal(new[] { DateTime.Today.AddDays(-9) }, logs.Select(l => l.ExecDateTime).ToArray());
                 var mails = CTMDBService.GetCTM603(dbc, m => m.RuleID == 390000002).ToList();
                 Assert.Single(mails);
-                CTMDBService.SetCTM603(dbc, UpdateMode.Delete, mails, true);
+                RemoveRows(dbc, "ProcedureTests.ByInterval", 390000002);
             }
         }
 

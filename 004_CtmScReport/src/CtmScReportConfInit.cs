@@ -24,7 +24,7 @@ namespace CtmScReport
     /// <summary>
     /// コンフィグをロードして構造化するclass
     /// </summary>
-    public class CtmScReportConf
+    public partial class CtmScReportConf
     {
         /// <summary>
         /// レポートで使用するフォント
