@@ -227,7 +227,6 @@ CREATE TABLE ctm202 (
     CONSTRAINT pk_ctm202 PRIMARY KEY (deviceid)
 );
 ALTER SEQUENCE ctm202_deviceid_seq OWNED BY ctm202.deviceid;
--- CTM202: columns after lastmodifydate are read only by the views (no code line maps them).
 
 -- CTM203
 CREATE SEQUENCE ctm203_deviceid_seq AS integer MINVALUE 130000001 MAXVALUE 139999999 START WITH 130000001 NO CYCLE;

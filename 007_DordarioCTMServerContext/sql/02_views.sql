@@ -89,6 +89,7 @@ CREATE VIEW viewctm1043 AS SELECT deviceid, placegroupid, devicename FROM ctm203
 -- terminals with their registered settings
 CREATE VIEW viewctm2011 AS
 SELECT d.deviceid, d.placegroupid, d.usegroupid, d.devicename, d.serialno, m.modelname, d.comment,
+       pg.placegroupname, ug.usegroupname,
        d.wlanipaddress, d.wlansubnetmask, d.wlangateway, d.wlandns1, d.wlandns2, d.wlanwins1, d.wlanwins2,
        d.opband, d.opchannel11bgn, d.opchannel11a,
        d.lanipaddress, d.lansubnetmask, d.langateway, d.landns1, d.landns2, d.lanwins1, d.lanwins2,
@@ -107,7 +108,9 @@ SELECT d.deviceid, d.placegroupid, d.usegroupid, d.devicename, d.serialno, m.mod
        d.ssid2encryption, d.ssid2encryptsys, d.ssid2wepkeylen, d.ssid2wepkeyidx, d.ssid2peapsvcer, d.ssid2eaptlssvcer, d.ssid2eapprov,
        d.ssid3encryption, d.ssid3encryptsys, d.ssid3wepkeylen, d.ssid3wepkeyidx, d.ssid3peapsvcer, d.ssid3eaptlssvcer, d.ssid3eapprov
   FROM ctm201 d
-  LEFT JOIN ctm001 m ON m.modelid = d.modelid;
+  LEFT JOIN ctm001 m ON m.modelid = d.modelid
+  LEFT JOIN ctm104 pg ON pg.placegroupid = d.placegroupid
+  LEFT JOIN ctm103 ug ON ug.usegroupid = d.usegroupid;
 
 -- Wi-Fi access points
 CREATE VIEW viewctm2021 AS

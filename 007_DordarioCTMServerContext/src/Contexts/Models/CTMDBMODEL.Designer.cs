@@ -3566,6 +3566,294 @@ namespace Dordario.CTM.Server.Context
             }
         }
         private global::System.DateTime _LastModifyDate;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String SerialNo
+        {
+            get
+            {
+                return _SerialNo;
+            }
+            set
+            {
+                ReportPropertyChanging("SerialNo");
+                _SerialNo = StructuralObject.SetValidValue(value, true, "SerialNo");
+                ReportPropertyChanged("SerialNo");
+            }
+        }
+        private global::System.String _SerialNo;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String ModelName
+        {
+            get
+            {
+                return _ModelName;
+            }
+            set
+            {
+                ReportPropertyChanging("ModelName");
+                _ModelName = StructuralObject.SetValidValue(value, true, "ModelName");
+                ReportPropertyChanged("ModelName");
+            }
+        }
+        private global::System.String _ModelName;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String WirelessStandard
+        {
+            get
+            {
+                return _WirelessStandard;
+            }
+            set
+            {
+                ReportPropertyChanging("WirelessStandard");
+                _WirelessStandard = StructuralObject.SetValidValue(value, true, "WirelessStandard");
+                ReportPropertyChanged("WirelessStandard");
+            }
+        }
+        private global::System.String _WirelessStandard;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String Channel
+        {
+            get
+            {
+                return _Channel;
+            }
+            set
+            {
+                ReportPropertyChanging("Channel");
+                _Channel = StructuralObject.SetValidValue(value, true, "Channel");
+                ReportPropertyChanged("Channel");
+            }
+        }
+        private global::System.String _Channel;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String SSID
+        {
+            get
+            {
+                return _SSID;
+            }
+            set
+            {
+                ReportPropertyChanging("SSID");
+                _SSID = StructuralObject.SetValidValue(value, true, "SSID");
+                ReportPropertyChanged("SSID");
+            }
+        }
+        private global::System.String _SSID;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String RadioWaveOutput
+        {
+            get
+            {
+                return _RadioWaveOutput;
+            }
+            set
+            {
+                ReportPropertyChanging("RadioWaveOutput");
+                _RadioWaveOutput = StructuralObject.SetValidValue(value, true, "RadioWaveOutput");
+                ReportPropertyChanged("RadioWaveOutput");
+            }
+        }
+        private global::System.String _RadioWaveOutput;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String AssetMgtNo
+        {
+            get
+            {
+                return _AssetMgtNo;
+            }
+            set
+            {
+                ReportPropertyChanging("AssetMgtNo");
+                _AssetMgtNo = StructuralObject.SetValidValue(value, true, "AssetMgtNo");
+                ReportPropertyChanged("AssetMgtNo");
+            }
+        }
+        private global::System.String _AssetMgtNo;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String IntroForm
+        {
+            get
+            {
+                return _IntroForm;
+            }
+            set
+            {
+                ReportPropertyChanging("IntroForm");
+                _IntroForm = StructuralObject.SetValidValue(value, true, "IntroForm");
+                ReportPropertyChanged("IntroForm");
+            }
+        }
+        private global::System.String _IntroForm;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String Deadline
+        {
+            get
+            {
+                return _Deadline;
+            }
+            set
+            {
+                ReportPropertyChanging("Deadline");
+                _Deadline = StructuralObject.SetValidValue(value, true, "Deadline");
+                ReportPropertyChanged("Deadline");
+            }
+        }
+        private global::System.String _Deadline;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String Purchase
+        {
+            get
+            {
+                return _Purchase;
+            }
+            set
+            {
+                ReportPropertyChanging("Purchase");
+                _Purchase = StructuralObject.SetValidValue(value, true, "Purchase");
+                ReportPropertyChanged("Purchase");
+            }
+        }
+        private global::System.String _Purchase;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String Destination
+        {
+            get
+            {
+                return _Destination;
+            }
+            set
+            {
+                ReportPropertyChanging("Destination");
+                _Destination = StructuralObject.SetValidValue(value, true, "Destination");
+                ReportPropertyChanged("Destination");
+            }
+        }
+        private global::System.String _Destination;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String MgtDept1
+        {
+            get
+            {
+                return _MgtDept1;
+            }
+            set
+            {
+                ReportPropertyChanging("MgtDept1");
+                _MgtDept1 = StructuralObject.SetValidValue(value, true, "MgtDept1");
+                ReportPropertyChanged("MgtDept1");
+            }
+        }
+        private global::System.String _MgtDept1;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String MgtDept2
+        {
+            get
+            {
+                return _MgtDept2;
+            }
+            set
+            {
+                ReportPropertyChanging("MgtDept2");
+                _MgtDept2 = StructuralObject.SetValidValue(value, true, "MgtDept2");
+                ReportPropertyChanged("MgtDept2");
+            }
+        }
+        private global::System.String _MgtDept2;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String MgtUserName
+        {
+            get
+            {
+                return _MgtUserName;
+            }
+            set
+            {
+                ReportPropertyChanging("MgtUserName");
+                _MgtUserName = StructuralObject.SetValidValue(value, true, "MgtUserName");
+                ReportPropertyChanged("MgtUserName");
+            }
+        }
+        private global::System.String _MgtUserName;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String IntroDate
+        {
+            get
+            {
+                return _IntroDate;
+            }
+            set
+            {
+                ReportPropertyChanging("IntroDate");
+                _IntroDate = StructuralObject.SetValidValue(value, true, "IntroDate");
+                ReportPropertyChanged("IntroDate");
+            }
+        }
+        private global::System.String _IntroDate;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String UpdateDate
+        {
+            get
+            {
+                return _UpdateDate;
+            }
+            set
+            {
+                ReportPropertyChanging("UpdateDate");
+                _UpdateDate = StructuralObject.SetValidValue(value, true, "UpdateDate");
+                ReportPropertyChanged("UpdateDate");
+            }
+        }
+        private global::System.String _UpdateDate;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String Location
+        {
+            get
+            {
+                return _Location;
+            }
+            set
+            {
+                ReportPropertyChanging("Location");
+                _Location = StructuralObject.SetValidValue(value, true, "Location");
+                ReportPropertyChanged("Location");
+            }
+        }
+        private global::System.String _Location;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String Comment
+        {
+            get
+            {
+                return _Comment;
+            }
+            set
+            {
+                ReportPropertyChanging("Comment");
+                _Comment = StructuralObject.SetValidValue(value, true, "Comment");
+                ReportPropertyChanged("Comment");
+            }
+        }
+        private global::System.String _Comment;
     }
 
     [EdmEntityTypeAttribute(NamespaceName="CTMDBMODEL", Name="CTM203")]
@@ -7592,6 +7880,38 @@ namespace Dordario.CTM.Server.Context
             }
         }
         private global::System.String _Comment;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String PlaceGroupName
+        {
+            get
+            {
+                return _PlaceGroupName;
+            }
+            set
+            {
+                ReportPropertyChanging("PlaceGroupName");
+                _PlaceGroupName = StructuralObject.SetValidValue(value, true, "PlaceGroupName");
+                ReportPropertyChanged("PlaceGroupName");
+            }
+        }
+        private global::System.String _PlaceGroupName;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        public global::System.String UseGroupName
+        {
+            get
+            {
+                return _UseGroupName;
+            }
+            set
+            {
+                ReportPropertyChanging("UseGroupName");
+                _UseGroupName = StructuralObject.SetValidValue(value, true, "UseGroupName");
+                ReportPropertyChanged("UseGroupName");
+            }
+        }
+        private global::System.String _UseGroupName;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String WLANIPAddress
