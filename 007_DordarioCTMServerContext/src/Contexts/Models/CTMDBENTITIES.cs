@@ -26,12 +26,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateUser(List<CTM102> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM102 entity in entities)
-            {
-                ids.Add(CreateUser(entity));
-            }
-            return ids;
+            return entities.Select(CreateUser).ToList();
         }
 
         /// <summary>
@@ -48,12 +43,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateUseGroup(List<CTM103> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM103 entity in entities)
-            {
-                ids.Add(CreateUseGroup(entity));
-            }
-            return ids;
+            return entities.Select(CreateUseGroup).ToList();
         }
 
         /// <summary>
@@ -70,12 +60,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreatePlaceGroup(List<CTM104> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM104 entity in entities)
-            {
-                ids.Add(CreatePlaceGroup(entity));
-            }
-            return ids;
+            return entities.Select(CreatePlaceGroup).ToList();
         }
 
         /// <summary>
@@ -92,12 +77,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateDevice(List<CTM201> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM201 entity in entities)
-            {
-                ids.Add(CreateDevice(entity));
-            }
-            return ids;
+            return entities.Select(CreateDevice).ToList();
         }
 
         /// <summary>
@@ -114,12 +94,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateAccessPoint(List<CTM202> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM202 entity in entities)
-            {
-                ids.Add(CreateAccessPoint(entity));
-            }
-            return ids;
+            return entities.Select(CreateAccessPoint).ToList();
         }
 
         /// <summary>
@@ -136,12 +111,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateEquipment(List<CTM203> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM203 entity in entities)
-            {
-                ids.Add(CreateEquipment(entity));
-            }
-            return ids;
+            return entities.Select(CreateEquipment).ToList();
         }
 
         /// <summary>
@@ -158,12 +128,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateLog(List<CTM401> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM401 entity in entities)
-            {
-                ids.Add(CreateLog(entity));
-            }
-            return ids;
+            return entities.Select(CreateLog).ToList();
         }
 
         /// <summary>
@@ -180,12 +145,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateTask(List<CTM501> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM501 entity in entities)
-            {
-                ids.Add(CreateTask(entity));
-            }
-            return ids;
+            return entities.Select(CreateTask).ToList();
         }
 
         /// <summary>
@@ -202,12 +162,7 @@ namespace Dordario.CTM.Server.Context
         /// </summary>
         public List<int> CreateRule(List<CTM601> entities)
         {
-            List<int> ids = new List<int>();
-            foreach (CTM601 entity in entities)
-            {
-                ids.Add(CreateRule(entity));
-            }
-            return ids;
+            return entities.Select(CreateRule).ToList();
         }
 
         /// <summary>
