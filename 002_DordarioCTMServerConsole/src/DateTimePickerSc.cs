@@ -49,7 +49,12 @@ namespace Dordario.CTM.ServerConsole
         {
             DateTime,
             Date,
-            DateTimeWithoutSecond
+            DateTimeWithoutSecond,
+            DATE = Date,
+            DateAndTime = DateTime,
+            HM = DateTimeWithoutSecond,
+            Mmnt = DateTimeWithoutSecond,
+            TimeFormat = DateTimeWithoutSecond
         }
 
         #endregion

@@ -13,6 +13,16 @@ namespace Dordario.CTM.ServerConsole
         public bool action;
 
         /// <summary>
+        /// 初期化（選択可、イメージアイコン指定なし）
+        /// </summary>
+        /// <param name="name">ノードの名前</param>
+        /// <param name="text">ノードのテキスト</param>
+        public TreeNodeSc(string name, string text)
+            : this(name, text, true, false, 0)
+        {
+        }
+
+        /// <summary>
         /// 初期化（イメージアイコン指定なし）
         /// </summary>
         /// <param name="name">ノードの名前</param>

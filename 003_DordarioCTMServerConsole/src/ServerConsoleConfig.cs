@@ -330,9 +330,9 @@ namespace Dordario.CTM.ServerConsole
         /// <param name="targetName">対象の名称を指定します。</param>
         /// <param name="result">実行結果を指定します。</param>
         /// <param name="detailedResult">良否の詳細項目を指定します。</param>
-        public bool WriteLog(DatabaseContext dbc, LogAction action, String detailedAction,
-                                     LogTarget target, int targetId, string targetName,
-                                     LogLevel result, string detailedResult)
+        public bool WriteLog(DatabaseContext dbc, LogAction action, String detailedAction = null,
+                                     LogTarget target = LogTarget.Nothing, int targetId = 0, string targetName = null,
+                                     LogLevel result = LogLevel.Normal, string detailedResult = null)
         {
 
             CTM401 dt = null;
@@ -346,7 +346,7 @@ namespace Dordario.CTM.ServerConsole
                 dt.ExecDateTime = System.DateTime.Now;
                 // 操作モジュール
                 // リモートクライアントからのログ出力でなく、本プログラムから実行した場合は「サーバーコンソール」とする
-                dt.Module = (byte)LogModuleID.SERVER_CONSOLE;
+                dt.Module = (byte)LogModule.SC;
                 // 実行の大項目(バイト型にキャストして設定)
                 dt.Action = (byte)action;
                 // 対象の大項目(バイト型にキャストして設定)

@@ -18,7 +18,7 @@ namespace Dordario.CTM.ServerConsole
         /// <summary>
         /// 拠点種別
         /// </summary>
-        public enum GroupType { Region, Usage };
+        public enum GroupType { Region, Usage, Unit = Region, Section = Usage };
 
         /// <summary>
         /// 日付種別

@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using ScControl;
-using ScControl.Common;
 
-using CTM_Constants = Dordario.CTM.ServerConsole.Constant;
 
 namespace Dordario.CTM.ServerConsole
 {

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using Dordario.CTM.Base;
 using Dordario.CTM.ServerConsole.Models;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
-using CtmSc.Base.Const;
-using CtmScControl;
-using CtmScParts;
 using System.Windows.Forms;
 
 namespace Dordario.CTM.ServerConsole
@@ -444,7 +440,7 @@ namespace Dordario.CTM.ServerConsole
             // not before.
             ruleSelect.SelectedIndex = comboBoxSelectedItem;
 
-            if (ruleInfo.Rule != (int)RuleInfo.RuleMode.TaskRun)
+            if (ruleInfo.Rule != (int)Dordario.CTM.Server.Context.RuleDivision.TaskComplete)
             {
                 // If parsing fails, detailListItem stays 0. That is below every Minimum, so the
                 // default from the handler is kept.
@@ -737,38 +733,38 @@ namespace Dordario.CTM.ServerConsole
                     switch (selectItem)
                     {
                         case 0:
-                            ri.Rule = (int)RuleInfo.RuleMode.DeviceBootFailure;
+                            ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.TerminalNoResponse;
                             break;
                         case 1:
-                            ri.Rule = (int)RuleInfo.RuleMode.DeviceTransferFailure;
+                            ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.MemoryAvailSize;
                             break;
                         case 2:
-                            ri.Rule = (int)RuleInfo.RuleMode.DeviceOperatingRatioNo1Decrease;
+                            ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.DiskAvailSize;
                             break;
                         case 3:
-                            ri.Rule = (int)RuleInfo.RuleMode.DeviceRecoveryRatioNo1Decrease;
+                            ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.BatteryLife;
                             break;
                     }
 
                     // ToInt32 drops any fraction. The value is stored as text in RuleDetails, the
                     // same field that holds the task name for task rules.
                     ri.RuleDetails = decimal.ToInt32(ruleDetail.Value).ToString();
-                    ri.Target = (int)RuleInfo.RuleTgtDev.TgtType1;
+                    ri.Target = (int)Dordario.CTM.Server.Context.RuleTarget.Terminal;
                     break;
                 case TargetType.AP:
-                    ri.Rule = (int)RuleInfo.RuleMode.APOperationRatioNo2Decrease;
+                    ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.AccessPointNoResponse;
                     ri.RuleDetails = decimal.ToInt32(ruleDetail.Value).ToString();
-                    ri.Target = (int)RuleInfo.RuleTgtDev.TgtType2;
+                    ri.Target = (int)Dordario.CTM.Server.Context.RuleTarget.AccessPoint;
                     break;
                 case TargetType.Task:
-                    ri.Rule = (int)RuleInfo.RuleMode.TaskRun;
+                    ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.TaskComplete;
                     ri.RuleDetails = taskName.Text;
-                    ri.Target = (int)RuleInfo.RuleTgtDev.TgtType3;
+                    ri.Target = (int)Dordario.CTM.Server.Context.RuleTarget.PackageTask;
                     break;
                 case TargetType.DataBase:
-                    ri.Rule = (int)RuleInfo.RuleMode.DataBaseReCordNo1Over;
+                    ri.Rule = (int)Dordario.CTM.Server.Context.RuleDivision.DatabaseSize;
                     ri.RuleDetails = decimal.ToInt32(ruleDetail.Value).ToString();
-                    ri.Target = (int)RuleInfo.RuleTgtDev.TgtType4;
+                    ri.Target = (int)Dordario.CTM.Server.Context.RuleTarget.Database;
                     break;
             }
             if (sendLimit.SelectedIndex == 0)

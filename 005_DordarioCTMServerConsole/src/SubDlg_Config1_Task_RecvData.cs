@@ -81,7 +81,7 @@ namespace Dordario.CTM.ServerConsole
             {
                 this.dialogType = DialogType.Task_RecvData;
                 // [一つ設定登録]プロパティ情報の生成
-                this.taskInfo = new TaskInfo(scConfig, null, (int)TaskInfo.CollectType.Data, identification);
+                this.taskInfo = new TaskInfo(scConfig, null, (int)TaskInfo.TaskType.RecvData, identification);
                 // A task loaded as a template for a new entry keeps its settings but must not
                 // reuse the stored ID, otherwise saving would overwrite the source task.
                 if (this.scType == ScreenType.New && this.taskInfo.TaskID != 0)
@@ -266,7 +266,7 @@ namespace Dordario.CTM.ServerConsole
             // 「実行タイミング」
             switch (this.taskInfo.Timing)
             {
-                case (int)TaskInfo.ScheduleTiming.OnceOnly: // 日時指定
+                case (int)Dordario.CTM.Server.Context.TaskTiming.YYYYMMDDhhmm: // 日時指定
                     this.schedulePattern.SelectedIndex = 0;
                     try
                     {
@@ -283,7 +283,7 @@ namespace Dordario.CTM.ServerConsole
                         this.execDate.Value = DateTime.Now;
                     }
                     break;
-                case (int)TaskInfo.ScheduleTiming.EveryMonth: // 月間隔
+                case (int)Dordario.CTM.Server.Context.TaskTiming.Month_DDhhmm: // 月間隔
                     this.schedulePattern.SelectedIndex = 1;
                     // A monthly schedule is stored as day, hour and minute in two digits each,
                     // e.g. "150900" for day 15 at 09:00. Failed parses leave zero, which is below
@@ -296,7 +296,7 @@ namespace Dordario.CTM.ServerConsole
                     this.monthlyDay.Value = month;
                     this.monthlyHour.Value = hour;
                     break;
-                case (int)TaskInfo.ScheduleTiming.Daily: // 日間隔
+                case (int)Dordario.CTM.Server.Context.TaskTiming.Day_hhmm: // 日間隔
                     this.schedulePattern.SelectedIndex = 2;
                     // A daily schedule is stored as hour then minute, e.g. "0730"; only the hour
                     // reaches the control.
@@ -691,20 +691,20 @@ namespace Dordario.CTM.ServerConsole
             switch (schedulePatternIndex)
             {
                 case 0:
-                    ti.Timing = (int)TaskInfo.ScheduleTiming.OnceOnly;
+                    ti.Timing = (int)Dordario.CTM.Server.Context.TaskTiming.YYYYMMDDhhmm;
                     ti.Schedule = this.execDate.Value.ToString("yyyyMMddHHmm");
                     break;
                 case 1:
                     var day = decimal.ToInt32(this.monthlyDay.Value);
                     var hour3 = decimal.ToInt32(this.monthlyHour.Value);
-                    ti.Timing = (int)TaskInfo.ScheduleTiming.EveryMonth;
+                    ti.Timing = (int)Dordario.CTM.Server.Context.TaskTiming.Month_DDhhmm;
                     // Monthly schedule text is day, hour and a fixed "00" minute, e.g. day 5 at 8
                     // o'clock gives "050800", matching the layout the loader reads back.
                     ti.Schedule = day.ToString("D2") + hour3.ToString("D2") + "00";
                     break;
                 case 2:
                     var hour2 = decimal.ToInt32(this.dailyHour.Value);
-                    ti.Timing = (int)TaskInfo.ScheduleTiming.Daily;
+                    ti.Timing = (int)Dordario.CTM.Server.Context.TaskTiming.Day_hhmm;
                     // Daily schedule text is hour plus "00", e.g. 18 o'clock gives "1800".
                     ti.Schedule = hour2.ToString("D2") + "00";
                     break;

@@ -108,7 +108,7 @@ namespace Dordario.CTM.ServerConsole
                 // ダイアログタイプ設定
                 dialogType = DialogType.Task_SendData;
                 // Task情報クラス生成
-                taskInfo = new TaskInfo(scConfig, null, TaskType.TYPE_FULLSEND, identification);
+                taskInfo = new TaskInfo(scConfig, null, TaskInfo.TaskType.SendData, identification);
                 // 登録モードの場合
                 if(scType == ScreenType.Add && taskInfo.TaskID != 0)
                 {

@@ -1150,8 +1150,8 @@ namespace Dordario.CTM.ServerConsole
                     nameList.Add(row.DeviceID, row.DeviceName);
 
                     // 端末登録のログ             
-                    scConfig.WriteLog(cn, LogAction.AddData, null, LogTarget.Equipment
-                        , row.DeviceID, row.DeviceName, LogLevel.Core);
+                    scConfig.WriteLog(cn, LogAction.AddManagement, null, LogTarget.Equipment
+                        , row.DeviceID, row.DeviceName, LogLevel.Normal);
                 }
             }
             catch (Exception ex)
@@ -1196,8 +1196,8 @@ namespace Dordario.CTM.ServerConsole
                         SetDbModeAddAll(ctm203, dataR);
 
                         // 端末更新のログ
-                        scConfig.WriteLog(cn, LogAction.UpDate, null, LogTarget.Equipment,
-                            ctm203.DeviceID, ctm203.DeviceName, LogLevel.Core);
+                        scConfig.WriteLog(cn, LogAction.EditManagement, null, LogTarget.Equipment,
+                            ctm203.DeviceID, ctm203.DeviceName, LogLevel.Normal);
 
                         CTMDBService.SetCTM203(cn, UpdateMode.Update, ctm203, true);
                     }
@@ -1231,8 +1231,8 @@ namespace Dordario.CTM.ServerConsole
                     ctm203.DeviceID = (int)dataR[CntNameDevId];
                     ctm203.DeviceName = (string)dataR[CntNameDevName];
                     //端末削除のログ
-                    scConfig.WriteLog(cn, LogAction.Delete, null, LogTarget.Equipment, ctm203.DeviceID, ctm203.DeviceName
-                                            , LogLevel.Core);
+                    scConfig.WriteLog(cn, LogAction.DeleteManagement, null, LogTarget.Equipment, ctm203.DeviceID, ctm203.DeviceName
+                                            , LogLevel.Normal);
                     ctm203s.Add(ctm203);
                 }
                 // All rows are deleted with one call, so the deletion succeeds or fails as a whole

@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Dordario.CTM.Common;
-using Dordario.CTM.Common.CtmBusiness;
-using Dordario.CTM.Property;
 using Dordario.CTM.ServerConsole.Properties;
-using CSCtf;
-using CTMServer;
 
 namespace Dordario.CTM.ServerConsole {
     /// <summary>

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CTMServerLibrary;
 
-using CtmScControl;
-using CtmScParts;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
 

@@ -5,14 +5,13 @@ using System.Linq;
 using Dordario.CTM.Server.Context;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
-using Dordario.CTM.ServerConsole.Utils;
 
 namespace Dordario.CTM.ServerConsole
 {
     /// <summary>
     ///  [ダイアログ処理：詳細設定(端末)] 端末全項目設定のビジネスロジック
     /// </summary>
-    public class SubDlg_Config2_Supervision_Terminal : _SubDlg_Config2
+    public partial class SubDlg_Config2_Supervision_Terminal : _SubDlg_Config2
     {
         #region 入力データ
 
@@ -498,12 +497,12 @@ namespace Dordario.CTM.ServerConsole
 
                     scConfig.WriteLog(
                                 dbc,
-                                LogAction.Add,
+                                LogAction.AddManagement,
                                 null,
                                 LogTarget.Device,
                                 lins.DeviceID,
                                 lins.DeviceName,
-                                LogLevel.デフォルト);
+                                LogLevel.Normal);
                 }
             }
             catch (Exception ex)

@@ -58,7 +58,7 @@ namespace Dordario.CTM.ServerConsole
 					DataUpdatePlusTaskTran(ExistingEntity, dbc, execTask1, execTask2, execTask3, execTask4);
 
 					//ログを書く
-					scConfig.WriteLog(dbc, LogAction.Update, null, LogTarget.Device, ExistingEntity.DeviceID, ExistingEntity.DeviceName, LogLevel.Success, null);
+					scConfig.WriteLog(dbc, LogAction.EditManagement, null, LogTarget.Device, ExistingEntity.DeviceID, ExistingEntity.DeviceName, LogLevel.Normal, null);
 				}
 			}
 			catch (Exception e)
@@ -83,7 +83,7 @@ namespace Dordario.CTM.ServerConsole
 					// A DBNull name throws here. This happens before any log entry for the row is
 					// written.
 					tempEntity.DeviceName = (string)row[CntNameDevName];
-					scConfig.WriteLog(dbc, LogAction.Delete, null, LogTarget.Device, tempEntity.DeviceID, tempEntity.DeviceName, LogLevel.Success, null);
+					scConfig.WriteLog(dbc, LogAction.DeleteManagement, null, LogTarget.Device, tempEntity.DeviceID, tempEntity.DeviceName, LogLevel.Normal, null);
 
 					entity.Add(tempEntity);
 				}

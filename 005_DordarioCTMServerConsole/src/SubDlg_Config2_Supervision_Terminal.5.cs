@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using System.Linq; 
 using Dordario.CTM.ServerConsole;
 using Dordario.CTM.Server.Context;
-using Dordario.CTM.ServerConsole.Base.Definition;
 using System.Windows.Forms;
 using System.Data;
-using Dordario.CTM.ServerConsole.CustomWinControls;
-using Dordario.CTM.ServerConsole.Base.Definition.WinApi;
-using Dordario.Framework.Base;
-using Dordario.Framework.Utility;
 using Dordario.CTM.ServerConsole.Models;
 
 
 namespace Dordario.CTM.ServerConsole
 {
-    using DataAdapterDataTableExt = Dordario.CTM.ServerConsole.Base.Common.DataAdapterDataTableExt;
     public partial class SubDlg_Config2_Supervision_Terminal : _SubDlg_Config2
     {
         #region 端末データ 登録・更新・削除に伴うコンバインタスク操作
@@ -45,9 +39,9 @@ namespace Dordario.CTM.ServerConsole
             // assignment to each candidate task of its use group.
             foreach (CTM201 row in entDevice)
             {
-                RegistTask(dbc, row.DeviceID, (byte)TaskDivision.Network);
-                RegistTask(dbc, row.DeviceID, (byte)TaskDivision.ScreenCapture);
-                RegistTask(dbc, row.DeviceID, (byte)TaskDivision.MDM);
+                RegistTask(dbc, row.DeviceID, (byte)TaskDivision.DeliveryCommunicationSetting);
+                RegistTask(dbc, row.DeviceID, (byte)TaskDivision.CollectApplicationList);
+                RegistTask(dbc, row.DeviceID, (byte)TaskDivision.DeliveryMDMSetting);
 
                 // パッケージタスク関連は纏めて登録
                 addTaskIdList = useGroupIdPackTaskList.Where(o => o.UseGroupID == row.UseGroupID).Select(o => o.TaskID).ToList();
@@ -80,7 +74,7 @@ namespace Dordario.CTM.ServerConsole
             // here.
             foreach (var taskId in addPackTaskIdList)
             {
-                task = new Dordario.CTM.ServerConsole.Models.TaskInfo(this.scConfig, dbc, (byte)TaskDivision.Package, taskId);
+                task = new Dordario.CTM.ServerConsole.Models.TaskInfo(this.scConfig, dbc, (byte)TaskDivision.DeliveryPackage, taskId);
                 task.AddDevice(deviceId);
                 // Insert2Mode is set before every Save, as on each other path in this file that
                 // adds a device to or removes one from an existing task.
@@ -105,12 +99,12 @@ namespace Dordario.CTM.ServerConsole
             if (retryNetworkTaskFlg) { 
                 // Each flag is handled on its own, so one changed record can trigger any mix of
                 // the four task kinds.
-                RetryTask(dbc, ctm201.DeviceID, TaskDivision.Network);
+                RetryTask(dbc, ctm201.DeviceID, TaskDivision.DeliveryCommunicationSetting);
             }
 
             // MDMタスク
             if (retryMdmTaskFlg) { 
-                RetryTask(dbc, ctm201.DeviceID, TaskDivision.MDM);
+                RetryTask(dbc, ctm201.DeviceID, TaskDivision.DeliveryMDMSetting);
             }
 
             // パッケージタスク
@@ -148,7 +142,7 @@ namespace Dordario.CTM.ServerConsole
                     ctm505.Confirmation = true;
                     ctm505.Result = 0;
                 }
-                CTMDBService.SetCTM505(dbc, UpdateMode.Modified, ctm505s.ToList(), true);
+                CTMDBService.SetCTM505(dbc, UpdateMode.Update, ctm505s.ToList(), true);
 
                 // The device rows of the same task get Result 0 as well, so task-level and
                 // device-level results stay in step.
@@ -157,7 +151,7 @@ namespace Dordario.CTM.ServerConsole
                 {
                     ctm511.Result = 0;
                 }
-                CTMDBService.SetCTM511(dbc, UpdateMode.Modified, ctm511s.ToList(), true);
+                CTMDBService.SetCTM511(dbc, UpdateMode.Update, ctm511s.ToList(), true);
             }
         }
 
@@ -170,7 +164,7 @@ namespace Dordario.CTM.ServerConsole
             List<int> addTaskIdList = null;
             Dordario.CTM.ServerConsole.Models.TaskInfo task = null;
             Dordario.CTM.ServerConsole.Models.TaskInfo candTask = null;
-            byte taskTypePackage = (byte)TaskDivision.Package;
+            byte taskTypePackage = (byte)TaskDivision.DeliveryPackage;
 
             // These are the tasks the device is in now, that is, those of its old use group.
             taskIdList = GetTargetTaskIdFromDeviceId(dbc, new List<int> { deviceId }, false, taskTypePackage);
@@ -209,7 +203,7 @@ namespace Dordario.CTM.ServerConsole
             List<int> addTaskIdList = null;
             Dordario.CTM.ServerConsole.Models.TaskInfo task = null;
             Dordario.CTM.ServerConsole.Models.TaskInfo candTask = null;
-            byte taskTypeTermConfig = (byte)TaskDivision.TerminalSetting;
+            byte taskTypeTermConfig = (byte)TaskDivision.DeliveryTerminalSetting;
             // The same remove-then-add order as the package update applies here, but the add side
             // is also narrowed by model.
             taskIdList = GetTargetTaskIdFromDeviceId(dbc, new List<int> { deviceId }, false, taskTypeTermConfig);
@@ -261,9 +255,9 @@ namespace Dordario.CTM.ServerConsole
         private void DeleteTask(DatabaseContext dbc, List<int> devIdList)
         {
             List<int> taskIdList = null;
-            byte taskTypeScreenCapture = (byte)TaskDivision.ScreenCapture;
-            byte taskTypeMDM = (byte)TaskDivision.MDM;
-            byte taskTypeNetwork = (byte)TaskDivision.Network;
+            byte taskTypeScreenCapture = (byte)TaskDivision.CollectApplicationList;
+            byte taskTypeMDM = (byte)TaskDivision.DeliveryMDMSetting;
+            byte taskTypeNetwork = (byte)TaskDivision.DeliveryCommunicationSetting;
 
             // Deleted-flagged tasks are included (true), so the screen capture, MDM and network
             // tasks of these devices are removed even if already marked deleted.

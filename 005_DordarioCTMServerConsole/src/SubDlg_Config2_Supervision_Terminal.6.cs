@@ -6,8 +6,6 @@ namespace Dordario.CTM.ServerConsole
     using System.Windows.Forms;
 
     using Dordario.CTM.ServerConsole.Properties;
-    using Dordario.CTM.ServerConsole.Common;
-    using Dordario.CTM.ServerConsole.Parts;
 
     #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Dordario.CTM.ScParts;
 using Dordario.CTM.ServerConsole.Properties;
 
 /// -----------------------------------------------------------------------------

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Dordario.CTM.ServerConsole.Settings;
-using Dordario.CTM.ServerConsole.Class;
 using System.Globalization;
 using Dordario.CTM.ServerConsole.Properties;
 

@@ -1,4 +1,3 @@
-using Dordario.CTM.Utility;
 using Dordario.CTM.Server.Context;
 
 using Res = Dordario.CTM.ServerConsole.Properties.Res_Supervision_Terminal;

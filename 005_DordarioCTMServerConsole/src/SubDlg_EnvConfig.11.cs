@@ -428,7 +428,7 @@ namespace Dordario.CTM.ServerConsole
                     if (groupRec.Count() != 0)
                     {
                         groupRec.First().PlaceGroupName = (string)rw["NAME"];
-                        CTMDBService.SetCTM104(dbc, UpdateMode.Change, groupRec.ToList());
+                        CTMDBService.SetCTM104(dbc, UpdateMode.Update, groupRec.ToList());
                     }
                 }
             }
@@ -446,7 +446,7 @@ namespace Dordario.CTM.ServerConsole
                     if (int.TryParse((string)rw["ID"], out wkId))
                     {
                         groupRec = CTMDBService.GetCTM104(dbc, o => o.PlaceGroupID == wkId);
-                        CTMDBService.SetCTM104(dbc, UpdateMode.Remove, groupRec.ToList());
+                        CTMDBService.SetCTM104(dbc, UpdateMode.Delete, groupRec.ToList());
                     }
                     // Clears references to the group in the CTM201–CTM203 tables.
                     DeletePlaceGroupAddExec(dbc, wkId); 
@@ -488,21 +488,21 @@ namespace Dordario.CTM.ServerConsole
             {
                 wkRec.PlaceGroupID = 0;
             }
-            CTMDBService.SetCTM201(dbc, UpdateMode.Change, res1.ToList());
+            CTMDBService.SetCTM201(dbc, UpdateMode.Update, res1.ToList());
 
             res2 = CTMDBService.GetCTM202(dbc, o => o.PlaceGroupID == tgtGroupId).ToList();
             foreach (CTM202 wkRec in res2)
             {
                 wkRec.PlaceGroupID = 0;
             }
-            CTMDBService.SetCTM202(dbc, UpdateMode.Change, res2.ToList());
+            CTMDBService.SetCTM202(dbc, UpdateMode.Update, res2.ToList());
 
             res3 = CTMDBService.GetCTM203(dbc, o => o.PlaceGroupID == tgtGroupId).ToList();
             foreach (CTM203 wkRec in res3)
             {
                 wkRec.PlaceGroupID = 0;
             }
-            CTMDBService.SetCTM203(dbc, UpdateMode.Change, res3.ToList());
+            CTMDBService.SetCTM203(dbc, UpdateMode.Update, res3.ToList());
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace Dordario.CTM.ServerConsole
                     if (groupRec.Count() != 0)
                     {
                         groupRec.First().UseGroupName = (string)rw["NAME"];
-                        CTMDBService.SetCTM103(dbc, UpdateMode.Change, groupRec.ToList());
+                        CTMDBService.SetCTM103(dbc, UpdateMode.Update, groupRec.ToList());
                     }
                 }
             }
@@ -557,7 +557,7 @@ namespace Dordario.CTM.ServerConsole
                     if (int.TryParse((string)rw["ID"], out wkId))
                     {
                         IEnumerable<CTM103> groupRec = CTMDBService.GetCTM103(dbc, o => o.UseGroupID == wkId);
-                        CTMDBService.SetCTM103(dbc, UpdateMode.Remove, groupRec.ToList());
+                        CTMDBService.SetCTM103(dbc, UpdateMode.Delete, groupRec.ToList());
                         // Clears references only for rows whose ID parsed.
                         DeleteUsageGroupAddExec(dbc, wkId);
                     }
@@ -600,21 +600,21 @@ namespace Dordario.CTM.ServerConsole
             {
                 wkRec.UseGroupID = 0;
             }
-            CTMDBService.SetCTM201(dbc, UpdateMode.Change, res1.ToList());
+            CTMDBService.SetCTM201(dbc, UpdateMode.Update, res1.ToList());
 
             res2 = CTMDBService.GetCTM202(dbc, o => o.UseGroupID == tgtGroupId).ToList();
             foreach (CTM202 wkRec in res2)
             {
                 wkRec.UseGroupID = 0;
             }
-            CTMDBService.SetCTM202(dbc, UpdateMode.Change, res2.ToList());
+            CTMDBService.SetCTM202(dbc, UpdateMode.Update, res2.ToList());
 
             res3 = CTMDBService.GetCTM203(dbc, o => o.UseGroupID == tgtGroupId).ToList();
             foreach (CTM203 wkRec in res3)
             {
                 wkRec.UseGroupID = 0;
             }
-            CTMDBService.SetCTM203(dbc, UpdateMode.Change, res3.ToList());
+            CTMDBService.SetCTM203(dbc, UpdateMode.Update, res3.ToList());
 
             // Each task is flagged through a separate call.
             updTask = CTMDBService.GetCTM504(dbc, o => o.UseGroupID == tgtGroupId);
@@ -662,7 +662,7 @@ namespace Dordario.CTM.ServerConsole
                     if (authRec.Count() != 0)
                     {
                         authRec.First().UserName = (string)rw["NAME"];
-                        CTMDBService.SetCTM102(dbc, UpdateMode.Change, authRec.ToList());
+                        CTMDBService.SetCTM102(dbc, UpdateMode.Update, authRec.ToList());
                     }
                 }
             }
@@ -678,7 +678,7 @@ namespace Dordario.CTM.ServerConsole
                     if (int.TryParse((string)rw["ID"], out wkId))
                     {
                         IEnumerable<CTM102> ctm102s = CTMDBService.GetCTM102(dbc, o => o.UserID == wkId);
-                        CTMDBService.SetCTM102(dbc, UpdateMode.Remove, ctm102s.ToList());
+                        CTMDBService.SetCTM102(dbc, UpdateMode.Delete, ctm102s.ToList());
                     }
                 }
             }
@@ -740,12 +740,12 @@ namespace Dordario.CTM.ServerConsole
                 // A new key is inserted and an existing key gets the new address.
                 if (ctm101s.Count() == 0)
                 {
-                    CTMDBService.SetCTM101(dbc, UpdateMode.Add, ctm101List.Where(o => o.Key == wkVal.Key).ToList());
+                    CTMDBService.SetCTM101(dbc, UpdateMode.Insert, ctm101List.Where(o => o.Key == wkVal.Key).ToList());
                 }
                 else
                 {
                     ctm101s.First().Value = wkVal.Value;
-                    CTMDBService.SetCTM101(dbc, UpdateMode.Change, ctm101s.ToList());
+                    CTMDBService.SetCTM101(dbc, UpdateMode.Update, ctm101s.ToList());
                 }
             }
             
@@ -754,7 +754,7 @@ namespace Dordario.CTM.ServerConsole
             ctm101s = from o in CTMDBService.GetCTM101(dbc, o => o.Section == "CTM_MailAddress")
                       where !delKeyList.Contains(o.Key)
                       select o;
-            CTMDBService.SetCTM101(dbc, UpdateMode.Remove, ctm101s.ToList());
+            CTMDBService.SetCTM101(dbc, UpdateMode.Delete, ctm101s.ToList());
 
             var grpList = from o in CTMDBService.GetCTM101(dbc, o => o.Section == "CTM_MailAddress")
                       group o by o.Value into grp
@@ -788,7 +788,7 @@ namespace Dordario.CTM.ServerConsole
             IEnumerable<CTM511> updSetupDevice = null; 
 
             // Collects the IDs of all environment-write tasks.
-            updTask = CTMDBService.GetCTM501(dbc, o => o.Task == (sbyte)TaskId.WriteEnv);
+            updTask = CTMDBService.GetCTM501(dbc, o => o.Task == (sbyte)Models.TaskInfo.TaskType.SendMDMConfig);
             foreach(CTM501 wkRec in updTask)
             {
                 taskMdmList.Add(wkRec.TaskID); 
@@ -800,14 +800,14 @@ namespace Dordario.CTM.ServerConsole
                 wkRec.Result = 0;
                 wkRec.Confirmation = true; 
             }
-            CTMDBService.SetCTM505(dbc, UpdateMode.Change, updDevice.ToList()); 
+            CTMDBService.SetCTM505(dbc, UpdateMode.Update, updDevice.ToList()); 
 
             updSetupDevice = from o in CTMDBService.GetCTM511(dbc, null) where taskMdmList.Contains(o.TaskID) select o;
             foreach(CTM511 wkRec in updSetupDevice)
             {
                 wkRec.Result = 0; 
             }
-            CTMDBService.SetCTM511(dbc, UpdateMode.Change, updSetupDevice.ToList());
+            CTMDBService.SetCTM511(dbc, UpdateMode.Update, updSetupDevice.ToList());
 
             return sts;
         }

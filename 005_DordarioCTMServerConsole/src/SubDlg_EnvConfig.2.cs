@@ -130,7 +130,7 @@ namespace Dordario.CTM.ServerConsole
                 // Fills the database IDs into the grid's Added rows, so the next Apply treats them
                 // as existing rows and not as new ones.
                 SetIdToDataSetForAddData(this.dtb, addGroupList); 
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_GROUP_REGION + Res_EnvConfig.TRN_GROUP);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_GROUP_REGION + Res_EnvConfig.TRN_GROUP);
             }
 
             return sts;
@@ -239,7 +239,7 @@ namespace Dordario.CTM.ServerConsole
             {
                 // Copies the new IDs into the grid's pending rows after a successful write.
                 SetIdToDataSetForAddData(this.dtb, addGroupList);
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_GROUP_USAGE + Res_EnvConfig.TRN_GROUP);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_GROUP_USAGE + Res_EnvConfig.TRN_GROUP);
             }
 
             return sts;

@@ -88,7 +88,7 @@ namespace Dordario.CTM.ServerConsole
             if (sts)
             {
                 SetIdToDataSetForAddData(this.dtb, addAuthList);
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_AUTH);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_AUTH);
             }
 
             return sts;

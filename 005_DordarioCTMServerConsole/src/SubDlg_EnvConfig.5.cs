@@ -256,7 +256,7 @@ namespace Dordario.CTM.ServerConsole
 
             if (sts)
             {
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_SENDMAIL);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_SENDMAIL);
             }
 
             return sts;

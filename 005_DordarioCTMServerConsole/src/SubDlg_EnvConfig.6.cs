@@ -172,7 +172,7 @@ namespace Dordario.CTM.ServerConsole
 
             if (sts)
             {
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_NETWORK);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_NETWORK);
             }
 
             return sts;

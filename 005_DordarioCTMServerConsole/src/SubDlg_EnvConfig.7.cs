@@ -147,7 +147,7 @@ namespace Dordario.CTM.ServerConsole
 
             if (sts)
             {
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_PATH);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_PATH);
             }
 
             return sts;

@@ -105,7 +105,7 @@ namespace Dordario.CTM.ServerConsole
 
             if (sts)
             {
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_SERVER);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_SERVER);
             }
 
             return sts; 

@@ -127,7 +127,7 @@ namespace Dordario.CTM.ServerConsole
 
             if (sts)
             {
-                scConfig.WriteLog(dbc, LogAction.Change, Res_EnvConfig.TRN_BATTERYLIFE);
+                scConfig.WriteLog(dbc, LogAction.EditEnvironment, Res_EnvConfig.TRN_BATTERYLIFE);
             }
 
             return sts;

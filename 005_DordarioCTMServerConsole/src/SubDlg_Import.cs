@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CtmScFileIO;
-using CtmScParts;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
 using Dordario.CTM.Server.Context;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using CtmScControl;
 
 using Dordario.CTM.Server.Context;
 
@@ -300,7 +299,7 @@ namespace Dordario.CTM.ServerConsole
                     CTMDBService.SetLicense(dbc, license, true);
 
                     // ログ書き込み
-                    scConfig.WriteLog(dbc, LogAction.RegistLicense);
+                    scConfig.WriteLog(dbc, LogAction.AddLicense);
 
                     // The success message is shown before Commit, so it appears even if the commit
                     // then throws into the catch below.
@@ -405,7 +404,7 @@ namespace Dordario.CTM.ServerConsole
 
                 // ToList gives the already-changed rows; the changes are kept only if SetCTM201
                 // writes them.
-                CTMDBService.SetCTM201(dbc, UpdateMode.Alter, CtmEnu.ToList(), true);
+                CTMDBService.SetCTM201(dbc, UpdateMode.Update, CtmEnu.ToList(), true);
                 dt.Commit();
             }
 

@@ -560,15 +560,15 @@ namespace Dordario.CTM.ServerConsole
             // empty.
             switch ((LogModule)(byte)val)
             {
-                case LogModule.SERCON:
+                case LogModule.SC:
                     dgvc.Value = Res_Log.VAL_MODULE_SC;
                     break;
 
-                case LogModule.RCCOTROLLER:
+                case LogModule.RDC:
                     dgvc.Value = Res_Log.VAL_MODULE_RC;
                     break;
 
-                case LogModule.RCCLIENT:
+                case LogModule.CS:
                     dgvc.Value = Res_Log.VAL_MODULE_CS;
                     break;
             }
@@ -588,75 +588,75 @@ namespace Dordario.CTM.ServerConsole
             // the cell empty.
             switch ((LogAction)(byte)val)
             {
-                case LogAction.REQ_LATESTINFO:
+                case LogAction.StateMonitoring:
                     dgvc.Value = Res_Log.VAL_ACTION_REQ_LATESTINFO;
                     break;
 
-                case LogAction.REQ_REMOTE:
+                case LogAction.RequestRemoteDesktop:
                     dgvc.Value = Res_Log.VAL_ACTION_REQ_REMOTE;
                     break;
 
-                case LogAction.ADD_TASK:
+                case LogAction.AddTask:
                     dgvc.Value = Res_Log.VAL_ACTION_ADD_TASK;
                     break;
 
-                case LogAction.DEL_TASK:
+                case LogAction.DeleteTask:
                     dgvc.Value = Res_Log.VAL_ACTION_DEL_TASK;
                     break;
 
-                case LogAction.EDIT_TASK:
+                case LogAction.EditTask:
                     dgvc.Value = Res_Log.VAL_ACTION_EDIT_TASK;
                     break;
 
-                case LogAction.EXEC_TASK:
+                case LogAction.ExecutionTask:
                     dgvc.Value = Res_Log.VAL_ACTION_EXEC_TASK;
                     break;
 
-                case LogAction.EXEC_RETRY:
+                case LogAction.ReExecutionTask:
                     dgvc.Value = Res_Log.VAL_ACTION_EXEC_RETRY;
                     break;
 
-                case LogAction.ADD_DEVICE:
+                case LogAction.AddManagement:
                     dgvc.Value = Res_Log.VAL_ACTION_ADD_DEVICE;
                     break;
 
-                case LogAction.EDIT_DEVICE:
+                case LogAction.EditManagement:
                     dgvc.Value = Res_Log.VAL_ACTION_EDIT_DEVICE;
                     break;
 
-                case LogAction.DEL_DEVICE:
+                case LogAction.DeleteManagement:
                     dgvc.Value = Res_Log.VAL_ACTION_DEL_DEVICE;
                     break;
 
-                case LogAction.ADD_RULE:
+                case LogAction.AddRule:
                     dgvc.Value = Res_Log.VAL_ACTION_ADD_RULE;
                     break;
 
-                case LogAction.DEL_RULE:
+                case LogAction.DeleteRule:
                     dgvc.Value = Res_Log.VAL_ACTION_DEL_RULE;
                     break;
 
-                case LogAction.EDIT_RULE:
+                case LogAction.EditRule:
                     dgvc.Value = Res_Log.VAL_ACTION_EDIT_RULE;
                     break;
 
-                case LogAction.EDIT_ENV:
+                case LogAction.EditEnvironment:
                     dgvc.Value = Res_Log.VAL_ACTION_EDIT_ENV;
                     break;
 
-                case LogAction.ADD_LICENCE:
+                case LogAction.AddLicense:
                     dgvc.Value = Res_Log.VAL_ACTION_ADD_LICENCE;
                     break;
 
-                case LogAction.DEL_OLDDATE:
+                case LogAction.DeleteOldData:
                     dgvc.Value = Res_Log.VAL_ACTION_DEL_OLDDATE;
                     break;
 
-                case LogAction.CS_RECEIVE:
+                case LogAction.CSReceive:
                     dgvc.Value = Res_Log.VAL_ACTION_CS_RECEIVE;
                     break;
 
-                case LogAction.CS_REQUEST:
+                case LogAction.CSRequest:
                     dgvc.Value = Res_Log.VAL_ACTION_CS_REQUEST;
                     break;
             }
@@ -689,7 +689,7 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((LogTarget)target)
             {
-                case LogTarget.TASK:
+                case LogTarget.Task:
                     task = CTMDBService.GetCTM501(dbc, o => o.TaskID == targetId);
                     // If the referenced record no longer exists, the cell is left empty instead of
                     // failing. Count() followed by First() can query the source twice.
@@ -697,43 +697,43 @@ namespace Dordario.CTM.ServerConsole
                     dgvc.Value = task.First().TaskName;
                     break;
 
-                case LogTarget.DEVICE_RC:
+                case LogTarget.Device:
                     drc = CTMDBService.GetCTM201(dbc, o => o.DeviceID == targetId);
                     if (drc.Count() == 0) { break; }
                     dgvc.Value = drc.First().DeviceName;
                     break;
 
-                case LogTarget.DEVICE_CS:
+                case LogTarget.AccessPoint:
                     dst = CTMDBService.GetCTM202(dbc, o => o.DeviceID == targetId);
                     if (dst.Count() == 0) { break; }
                     dgvc.Value = dst.First().DeviceName;
                     break;
 
-                case LogTarget.DEVICE_TE:
+                case LogTarget.Equipment:
                     dte = CTMDBService.GetCTM203(dbc, o => o.DeviceID == targetId);
                     if (dte.Count() == 0) { break; }
                     dgvc.Value = dte.First().DeviceName;
                     break;
 
-                case LogTarget.USER:
+                case LogTarget.User:
                     user = CTMDBService.GetCTM102(dbc, o => o.UserID == targetId);
                     if (user.Count() == 0) { break; }
                     dgvc.Value = user.First().UserName;
                     break;
 
-                case LogTarget.GROUP_USE:
+                case LogTarget.UseGroup:
                     uGroup = CTMDBService.GetCTM103(dbc, o => o.UseGroupID == targetId);
                     if (uGroup.Count() == 0) { break; }
                     dgvc.Value = uGroup.First().UseGroupName;                    
                     break;
 
-                case LogTarget.GROUP_PLACE:
+                case LogTarget.PlaceGroup:
                     pGroup = CTMDBService.GetCTM104(dbc, o => o.PlaceGroupID == targetId);
                     if (pGroup.Count() == 0) { break; }
                     dgvc.Value = pGroup.First().PlaceGroupName;                    
                     break;
 
-                case LogTarget.RULE:
+                case LogTarget.Rule:
                     rule = CTMDBService.GetCTM601(dbc, o => o.RuleID == targetId);
                     if (rule.Count() == 0) { break; }
                     dgvc.Value = rule.First().RuleName;
@@ -755,15 +755,15 @@ namespace Dordario.CTM.ServerConsole
             // would throw here.
             switch ((LogLevel)(int)val)
             {
-                case LogLevel.SUCCESS:
+                case LogLevel.Normal:
                     dgvc.Value = Res_Log.VAL_RETURN_SUCCESS;
                     break;
 
-                case LogLevel.INFO:
+                case LogLevel.Information:
                     dgvc.Value = Res_Log.VAL_RETURN_INFO;
                     break;
 
-                case LogLevel.ERROR:
+                case LogLevel.Abnormal:
                     dgvc.Value = Res_Log.VAL_RETURN_ERROR;
                     break;
             }

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Dordario.CTM.ServerConsole.BaseInfo;
-using Dordario.CTM.ServerConsole.Control;
 using Dordario.CTM.Server;
 using Dordario.CTM.Server.Context;
 using Dordario.CTM.ServerConsole.Settings;
-using Dordario.CTM.Server.Entity;
 using Dordario.CTM.ServerConsole.Properties;
 
 namespace Dordario.CTM.ServerConsole
@@ -246,15 +243,15 @@ namespace Dordario.CTM.ServerConsole
 
                     //各テーブルをログ書き込みする
                     if (chkTerminal.Checked == true)
-                        scConfig.WriteLog(ctx, LogAction.DELETE, Res_OldDataDelete.CHK_TERMINAL, LogTarget.SERVER_OPERATION, 0);
+                        scConfig.WriteLog(ctx, LogAction.DeleteOldData, Res_OldDataDelete.CHK_TERMINAL, LogTarget.Nothing, 0);
                     if (chkWifiAccesspoint.Checked == true)
-                        scConfig.WriteLog(ctx, LogAction.DELETE, Res_OldDataDelete.CHK_WIFI, LogTarget.SERVER_OPERATION, 0);
+                        scConfig.WriteLog(ctx, LogAction.DeleteOldData, Res_OldDataDelete.CHK_WIFI, LogTarget.Nothing, 0);
                     if (chkMail.Checked == true)
-                        scConfig.WriteLog(ctx, LogAction.DELETE, Res_OldDataDelete.CHK_MAIL, LogTarget.SERVER_OPERATION, 0);
+                        scConfig.WriteLog(ctx, LogAction.DeleteOldData, Res_OldDataDelete.CHK_MAIL, LogTarget.Nothing, 0);
                     if (chkLog.Checked == true)
-                        scConfig.WriteLog(ctx, LogAction.DELETE, Res_OldDataDelete.CHK_LOG, LogTarget.SERVER_OPERATION, 0);
+                        scConfig.WriteLog(ctx, LogAction.DeleteOldData, Res_OldDataDelete.CHK_LOG, LogTarget.Nothing, 0);
                     if (chkDelTask.Checked == true)
-                        scConfig.WriteLog(ctx, LogAction.DELETE, Res_OldDataDelete.CHK_DELTASK, LogTarget.SERVER_OPERATION, 0);
+                        scConfig.WriteLog(ctx, LogAction.DeleteOldData, Res_OldDataDelete.CHK_DELTASK, LogTarget.Nothing, 0);
 
                     ret = true;
                 }

@@ -1,7 +1,6 @@
 using Dordario.CTM.Server.Context;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
-using CtmScParts;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -63,10 +63,10 @@ namespace Dordario.CTM.ServerConsole
             // Any DateType other than WEEK or DATE leaves the combo box with no selection.
             switch (this.rep7DateType)
             {
-                case UserConfInfo.DateType.WEEK:
+                case UserConfInfo.DateType.Week:
                     this.cmbDate.SelectedIndex = 0;
                     break;
-                case UserConfInfo.DateType.DATE:
+                case UserConfInfo.DateType.Date:
                     this.cmbDate.SelectedIndex = 1;
                     break;
             }
@@ -82,10 +82,10 @@ namespace Dordario.CTM.ServerConsole
             switch (this.cmbDate.SelectedIndex)
             {
                 case 0:
-                    rep7DateType = UserConfInfo.DateType.WEEK;
+                    rep7DateType = UserConfInfo.DateType.Week;
                     break;
                 case 1:
-                    rep7DateType = UserConfInfo.DateType.DATE;
+                    rep7DateType = UserConfInfo.DateType.Date;
                     break;
             }
 

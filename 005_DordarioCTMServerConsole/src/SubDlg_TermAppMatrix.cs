@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using CtmScControl;
 using Dordario.CTM.Server.Context;
 using CtmScFileIO;
 

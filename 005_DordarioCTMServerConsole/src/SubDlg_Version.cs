@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using ScControl;
-using ScControl.Common;
 
-using CTM_Constants = Dordario.CTM.ServerConsole.Constant;
 
 namespace Dordario.CTM.ServerConsole
 {

@@ -21,4 +21,12 @@ namespace Dordario.CTM.ServerConsole
         Unmodified,
         Modify
     }
+    /// <summary>
+    /// バッテリー寿命の収集状態（CTM502.APStatus）
+    /// </summary>
+    public enum ApStatus{
+        ApStatus_CollectOff = 0,
+        ApStatus_CollectOn = 1,
+        ApStatus_Other = 2
+    }
 }

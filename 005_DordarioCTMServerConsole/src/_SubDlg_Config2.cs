@@ -41,7 +41,11 @@ namespace Dordario.CTM.ServerConsole
         public enum ScreenType
         {
             AddOne,//1件ずつ登録
-            AddAll //リスト登録
+            AddAll, //リスト登録
+            List = AddAll,
+            AllEdit = AddAll,
+            Detail = AddOne,
+            IndividualEdit = AddOne
         }
 
         /// <summary>
@@ -2055,13 +2059,13 @@ namespace Dordario.CTM.ServerConsole
             switch (maType)
             {
                 case ManagementType.Term:
-                    logtarget = LogTarget.Monitor_ManagedDevice;
+                    logtarget = LogTarget.Device;
                     break;
                 case ManagementType.Wifi:
-                    logtarget = LogTarget.Monitor_GeneralAccessPoint;
+                    logtarget = LogTarget.AccessPoint;
                     break;
                 case ManagementType.Enqi:
-                    logtarget = LogTarget.Monitor_SpecialDevice;
+                    logtarget = LogTarget.Equipment;
                     break;
             }
 
@@ -2073,7 +2077,7 @@ namespace Dordario.CTM.ServerConsole
                 ret = DataOneAddParts(dbc, out deviceId);
                 if (ret)
                 {
-                    scConfig.WriteLog(dbc, LogAction.Add, null, logtarget, deviceId, this.deviceName.Text);
+                    scConfig.WriteLog(dbc, LogAction.AddManagement, null, logtarget, deviceId, this.deviceName.Text);
                  
                     trn.Commit();
 
@@ -2133,13 +2137,13 @@ namespace Dordario.CTM.ServerConsole
             switch (maType)
             {
                 case ManagementType.Term:
-                    logtarget = LogTarget.Monitor_ManagedDevice;
+                    logtarget = LogTarget.Device;
                     break;
                 case ManagementType.Wifi:
-                    logtarget = LogTarget.Monitor_GeneralAccessPoint;
+                    logtarget = LogTarget.AccessPoint;
                     break;
                 case ManagementType.Enqi:
-                    logtarget = LogTarget.Monitor_SpecialDevice;
+                    logtarget = LogTarget.Equipment;
                     break;
             }
 
@@ -2157,7 +2161,7 @@ namespace Dordario.CTM.ServerConsole
                 //更新なので、排他関連なし
                 if (ret)
                 {
-                    scConfig.WriteLog(dbc, LogAction.Update, null, logtarget, int.Parse(this.deviceId.Text), this.deviceName.Text);
+                    scConfig.WriteLog(dbc, LogAction.EditManagement, null, logtarget, int.Parse(this.deviceId.Text), this.deviceName.Text);
                     trn.Commit();
 
                     Config2Result = Config2Result.Modify;
@@ -2212,13 +2216,13 @@ namespace Dordario.CTM.ServerConsole
             switch (maType)
             {
                 case ManagementType.Term:
-                    logtarget = LogTarget.Monitor_ManagedDevice;
+                    logtarget = LogTarget.Device;
                     break;
                 case ManagementType.Wifi:
-                    logtarget = LogTarget.Monitor_GeneralAccessPoint;
+                    logtarget = LogTarget.AccessPoint;
                     break;
                 case ManagementType.Enqi:
-                    logtarget = LogTarget.Monitor_SpecialDevice;
+                    logtarget = LogTarget.Equipment;
                     break;
             }
 
@@ -2228,7 +2232,7 @@ namespace Dordario.CTM.ServerConsole
                 trn = dbc.BeginTransaction();
 
                 ret = DataOneDeleteParts(dbc, deviceid);
-                scConfig.WriteLog(dbc, LogAction.Delete, null, logtarget, deviceid, this.deviceName.Text);
+                scConfig.WriteLog(dbc, LogAction.DeleteManagement, null, logtarget, deviceid, this.deviceName.Text);
                 trn.Commit();
 
                 // The count is reduced only after the delete is committed.

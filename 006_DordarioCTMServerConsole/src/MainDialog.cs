@@ -18,8 +18,6 @@ using Dordario.CTM.Server.Context;
 using Dordario.CTM.ServerConsole.Settings;
 
 using Dordario.CTM.ServerConsole.Properties;
-using CtmScParts;
-using CtmScControl;
 using CtmScFileIO;
 using System.IO;
 
@@ -1000,7 +998,7 @@ namespace Dordario.CTM.ServerConsole
                 switch (dbWriteMode)
                 {
                     // 作成の場合
-                    case UpdateMode.Add:
+                    case UpdateMode.Insert:
                         tempUser = new CTM102();
                         // UserID 0 is passed for a new row; the id actually used comes back from
                         // CreateUser.
@@ -1009,8 +1007,8 @@ namespace Dordario.CTM.ServerConsole
                         tempUser.Authority = (byte)1;
                         tempUser.ConnectDateTime = System.DateTime.Now;
                         userId = CTMDBService.CreateUser(context, tempUser, true);
-                        scConfig.WriteLog(LogAction.AddAdmin, Res_MainDlg.ADD_ADMIN, LogTarget.SystemApp, 0, null,
-                                        LogLevel.SystemLogInfo, null);
+                        scConfig.WriteLog(LogAction.EditEnvironment, Res_MainDlg.ADD_ADMIN, LogTarget.User, 0, null,
+                                        LogLevel.Information, null);
                         break;
                     // 更新の場合
                     case UpdateMode.Update:
@@ -1124,7 +1122,7 @@ namespace Dordario.CTM.ServerConsole
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
                     // 管理ユーザの登録
-                    ret = SetUserInfoToDB(UpdateMode.Add, 0, userName);
+                    ret = SetUserInfoToDB(UpdateMode.Insert, 0, userName);
                     if (ret == false)
                     {
                         ret = false;

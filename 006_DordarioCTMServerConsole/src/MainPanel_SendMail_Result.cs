@@ -1,9 +1,6 @@
 using Dordario.CTM.Server.Context;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
-using CtmScControl;
-using CtmScParts;
-using CtmScSubDialog;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

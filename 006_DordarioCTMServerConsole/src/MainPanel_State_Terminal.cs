@@ -934,7 +934,7 @@ namespace Dordario.CTM.ServerConsole
             Boolean bln = true;
             Int32 deviceId = 0;
             String deviceName = null;
-            SubDlg_RemoteDisplay.ConnectType connectTarget = SubDlg_RemoteDisplay.ConnectType.None;
+            SubDlg_RemoteDisplay.ConnectType connectTarget = SubDlg_RemoteDisplay.ConnectType.Unconnect;
             String wlanIP = null;
             String lantIP = null;
             String lancIP = null;
@@ -993,19 +993,19 @@ namespace Dordario.CTM.ServerConsole
 
             if (strConnectTarget == Dordario.CTM.ServerConsole.Properties.Res_DgvCellValue.CONNECT_TERM_WLAN)
             {
-                connectTarget = SubDlg_RemoteDisplay.ConnectType.WLAN;
+                connectTarget = SubDlg_RemoteDisplay.ConnectType.WLan;
             }
             else if (strConnectTarget == Dordario.CTM.ServerConsole.Properties.Res_DgvCellValue.CONNET_TERM_LANT)
             {
-                connectTarget = SubDlg_RemoteDisplay.ConnectType.LANT;
+                connectTarget = SubDlg_RemoteDisplay.ConnectType.LanT;
             }
             else if (strConnectTarget == Dordario.CTM.ServerConsole.Properties.Res_DgvCellValue.CONNET_TERM_LANC)
             {
-                connectTarget = SubDlg_RemoteDisplay.ConnectType.LANC;
+                connectTarget = SubDlg_RemoteDisplay.ConnectType.LanC;
             }
             else if (strConnectTarget == Dordario.CTM.ServerConsole.Properties.Res_DgvCellValue.CONNECT_TERM_WAN)
             {
-                connectTarget = SubDlg_RemoteDisplay.ConnectType.WAN;
+                connectTarget = SubDlg_RemoteDisplay.ConnectType.Wan;
             }
 
             //無線IP取得
@@ -1104,12 +1104,12 @@ namespace Dordario.CTM.ServerConsole
 
                     //ログ出力
                     this.scConfig.WriteLog(
-                        Dordario.CTM.Server.Context.LogAction.Display,
+                        Dordario.CTM.Server.Context.LogAction.RequestRemoteDesktop,
                         null,
-                        Dordario.CTM.Server.Context.LogTarget.DeviceRemote,
+                        Dordario.CTM.Server.Context.LogTarget.Device,
                         deviceId,
                         deviceName,
-                        Dordario.CTM.Server.Context.LogLevel.None,
+                        Dordario.CTM.Server.Context.LogLevel.Normal,
                         null
                     );
 

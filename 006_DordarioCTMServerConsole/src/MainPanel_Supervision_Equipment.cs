@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DordarioMsCommon;
 using System.Windows.Forms;
 
-using DordarioMsControl;
 using Dordario.CTM.Server.Context;
 using CtmScFileIO;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
 using Dordario.CTM.Server;
-using CtmScSubDialog;
 
 namespace Dordario.CTM.ServerConsole
 {

@@ -10,9 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
-using CtmScParts;
-using CtmScParts.DataModel;
-using CtmScControl;
 using CtmScFileIO;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.Server.Context;
@@ -361,7 +358,7 @@ namespace Dordario.CTM.ServerConsole
 
 				case "RUN":
 					// This re-runs the received-application-list task for each terminal and task.
-					RetryTask(TaskPushType.EachTaskEachDevice, TaskDivision.RecvAppList);
+					RetryTask(TaskPushType.EachTaskEachDevice, TaskDivision.CollectApplicationList);
 					break;
 
 				//全体の設定マトリックスを表示する

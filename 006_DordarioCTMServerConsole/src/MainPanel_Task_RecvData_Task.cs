@@ -55,7 +55,7 @@ namespace Dordario.CTM.ServerConsole
                 // 上画面(タスク)
                 case ScreenType.Main:
                     // カラム編集ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.COLUMNEDIT,
+                    bsc = new ButtonSc(ToolbarName.COLUMNEDIT,
                                        Properties.ResImage.Sc_Toolbar_ColumnEdit);
                     // Upper-grid buttons go to ToolMainButtonClick, lower-grid buttons to
                     // ToolSubButtonClick, so a button must be wired to the handler of the grid it
@@ -68,28 +68,28 @@ namespace Dordario.CTM.ServerConsole
                                         Properties.Res_ToolTip.COLUMNEDIT);
 
                     // タスク詳細ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.DETAIL,
+                    bsc = new ButtonSc(ToolbarName.DETAIL,
                                        Properties.ResImage.Sc_Toolbar_DispDetail);
                     bsc.Click += new EventHandler(ToolMainButtonClick);
                     this.AddToolControl(ScreenType.Main, bsc,
                                         false, Properties.Res_ToolTip.TASK_DETAIL);
 
                     // 追加ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.ADD,
+                    bsc = new ButtonSc(ToolbarName.ADD,
                                        Properties.ResImage.Sc_Toolbar_Add);
                     bsc.Click += new EventHandler(ToolMainButtonClick);
                     this.AddToolControl(ScreenType.Main, bsc,
                                         true, Properties.Res_ToolTip.TASK_ADD);
 
                     // 編集ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.EDIT_ONE,
+                    bsc = new ButtonSc(ToolbarName.EDIT_ONE,
                                        Properties.ResImage.Sc_Toolbar_EditIndividual);
                     bsc.Click += new EventHandler(ToolMainButtonClick);
                     this.AddToolControl(ScreenType.Main, bsc,
                                         true, Properties.Res_ToolTip.TASK_EDIT);
 
                     // 削除ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.DELETE,
+                    bsc = new ButtonSc(ToolbarName.DELETE,
                                        Properties.ResImage.Sc_Toolbar_Delete);
                     bsc.Click += new EventHandler(ToolMainButtonClick);
                     this.AddToolControl(ScreenType.Main, bsc,
@@ -99,7 +99,7 @@ namespace Dordario.CTM.ServerConsole
                 // 下画面(端末)
                 case ScreenType.Sub:
                     // カラム編集ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.COLUMNEDIT,
+                    bsc = new ButtonSc(ToolbarName.COLUMNEDIT,
                                        Properties.ResImage.Sc_Toolbar_ColumnEdit);
                     // The lower grid reuses the COLUMNEDIT and DELETE names, which stay distinct
                     // only because they route to a different handler than the upper grid's
@@ -109,14 +109,14 @@ namespace Dordario.CTM.ServerConsole
                                         Properties.Res_ToolTip.COLUMNEDIT);
 
                     // 再実行ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.RUN,
+                    bsc = new ButtonSc(ToolbarName.RUN,
                                        Properties.ResImage.Sc_Toolbar_Run);
                     bsc.Click += new EventHandler(ToolSubButtonClick);
                     this.AddToolControl(ScreenType.Sub, bsc,
                                         true, Properties.Res_ToolTip.TASK_RUN);
 
                     // 削除ボタン
-                    bsc = new ButtonSc(ToolButtonNameType.DELETE,
+                    bsc = new ButtonSc(ToolbarName.DELETE,
                                        Properties.ResImage.Sc_Toolbar_Delete);
                     bsc.Click += new EventHandler(ToolSubButtonClick);
                     this.AddToolControl(ScreenType.Sub, bsc,
@@ -564,31 +564,31 @@ namespace Dordario.CTM.ServerConsole
             switch (((ButtonSc)sender).Name)
             {
                 //------------------------------------
-                case ToolButtonNameType.COLUMNEDIT:
+                case ToolbarName.COLUMNEDIT:
                 //------------------------------------
                     ShowColumnEditDialog(mainType);
                     break;
 
                 //------------------------------------
-                case ToolButtonNameType.DETAIL:
+                case ToolbarName.DETAIL:
                 //------------------------------------                    
                     ShowSubDialogConf1(sdType, mainType, _SubDlg_Config1.ScreenType.Detail);
                     break;
 
                 //------------------------------------
-                case ToolButtonNameType.ADD:
+                case ToolbarName.ADD:
                 //------------------------------------              
                     ShowSubDialogConf1(sdType, mainType, _SubDlg_Config1.ScreenType.Add);
                     break;
                                                                                 
                 //------------------------------------
-                case ToolButtonNameType.EDIT_ONE:
+                case ToolbarName.EDIT_ONE:
                 //------------------------------------                    
                     ShowSubDialogConf1(sdType, mainType, _SubDlg_Config1.ScreenType.Edit);
                     break;
 
                 //------------------------------------
-                case ToolButtonNameType.DELETE:
+                case ToolbarName.DELETE:
                 //------------------------------------                    
                     DeleteTask();
                     break;                                         
@@ -609,20 +609,20 @@ namespace Dordario.CTM.ServerConsole
             switch (((ButtonSc)sender).Name)
             {
                 //------------------------------------
-                case ToolButtonNameType.COLUMNEDIT:
+                case ToolbarName.COLUMNEDIT:
                 //------------------------------------
                     ShowColumnEditDialog(subType);
                     break;
 
                 //------------------------------------
-                case ToolButtonNameType.RUN:
+                case ToolbarName.RUN:
                 //------------------------------------                    
                     RetryTask(TaskPushType.OneTaskEachDevice,
-                              Dordario.CTM.Server.Context.TaskDivision.流通端末キャプチャ);
+                              Dordario.CTM.Server.Context.TaskDivision.CollectData);
                     break;
 
                 //------------------------------------
-                case ToolButtonNameType.DELETE:
+                case ToolbarName.DELETE:
                 //------------------------------------
                     ExclusionDeviceFromTask(ExclusionType.OneTaskEachDevice);
                     break;

@@ -4,9 +4,7 @@ namespace Dordario.CTM.ServerConsole
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Windows.Forms;
-	using CtmScControl;
 	using CtmScFileIO;
-	using CtmScParts;
 	using Dordario.CTM.Server.Context;
 	using Dordario.CTM.ServerConsole.Properties;
 	using Dordario.CTM.ServerConsole.Settings;
@@ -527,7 +525,7 @@ namespace Dordario.CTM.ServerConsole
 
 				case "RUN": //「実行」ボタン
 					// Runs the collection task again for each selected task of the current device.
-					RetryTask(_MainPanel_Data.TaskPushType.OneDeviceEachTask, TaskDivision.COLLECT);
+					RetryTask(_MainPanel_Data.TaskPushType.OneDeviceEachTask, TaskDivision.CollectData);
 					break;
 
 				case "DETAIL": //「詳細」ボタン

@@ -493,7 +493,7 @@ namespace Dordario.CTM.ServerConsole
               case "RUN":
                 // Retry and exclusion act per device within one task, which matches the sub grid
                 // listing devices of the selected task.
-                RetryTask(TaskPushType.OneTaskEachDevice, Dordario.CTM.Server.Context.TaskDivision.RETRY);
+                RetryTask(TaskPushType.OneTaskEachDevice, Dordario.CTM.Server.Context.TaskDivision.CollectLog);
                 break;
 
                 // 除外

@@ -536,7 +536,7 @@ namespace Dordario.CTM.ServerConsole
 				case "RUN":
 					// 1端末1構成ごとに、構成の再送信を行う
 					// 再送信を行う構成は送信先転送区分が「コンソール」のみ
-					RetryTask(TaskPushType.OneDeviceEachTask, TaskDivision.Console);
+					RetryTask(TaskPushType.OneDeviceEachTask, TaskDivision.CollectLog);
 					break;
 				// 参照ボタン押下
 				case "DETAIL":

@@ -10,7 +10,6 @@ using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
 using Dordario.CTM.Server.Context;
 using CtmScFileIO;
-using CtmScParts;
 using CtmScReport;
 
 namespace Dordario.CTM.ServerConsole {
@@ -366,7 +365,7 @@ namespace Dordario.CTM.ServerConsole {
                     break;
                 case "RUN":
                     // 強制再実行ボタン
-                    RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.Forced);
+                    RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.DeliveryData);
                     break;
                 case "DELETE":
                     // 除外ボタン

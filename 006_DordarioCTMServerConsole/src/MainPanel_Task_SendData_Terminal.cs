@@ -447,7 +447,7 @@ namespace Dordario.CTM.ServerConsole
 					// pushed as a send.
 					RetryTask( 
 						_MainPanel_Data.TaskPushType.OneDeviceEachTask, 
-						TaskDivision.Send); 
+						TaskDivision.DeliveryData); 
 						break;
                 case "DETAIL":       
 					this.ShowSubDialogConf1(subType, scType, _SubDlg_Config1.ScreenType.View); break;

@@ -519,7 +519,7 @@ namespace Dordario.CTM.ServerConsole
 				case "RUN":
 					// Resend is applied to each device selected in the sub list for the current
 					// task, using the message task type.
-					RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.SendMessage);
+					RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.DeliveryMessage);
 					break;
 
 				case "DELETE":

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using CtmScControl;
 using CtmScFileIO;
-using CtmScTool;
 using Dordario.CTM.Server.Context;
 
 namespace Dordario.CTM.ServerConsole
@@ -449,7 +447,7 @@ namespace Dordario.CTM.ServerConsole
                 case "RUN":
                     // This runs one task on one device. The device is taken from the current
                     // selection in the base class.
-                    RetryTask(_MainPanel_Data.TaskPushType.OneDeviceEachTask, TaskDivision.SendMessage);
+                    RetryTask(_MainPanel_Data.TaskPushType.OneDeviceEachTask, TaskDivision.DeliveryMessage);
                     break;
                 #endregion ツールボタン「今すぐ実行」（サブ）
                 

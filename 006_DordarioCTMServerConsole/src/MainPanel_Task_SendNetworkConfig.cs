@@ -408,7 +408,7 @@ namespace Dordario.CTM.ServerConsole
 					break;
 				case "RUN":               //設定内容更新（実行)
 					// The task is rerun per task and per device, with the Exec division.
-					RetryTask(TaskPushType.EachTaskEachDevice, TaskDivision.Exec);
+					RetryTask(TaskPushType.EachTaskEachDevice, TaskDivision.DeliveryCommunicationSetting);
 					break;
 			}
 		}

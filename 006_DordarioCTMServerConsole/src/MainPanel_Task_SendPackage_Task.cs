@@ -3,28 +3,16 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CtmScControl;
-using CtmScSubDialog;
 using CtmScFileIO;
 using CtmScReport;
-using MS001 = Dordario.CTM.ServerConsole.Properties.Resources_MS001;
-using MS002 = Dordario.CTM.ServerConsole.Properties.Resources_MS002;
-using MS003 = Dordario.CTM.ServerConsole.Properties.Resources_MS003;
-using MS004 = Dordario.CTM.ServerConsole.Properties.Resources_MS004;
-using MsList = Dordario.CTM.ServerConsole.Properties.Resources_MsList;
-using MsCtm = Dordario.CTM.ServerConsole.Properties.Resources_MsCtm;
 using ImgComCtm = Dordario.CTM.ServerConsole.Properties.ResImage;
-using ImgSettings = Dordario.CTM.ServerConsole.Properties.ResImageSettings;
-using StrComCtm = Dordario.CTM.ServerConsole.Properties.Resources_ComCtm;
 using Dordario.CTM.Server.Context;
 using SConfIni = Dordario.CTM.ServerConsole.Settings.Conf_Column_Task;
 using SConfXml = Dordario.CTM.ServerConsole.Settings.Conf_XmlFile;
 using SContent = Dordario.CTM.ServerConsole.Properties.Res_MainDlg;
-using SText = Dordario.CTM.ServerConsole.Properties.Res_Text;
 using SName = Dordario.CTM.ServerConsole.Properties.Res_ColName_Task;
 using STip = Dordario.CTM.ServerConsole.Properties.Res_ToolTip;
 using SMsg = Dordario.CTM.ServerConsole.Properties.Res_Message;
-using SMsgCmt = Dordario.CTM.ServerConsole.Properties.Resources_Message;
 
 namespace Dordario.CTM.ServerConsole
 {
@@ -432,7 +420,7 @@ namespace Dordario.CTM.ServerConsole
                 case "RUN":
                     // The rerun button uses the send-package task division, with one task pushed
                     // to each device.
-                    RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.SettingPackage);
+                    RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.DeliveryPackage);
                     break;
             }
         }

@@ -6,7 +6,6 @@ using System.Linq;
 using Dordario.CTM.Server.Context;
 using CtmScFileIO;
 
-using Res_Base = Dordario.CTM.ServerConsole.Properties.Res_Base;
 using Res_MainDlg = Dordario.CTM.ServerConsole.Properties.Res_MainDlg;
 using Res_ToolTip = Dordario.CTM.ServerConsole.Properties.Res_ToolTip;
 using Res_Message = Dordario.CTM.ServerConsole.Properties.Res_Message;
@@ -590,7 +589,7 @@ namespace Dordario.CTM.ServerConsole
 
 				case "RUN":
 					//強制再送信(1機器x複数タスク)	：TaskDivision.PushServer ※配信しかできない機種もいるので、強制再送信にしている
-					RetryTask(TaskPushType.OneDeviceEachTask, TaskDivision.PushServer);
+					RetryTask(TaskPushType.OneDeviceEachTask, TaskDivision.DeliveryPackage);
 					break;
 
 				case "DETAIL":

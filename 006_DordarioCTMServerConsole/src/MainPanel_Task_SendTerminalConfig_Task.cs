@@ -7,13 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using CtmScFileIO;
-using CtmScForms;
 using CtmScReport;
-using CtmScParts;
-using CtmScSubDialog;
 
 using Dordario.CTM.Server.Context;
-using Dordario.CTM.Server.Common;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
 
@@ -449,7 +445,7 @@ namespace Dordario.CTM.ServerConsole
                     break;
                 case "RUN":
                     // Resends this configuration task to each device, taking one task per device.
-                    RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.Config);
+                    RetryTask(TaskPushType.OneTaskEachDevice, TaskDivision.DeliveryTerminalSetting);
                     break;
             }
         }

@@ -9,9 +9,7 @@ using System.Windows.Forms;
 using Dordario.CTM.ServerConsole.Properties;
 using Dordario.CTM.ServerConsole.Settings;
 using Dordario.CTM.Server.Context;
-using CtmScControl;
 using CtmScFileIO;
-using CtmScParts;
 
 #endregion
 
@@ -500,7 +498,7 @@ namespace Dordario.CTM.ServerConsole
 
                     // Retries the task of the selected row for this one device only, under this
                     // screen's task division.
-                    RetryTask(TaskPushType.OneDeviceEachTask, TaskDivision.Task_SendTerminalConfig_Terminal);
+                    RetryTask(TaskPushType.OneDeviceEachTask, TaskDivision.DeliveryTerminalSetting);
                     break;
 
                 // タスク詳細確認

@@ -1,4 +1,3 @@
-using Dordario.Connect.ScControl;
 
 namespace Dordario.CTM.ServerConsole
 {

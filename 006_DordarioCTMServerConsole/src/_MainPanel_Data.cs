@@ -12,10 +12,10 @@ using System.Data;
 using System.Linq;
 using Dordario.CTM.ServerConsole.Settings;
 using Dordario.CTM.ServerConsole.Properties;
-using CtmScParts;
 using CtmScReport;
 using CtmScFileIO;
 using Dordario.CTM.Server.Context;
+using ConnectStatus = Dordario.CTM.Server.Context.ConnectStatus;
 
 namespace Dordario.CTM.ServerConsole
 {
@@ -591,7 +591,7 @@ namespace Dordario.CTM.ServerConsole
 
 
 
-        protected _MainPanel_Data(ServerConsoleConfig scConfig, ScreenCount screenCnt, string name, Boolean toolPanelDispFlg, string[] titleParts, SplitType splitType, int splitId, string xmlFileMain, string xmlFileSub, string mainColKeyDefId, string mainColKeyDefName, string subColKeyDefId, string subColKeyDefName)
+        protected _MainPanel_Data(ServerConsoleConfig scConfig, ScreenCount screenCnt, string name, Boolean toolPanelDispFlg, string[] titleParts, SplitType splitType, int splitId, string xmlFileMain, string xmlFileSub, string mainColKeyDefId, string mainColKeyDefName, string subColKeyDefId = null, string subColKeyDefName = null)
             : base(scConfig, screenCnt, name, toolPanelDispFlg, titleParts, splitType, splitId)
         {
             // XMLファイルパスを作成
@@ -1240,21 +1240,21 @@ namespace Dordario.CTM.ServerConsole
                 // 次にどのような処理をするかを判定
                 switch (dlg.Config1Result)
                 {
-                    case Config1Result.ModifyComp:
+                    case Config1Result.OK:
                         // このダイアログを閉じてMainを更新
                         Reload();
                         modSubDlgBloop = false;
                         break;
                     case Config1Result.Cancel:
-                    case Config1Result.Error:
+                    case Config1Result.Close:
                         // このダイアログを閉じて終了
                         modSubDlgBloop = false;
                         break;
-                    case Config1Result.ModAddRequest:
+                    case Config1Result.Copy:
                         // このダイアログを念のため閉じて新規で立ち上げ
                         mode = _SubDlg_Config1.ScreenType.Add;
                         break;
-                    case Config1Result.ModModRequest:
+                    case Config1Result.Edit:
                         // このダイアログは残して再度立ち上げ
                         mode = _SubDlg_Config1.ScreenType.Modify;
                         break;
@@ -1353,32 +1353,32 @@ namespace Dordario.CTM.ServerConsole
                             limitCounts = Conf_MainDialog.Default.LimitCount_Task;
                             // Only tasks of the same type that are not flagged deleted count
                             // toward the limit. Mail rules count every CTM601 row.
-                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.RecvData
+                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.CollectData
                                 && o.DeletedFlag != true).Count();
                             break;
                         case SubDlgTypeConf1.Task_SendData:
                             limitCounts = Conf_MainDialog.Default.LimitCount_Task;
-                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.SendData
+                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.DeliveryData
                                 && o.DeletedFlag != true).Count();
                             break;
                         case SubDlgTypeConf1.Task_RecvLog:
                             limitCounts = Conf_MainDialog.Default.LimitCount_Task;
-                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.RecvLog
+                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.CollectLog
                                 && o.DeletedFlag != true).Count();
                             break;
                         case SubDlgTypeConf1.Task_SendMessge:
                             limitCounts = Conf_MainDialog.Default.LimitCount_Task;
-                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.SendMessage
+                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.DeliveryMessage
                                 && o.DeletedFlag != true).Count();
                             break;
                         case SubDlgTypeConf1.Task_SendPackage:
                             limitCounts = Conf_MainDialog.Default.LimitCount_Task;
-                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.SendPackage
+                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.DeliveryPackage
                                 && o.DeletedFlag != true).Count();
                             break;
                         case SubDlgTypeConf1.Task_SendTerminalConfig:
                             limitCounts = Conf_MainDialog.Default.LimitCount_Task;
-                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.SendTerminalConfig
+                            nowCounts = CTMDBService.GetCTM501(context, o => o.Task == (byte)TaskDivision.DeliveryTerminalSetting
                                 && o.DeletedFlag != true).Count();
                             break;
                         case SubDlgTypeConf1.SendMail_Rule:
@@ -1445,11 +1445,11 @@ namespace Dordario.CTM.ServerConsole
             // 次にどのような処理をするかを判定
             switch (dlg.Config2Result)
             {
-                case Config2Result.Comp:
+                case Config2Result.Modify:
                     // MainDialogを更新
                     Reload();
                     break;
-                case Config2Result.Cancel:
+                case Config2Result.Unmodified:
                 default:
                     break;
             }
@@ -1590,8 +1590,8 @@ namespace Dordario.CTM.ServerConsole
                         // ユーザの操作がトリガとなっている場合は運用ログ出力
                         try
                         {
-                            scConfig.WriteLog(context, LogAction.Start, null,
-                                LogTarget.ShowLatestTerminalInfo, dev.DeviceID, dev.DeviceName, LogLevel.INFO, null);
+                            scConfig.WriteLog(context, LogAction.StateMonitoring, null,
+                                LogTarget.Device, dev.DeviceID, dev.DeviceName, LogLevel.Information, null);
                         }
                         catch (Exception) { }
                     }
@@ -1682,8 +1682,8 @@ namespace Dordario.CTM.ServerConsole
 
                     try
                     {
-                        scConfig.WriteLog(context, LogAction.Start, null,
-                            LogTarget.ShowLatestAccessPointInfo, dev.DeviceID, dev.DeviceName, LogLevel.INFO, null);
+                        scConfig.WriteLog(context, LogAction.StateMonitoring, null,
+                            LogTarget.AccessPoint, dev.DeviceID, dev.DeviceName, LogLevel.Information, null);
                     }
                     catch (Exception) { }
                 }
@@ -1761,8 +1761,8 @@ namespace Dordario.CTM.ServerConsole
                         // 操作ログに出力
                         foreach (CTM501 target in CTMDBService.GetCTM501(context, o => taskIdList.Contains(o.TaskID)))
                         {
-                            scConfig.WriteLog(context, LogAction.Delete, null,
-                                LogTarget.SetTask, target.TaskID, target.TaskName, LogLevel.INFO, null);
+                            scConfig.WriteLog(context, LogAction.DeleteTask, null,
+                                LogTarget.Task, target.TaskID, target.TaskName, LogLevel.Information, null);
                         }
 
                         // Tasks are marked deleted with a flag, not removed. This is why
@@ -1886,8 +1886,8 @@ namespace Dordario.CTM.ServerConsole
                         // 操作ログに出力
                         foreach (CTM501 target in CTMDBService.GetCTM501(context, o => taskIdList.Contains(o.TaskID)))
                         {
-                            scConfig.WriteLog(context, LogAction.Exclusion, null,
-                                LogTarget.SetTask, target.TaskID, target.TaskName, LogLevel.INFO, null);
+                            scConfig.WriteLog(context, LogAction.EditTask, null,
+                                LogTarget.Task, target.TaskID, target.TaskName, LogLevel.Information, null);
                         }
 
                         // The pair lists act as a cross product: every listed task is unassigned
@@ -2039,7 +2039,7 @@ namespace Dordario.CTM.ServerConsole
 
                     // Message-send retries are stored with status 1 and every other task type with
                     // 0. Both the CTM505 and CTM511 rows get the same value.
-                    if (targetTask == TaskDivision.SendMessage)
+                    if (targetTask == TaskDivision.DeliveryMessage)
                     {
                         // メッセージ送信の場合はステータスを1で登録する
                         targetDeviceType = 1;
@@ -2056,34 +2056,34 @@ namespace Dordario.CTM.ServerConsole
                         foreach (CTM505 info in CTMDBService.GetCTM505(context).
                             Where(o => deviceIdList.Contains(o.DeviceID) && taskIdList.Contains(o.TaskID)))
                         {
-                            info.Result = (byte)TaskResult.Default;
+                            info.Result = (byte)TaskResult.Unexecuted;
                             info.DetailedResult = "";
                             info.Confirmation = true;
                             info.Status = (byte)targetDeviceType;
                             info.ExecDateTime = DateTime.Now;
                         }
 
-                        CTMDBService.SetCTM505(context, UpdateMode.Modified, (from o in CTMDBService.GetCTM505(context)
+                        CTMDBService.SetCTM505(context, UpdateMode.Update, (from o in CTMDBService.GetCTM505(context)
                                                                               where deviceIdList.Contains(o.DeviceID) && taskIdList.Contains(o.TaskID)
                                                                               select o).ToList(), true);
 
                         foreach (CTM511 info in CTMDBService.GetCTM511(context).
                                 Where(o => deviceIdList.Contains(o.DeviceID) && taskIdList.Contains(o.TaskID)))
                         {
-                            info.Result = (byte)TaskResult.Default;  // 0：処理未実行
+                            info.Result = (byte)TaskResult.Unexecuted;  // 0：処理未実行
                             info.DetailedResult = "";
                             info.Status = (byte)targetDeviceType;
                             info.ExecDateTime = DateTime.Now;
                         }
 
-                        CTMDBService.SetCTM511(context, UpdateMode.Modified, (from o in CTMDBService.GetCTM511(context)
+                        CTMDBService.SetCTM511(context, UpdateMode.Update, (from o in CTMDBService.GetCTM511(context)
                                                                               where deviceIdList.Contains(o.DeviceID) && taskIdList.Contains(o.TaskID)
                                                                               select o).ToList(), true);
 
                         foreach (CTM501 target in CTMDBService.GetCTM501(context).Where(o => taskIdList.Contains(o.TaskID)))
                         {
-                            scConfig.WriteLog(context, LogAction.Retry, null,
-                                LogTarget.SetTask, target.TaskID, target.TaskName, LogLevel.INFO, null);
+                            scConfig.WriteLog(context, LogAction.ReExecutionTask, null,
+                                LogTarget.Task, target.TaskID, target.TaskName, LogLevel.Information, null);
                         }
 
                         tran.Commit();
@@ -2214,16 +2214,16 @@ namespace Dordario.CTM.ServerConsole
                         foreach (CTM601 target in CTMDBService.GetCTM601(context, o => ruleIdList.Contains(o.RuleID)))
                         {
                             scConfig.WriteLog(context, LogAction.DeleteRule, null,
-                                LogTarget.SetRule, target.RuleID, target.RuleName, LogLevel.INFO, null);
+                                LogTarget.Rule, target.RuleID, target.RuleName, LogLevel.Information, null);
                         }
 
                         // ルールを削除
-                        CTMDBService.SetRuleModel(context, UpdateMode.Deleted, (from o in CTMDBService.GetRuleModel(context)
+                        CTMDBService.SetRuleModel(context, UpdateMode.Delete, (from o in CTMDBService.GetRuleModel(context)
                                                                                 where ruleIdList.Contains(o.Rule.RuleID)
                                                                                 select o).ToList(), true);
 
                         // CTM603を変更
-                        CTMDBService.SetCTM603(context, UpdateMode.Deleted, (from o in CTMDBService.GetCTM603(context)
+                        CTMDBService.SetCTM603(context, UpdateMode.Delete, (from o in CTMDBService.GetCTM603(context)
                                                                              where ruleIdList.Contains(o.RuleID)
                                                                              select o).ToList(), true);
 
@@ -2321,18 +2321,18 @@ namespace Dordario.CTM.ServerConsole
                         // 操作ログに関連ルールを出力
                         foreach (CTM601 target in CTMDBService.GetCTM601(context, o => o.RuleID == baseId))
                         {
-                            scConfig.WriteLog(context, LogAction.ExclusionRule, null,
-                                LogTarget.SetRule, target.RuleID, target.RuleName, LogLevel.INFO, null);
+                            scConfig.WriteLog(context, LogAction.EditRule, null,
+                                LogTarget.Rule, target.RuleID, target.RuleName, LogLevel.Information, null);
                         }
 
 
                         // CTM602を変更
-                        CTMDBService.SetCTM602(context, UpdateMode.Deleted, (from o in CTMDBService.GetCTM602(context, o => o.RuleID == baseId)
+                        CTMDBService.SetCTM602(context, UpdateMode.Delete, (from o in CTMDBService.GetCTM602(context, o => o.RuleID == baseId)
                                                                              where targetIdList.Contains(o.TargetID)
                                                                              select o).ToList(), true);
 
                         // CTM603を変更
-                        CTMDBService.SetCTM603(context, UpdateMode.Deleted, (from o in CTMDBService.GetCTM603(context, o => o.RuleID == baseId)
+                        CTMDBService.SetCTM603(context, UpdateMode.Delete, (from o in CTMDBService.GetCTM603(context, o => o.RuleID == baseId)
                                                                              where targetIdList.Contains(o.TargetID)
                                                                              select o).ToList(), true);
                         tran.Commit();
@@ -3119,16 +3119,16 @@ namespace Dordario.CTM.ServerConsole
             // gives Warning. For example, 2 of 3 replies gives Warning.
             if (successCount == wifiData.retryCnt)
             {
-                conStatus = ConnectStatus.Success;
+                conStatus = ConnectStatus.Connected;
 
             }
             else if (successCount == 0)
             {
-                conStatus = ConnectStatus.Fail;
+                conStatus = ConnectStatus.Unconnected;
             }
             else
             {
-                conStatus = ConnectStatus.Warning;
+                conStatus = ConnectStatus.WarningConnected;
             }
 
             // 問い合わせ結果をDBに保存する
@@ -3333,7 +3333,7 @@ namespace Dordario.CTM.ServerConsole
             // InvalidCastException.
             switch ((TaskResult)(Int32)val)
             {
-                case TaskResult.Fail:
+                case TaskResult.Failed:
                     if (iconShowFlg)
                     {
                         // The last argument is the sort rank kept in Tag: Fail 1, not run 2,
@@ -3346,7 +3346,7 @@ namespace Dordario.CTM.ServerConsole
                         dgvc.Value = Res_DgvCellValue.TASKRESULT_FAIL;
                     }
                     break;
-                case TaskResult.Default:
+                case TaskResult.Unexecuted:
                     if (iconShowFlg)
                     {
                         SetImageDataToDataGridViewCell(dgvc, ResImage.Sc_Data_Task_BefSend, Res_DgvCellValue.TASKRESULT_UNEXECUTE, 2);
@@ -3356,7 +3356,7 @@ namespace Dordario.CTM.ServerConsole
                         dgvc.Value = Res_DgvCellValue.TASKRESULT_UNEXECUTE;
                     }
                     break;
-                case TaskResult.Progress:
+                case TaskResult.Executed:
                     if (iconShowFlg)
                     {
                         SetImageDataToDataGridViewCell(dgvc, ResImage.Sc_Data_Task_BefExec, Res_DgvCellValue.TASKRESULT_EXECUTE, 3);
@@ -3366,7 +3366,7 @@ namespace Dordario.CTM.ServerConsole
                         dgvc.Value = Res_DgvCellValue.TASKRESULT_EXECUTE;
                     }
                     break;
-                case TaskResult.Complete:
+                case TaskResult.Succeeded:
                     if (iconShowFlg)
                     {
                         SetImageDataToDataGridViewCell(dgvc, ResImage.Sc_Data_Task_AtfExec, Res_DgvCellValue.TASKRESULT_SUCCESS, 5);
@@ -3395,11 +3395,11 @@ namespace Dordario.CTM.ServerConsole
             }
 
             // 転送完了・展開未完了の場合は配信済みを表示
-            if ((TaskResult?)(Int32?)val1 == TaskResult.Complete)
+            if ((TaskResult?)(Int32?)val1 == TaskResult.Succeeded)
             {
-                if ((TaskResult?)(Int32?)val2 != TaskResult.Complete)
+                if ((TaskResult?)(Int32?)val2 != TaskResult.Succeeded)
                 {
-                    if ((TaskResult?)(Int32?)val2 != TaskResult.Fail)
+                    if ((TaskResult?)(Int32?)val2 != TaskResult.Failed)
                     {
                         if (iconShowFlg)
                         {
@@ -3436,10 +3436,10 @@ namespace Dordario.CTM.ServerConsole
                 case MessageStatus.Read:
                     dgvc.Value = Res_DgvCellValue.READCHECK_READ;
                     break;
-                case MessageStatus.NotRead:
+                case MessageStatus.Unread:
                     dgvc.Value = Res_DgvCellValue.READCHECK_UNREAD;
                     break;
-                case MessageStatus.NotJedge:
+                case MessageStatus.DoNotJudge:
                     dgvc.Value = Res_DgvCellValue.READCHECK_DONOTJEDGET;
                     break;
                 default:
@@ -3475,26 +3475,26 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((TaskTiming)(byte)timing)
             {
-                case TaskTiming.OneProcess:
+                case TaskTiming.Immediate:
                     dgvc.Value = sch;
                     break;
-                case TaskTiming.OneTime:
+                case TaskTiming.YYYYMMDDhhmm:
                     // One-time schedules are stored as "yyyyMMddHHmm". Any other text makes
                     // ParseExact throw.
                     DateTime oneDateTime = DateTime.ParseExact(sch, "yyyyMMddHHmm", null);
                     dgvc.Value = oneDateTime.ToString();
                     break;
-                case TaskTiming.Daily:
+                case TaskTiming.Day_hhmm:
                     // Daily schedules hold two 2-character fields at positions 0 and 2. A string
                     // shorter than 4 throws in Substring.
                     mon = sch.Substring(0, 2);
                     day = sch.Substring(2, 2);
                     dgvc.Value = String.Format(Res_DgvCellValue.TASKSCHEDULE_EVERYDAY, mon, day);
                     break;
-                case TaskTiming.Weekly:
+                case TaskTiming.Week_99hhmm:
                     dgvc.Value = sch;
                     break;
-                case TaskTiming.Monthly:
+                case TaskTiming.Month_DDhhmm:
                     // Monthly schedules hold three 2-character fields. A string shorter than 6
                     // throws in Substring.
                     yea = sch.Substring(0, 2);
@@ -3535,21 +3535,21 @@ namespace Dordario.CTM.ServerConsole
             // Priority order: a failure on either step wins, then an unfinished first step, else
             // the second step. For example, (Complete, Progress) returns the second value,
             // Progress.
-            if (key1int == TaskResult.Fail)
+            if (key1int == TaskResult.Failed)
             {
                 return val1;
             }
 
-            if (key2int == TaskResult.Fail)
+            if (key2int == TaskResult.Failed)
             {
                 return val2;
             }
 
-            if (key1int == TaskResult.Default)
+            if (key1int == TaskResult.Unexecuted)
             {
                 return val1;
             }
-            if (key1int == TaskResult.Progress)
+            if (key1int == TaskResult.Executed)
             {
                 return val1;
             }
@@ -3572,13 +3572,13 @@ namespace Dordario.CTM.ServerConsole
                 case RuleTarget.Terminal:
                     dgvc.Value = Res_DgvCellValue.RULETARGET_TERM;
                     break;
-                case RuleTarget.Ap:
+                case RuleTarget.AccessPoint:
                     dgvc.Value = Res_DgvCellValue.RULETARGET_WIFI;
                     break;
-                case RuleTarget.Pkg:
+                case RuleTarget.PackageTask:
                     dgvc.Value = Res_DgvCellValue.RULETARGET_PACKAGE;
                     break;
-                case RuleTarget.OpeLog:
+                case RuleTarget.Database:
                     dgvc.Value = Res_DgvCellValue.RULETARGET_DATABASE;
                     break;
                 default:
@@ -3625,25 +3625,25 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((RuleDivision)(byte)val)
             {
-                case RuleDivision.UnconnectedOutputHour:
+                case RuleDivision.TerminalNoResponse:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_NORESPONSE;
                     break;
-                case RuleDivision.RamAvailableOutput:
+                case RuleDivision.MemoryAvailSize:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_RAMAVAILABLE;
                     break;
-                case RuleDivision.FlashAvailableOutput:
+                case RuleDivision.DiskAvailSize:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_FLASHAVAILABLE;
                     break;
-                case RuleDivision.UnconnectedOutputHour_Ap:
+                case RuleDivision.AccessPointNoResponse:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_NORESPONSE;
                     break;
-                case RuleDivision.NotifyComp:
+                case RuleDivision.TaskComplete:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_COMPLETE;
                     break;
-                case RuleDivision.RamDiskAvailableOutput_DB:
+                case RuleDivision.DatabaseSize:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_DISKAVAILABLE;
                     break;
-                case RuleDivision.BatteryLifeOutput:
+                case RuleDivision.BatteryLife:
                     dgvc.Value = Res_DgvCellValue.RULETYPE_BATTERYLIFE;
                     break;
                 default:
@@ -3670,25 +3670,25 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((RuleDivision)(byte)type)
             {
-                case RuleDivision.UnconnectedOutputHour:
+                case RuleDivision.TerminalNoResponse:
                     dgvc.Value = (String)val + Res_DgvCellValue.RULEDETAIL_OVERHOUR;
                     break;
-                case RuleDivision.RamAvailableOutput:
+                case RuleDivision.MemoryAvailSize:
                     dgvc.Value = (String)val + Res_DgvCellValue.RULEDETAIL_OVERPERCENT;
                     break;
-                case RuleDivision.FlashAvailableOutput:
+                case RuleDivision.DiskAvailSize:
                     dgvc.Value = (String)val + Res_DgvCellValue.RULEDETAIL_OVERPERCENT;
                     break;
-                case RuleDivision.UnconnectedOutputHour_Ap:
+                case RuleDivision.AccessPointNoResponse:
                     dgvc.Value = (String)val + Res_DgvCellValue.RULEDETAIL_OVERHOUR;
                     break;
-                case RuleDivision.NotifyComp:
+                case RuleDivision.TaskComplete:
                     dgvc.Value = (String)val;
                     break;
-                case RuleDivision.RamDiskAvailableOutput_DB:
+                case RuleDivision.DatabaseSize:
                     dgvc.Value = (String)val + Res_DgvCellValue.RULEDETAIL_OVERMB;
                     break;
-                case RuleDivision.BatteryLifeOutput:
+                case RuleDivision.BatteryLife:
                     // Detail codes "1" to "4" map to fixed texts. Any other value is shown as it
                     // is, and the over-suffix is appended in every case.
                     if ((string)val == "1") { dgvc.Value = Res_DgvCellValue.RULEDETAIL_BATTERYLIFE1; }
@@ -3802,7 +3802,7 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((IP_DHCP)(byte)val)
             {
-                case IP_DHCP.Specified:
+                case IP_DHCP.IP:
                     dgvc.Value = Res_DgvCellValue.IPMODE_IPFIX;
                     break;
                 case IP_DHCP.DHCP:
@@ -3860,7 +3860,7 @@ namespace Dordario.CTM.ServerConsole
                 case WLANPower.On:
                     dgvc.Value = Res_DgvCellValue.ONOFF_ON;
                     break;
-                case WLANPower.Immobility:
+                case WLANPower.Unspecified:
                     dgvc.Value = null;
                     break;
                 default:
@@ -3882,13 +3882,13 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((OpPowerSave)(byte)val)
             {
-                case OpPowerSave.On:
+                case OpPowerSave.Valid:
                     dgvc.Value = Res_DgvCellValue.VALIDINVALID_VALID;
                     break;
-                case OpPowerSave.Off:
+                case OpPowerSave.Invalid:
                     dgvc.Value = Res_DgvCellValue.VALIDINVALID_INVALID;
                     break;
-                case OpPowerSave.Immobility:
+                case OpPowerSave.Unspecified:
                     dgvc.Value = null;
                     break;
                 default:
@@ -3951,16 +3951,16 @@ namespace Dordario.CTM.ServerConsole
             short rssiVal = (short)val;
             switch ((OpRSSILevel)rssiVal)
             {
-                case OpRSSILevel.NOT:
+                case OpRSSILevel.NotRoaming:
                     dgvc.Value = Res_DgvCellValue.WLANRSSILV_NOT;
                     break;
-                case OpRSSILevel.Normal:
+                case OpRSSILevel.Standard:
                     dgvc.Value = Res_DgvCellValue.WLANRSSILV_NORMAL;
                     break;
-                case OpRSSILevel.Prone:
+                case OpRSSILevel.EasyRoaming:
                     dgvc.Value = Res_DgvCellValue.WLANRSSILV_PRONE;
                     break;
-                case OpRSSILevel.Immobility:
+                case OpRSSILevel.Unspecified:
                     dgvc.Value = null;
                     break;
                 default:
@@ -4129,7 +4129,7 @@ namespace Dordario.CTM.ServerConsole
                 case WANRASAuth.CHAP:
                     dgvc.Value = Res_DgvCellValue.WANAUTH_CHAP;
                     break;
-                case WANRASAuth.Immobility:
+                case WANRASAuth.Auto:
                     dgvc.Value = Res_DgvCellValue.WANAUTH_AUTO;
                     break;
                 default:
@@ -4779,13 +4779,13 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((byte)val)
             {
-                case (int)ConnectStatus.Success:
+                case (int)ConnectStatus.Connected:
                     SetImageDataToDataGridViewCell(dgvc, ResImage.Sc_Data_ConnectStatus_Success, Res_DgvCellValue.CONNECT_WIFI_SUCCESS, 3);
                     break;
-                case (int)ConnectStatus.Warning:
+                case (int)ConnectStatus.WarningConnected:
                     SetImageDataToDataGridViewCell(dgvc, ResImage.Sc_Data_ConnectStatus_Warning, Res_DgvCellValue.CONNECT_WIFI_WARNING, 2);
                     break;
-                case (int)ConnectStatus.Fail:
+                case (int)ConnectStatus.Unconnected:
                     SetImageDataToDataGridViewCell(dgvc, ResImage.Sc_Data_ConnectStatus_Fail, Res_DgvCellValue.CONNECT_WIFI_NOT, 1);
                     break;
                 default:
@@ -4835,19 +4835,19 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((History)(byte)val)
             {
-                case History.BA:
+                case History.History1:
                     dgvc.Value = Res_DgvCellValue.HISTORY_1;
                     break;
-                case History.AB:
+                case History.History2:
                     dgvc.Value = Res_DgvCellValue.HISTORY_2;
                     break;
-                case History.RAM:
+                case History.History3:
                     dgvc.Value = Res_DgvCellValue.HISTORY_3;
                     break;
-                case History.BC_A:
+                case History.History4:
                     dgvc.Value = Res_DgvCellValue.HISTORY_4;
                     break;
-                case History.BC:
+                case History.History5:
                     dgvc.Value = Res_DgvCellValue.HISTORY_5;
                     break;
                 default:
@@ -5214,18 +5214,18 @@ namespace Dordario.CTM.ServerConsole
             string strVal = string.Empty;
             switch (input)
             {
-                case ((short)OpRSSILevel.NOT):
+                case ((short)OpRSSILevel.NotRoaming):
                     // The named RSSI levels map to fixed input values: 200, 78 and 72. Immobility
                     // maps to empty.
                     strVal = (200).ToString();
                     break;
-                case ((short)OpRSSILevel.Normal):
+                case ((short)OpRSSILevel.Standard):
                     strVal = (78).ToString();
                     break;
-                case ((short)OpRSSILevel.Prone):
+                case ((short)OpRSSILevel.EasyRoaming):
                     strVal = (72).ToString();
                     break;
-                case ((short)OpRSSILevel.Immobility):
+                case ((short)OpRSSILevel.Unspecified):
                     strVal = string.Empty;
                     break;
                 default:
@@ -5257,7 +5257,7 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((IP_DHCP)(byte)val)
             {
-                case IP_DHCP.Specified:
+                case IP_DHCP.IP:
                     dgvc.Value = Res_DgvCellValue.IPMODE_IPFIX2;
                     break;
                 case IP_DHCP.DHCP:
@@ -5282,13 +5282,13 @@ namespace Dordario.CTM.ServerConsole
 
             switch ((OpPowerSave)(byte)val)
             {
-                case OpPowerSave.On:
+                case OpPowerSave.Valid:
                     dgvc.Value = Res_DgvCellValue.ONOFF_ON;
                     break;
-                case OpPowerSave.Off:
+                case OpPowerSave.Invalid:
                     dgvc.Value = Res_DgvCellValue.ONOFF_OFF;
                     break;
-                case OpPowerSave.Immobility:
+                case OpPowerSave.Unspecified:
                     dgvc.Value = null;
                     break;
                 default:
@@ -5316,7 +5316,7 @@ namespace Dordario.CTM.ServerConsole
                 case WANRASAuth.CHAP:
                     dgvc.Value = Res_DgvCellValue.WANAUTH_CHAP2;
                     break;
-                case WANRASAuth.Immobility:
+                case WANRASAuth.Auto:
                     dgvc.Value = Res_DgvCellValue.WANAUTH_AUTO;
                     break;
                 default:

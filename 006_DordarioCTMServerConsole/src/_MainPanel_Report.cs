@@ -9,12 +9,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dordario.CTM.Server.Context;
-using CtmScControl;
-using CtmScParts;
 using CtmScReport;
-using CtmScSubDialog;
+using ConnectStatus = CtmScReport.ConnectStatus;
 
-using Dordario.CTM.ServerConsole.Code;
 
 //////////////////////
 namespace Dordario.CTM.ServerConsole

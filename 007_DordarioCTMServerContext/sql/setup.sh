@@ -5,7 +5,8 @@
 #   2. creates (or re-keys) the login role CTMDB and drops and recreates the database CTMDB,
 #   3. loads 01_tables.sql, 02_views.sql and 03_functions.sql (from this folder) as role CTMDB,
 #   4. seeds the licence table CTM106 with the trial-start row a fresh install has
-#      (Flag 0, RegistrationDate = now; no licence key is made or stored),
+#      (Flag 0, RegistrationDate = now; no licence key is made or stored), and the captions of
+#      the two group kinds (system setting CTM_Group) that the console shows from its start,
 #   5. writes the environment file CTMSystemEnv.xml that DatabaseContext reads
 #      (Server=localhost, Provider=EF6PostgreSql, the password set in step 2).
 # Running it again gives a fresh, empty database and a new password.
@@ -46,11 +47,14 @@ SQL
 pg -d "$DB_NAME" -c "SET ROLE \"$DB_USER\"" \
     -f "$SQL_DIR/01_tables.sql" -f "$SQL_DIR/02_views.sql" -f "$SQL_DIR/03_functions.sql"
 
-# 4. trial-start row of the licence table, as a fresh install has it
+# 4. trial-start row of the licence table and the group captions, as a fresh install has them
 pg -d "$DB_NAME" -v user="$DB_USER" <<'SQL'
 SET ROLE :"user";
 INSERT INTO ctm106 (key, count, flag, registrationdate, lastmodifyuser, lastmodifydate)
 VALUES ('', 0, 0, localtimestamp(0), 'setup', localtimestamp(0));
+INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
+VALUES ('CTM_Group', 'PlaceGroupName', 'Place group', 'setup', localtimestamp(0)),
+       ('CTM_Group', 'UseGroupName', 'Use group', 'setup', localtimestamp(0));
 SQL
 
 # 5. environment file

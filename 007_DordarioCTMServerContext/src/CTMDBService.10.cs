@@ -262,7 +262,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="entity">ユーザー情報</param>
         /// <param name="commit">コミットするかどうかを指定する</param>
         /// <returns>ユーザー情報ID</returns>
-        public static int CreateUser(DatabaseContext context, CTM102 entity, bool commit)
+        public static int CreateUser(DatabaseContext context, CTM102 entity, bool commit = true)
         {
             if (context == null)
             {
@@ -324,7 +324,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="entity">利用者グループ情報</param>
         /// <param name="commit">コミットするかどうかを指定する</param>
         /// <returns>利用者グループID</returns>
-        public static int CreateUseGroup(DatabaseContext context, CTM103 entity, bool commit)
+        public static int CreateUseGroup(DatabaseContext context, CTM103 entity, bool commit = true)
         {
             if (context == null)
             {
@@ -380,7 +380,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="entity">設置グループ情報</param>
         /// <param name="commit">コミットするかどうかを指定する</param>
         /// <returns>設置グループID</returns>
-        public static int CreatePlaceGroup(DatabaseContext context, CTM104 entity, bool commit)
+        public static int CreatePlaceGroup(DatabaseContext context, CTM104 entity, bool commit = true)
         {
             if (context == null)
             {

@@ -96,7 +96,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="predicate">条件</param>
         /// <returns></returns>
         /// システム障害:DatabaseErrorException 他
-        public static IEnumerable<CTM603> GetCTM603(DatabaseContext context, Expression<Func<CTM603, bool>> predicate)
+        public static IEnumerable<CTM603> GetCTM603(DatabaseContext context, Expression<Func<CTM603, bool>> predicate = null)
         {
             CTM603Repository rep = new CTM603Repository(context);
             return Query<CTM603>(rep, predicate);
@@ -426,7 +426,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="predicate">条件</param> 
         /// <returns></returns>
         /// システム障害:DatabaseErrorException 他
-        public static List<RuleModel> GetRuleModel(DatabaseContext context, Expression<Func<CTM601, bool>> predicate)
+        public static List<RuleModel> GetRuleModel(DatabaseContext context, Expression<Func<CTM601, bool>> predicate = null)
         {
             CTM601Repository rep1 = new CTM601Repository(context);
             CTM602Repository rep2 = new CTM602Repository(context);

@@ -307,7 +307,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM1031> ViewCTM1031(DatabaseContext context, Expression<Func<VIEWCTM1031, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM1031> ViewCTM1031(DatabaseContext context, Expression<Func<VIEWCTM1031, Boolean>> predicate = null)
         {
             // The view methods from here on each build a new repository on the given context and
             // return Query's result directly. None of them checks context for null, so a null
@@ -325,7 +325,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM1032> ViewCTM1032(DatabaseContext context, Expression<Func<VIEWCTM1032, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM1032> ViewCTM1032(DatabaseContext context, Expression<Func<VIEWCTM1032, Boolean>> predicate = null)
         {
             VIEWCTM1032Repository repository = new VIEWCTM1032Repository(context);
             return Query(repository, predicate);
@@ -337,7 +337,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM1033> ViewCTM1033(DatabaseContext context, Expression<Func<VIEWCTM1033, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM1033> ViewCTM1033(DatabaseContext context, Expression<Func<VIEWCTM1033, Boolean>> predicate = null)
         {
             VIEWCTM1033Repository repository = new VIEWCTM1033Repository(context);
             return Query(repository, predicate);
@@ -349,7 +349,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM1041> ViewCTM1041(DatabaseContext context, Expression<Func<VIEWCTM1041, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM1041> ViewCTM1041(DatabaseContext context, Expression<Func<VIEWCTM1041, Boolean>> predicate = null)
         {
             VIEWCTM1041Repository repository = new VIEWCTM1041Repository(context);
             return Query(repository, predicate);
@@ -361,7 +361,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM1042> ViewCTM1042(DatabaseContext context, Expression<Func<VIEWCTM1042, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM1042> ViewCTM1042(DatabaseContext context, Expression<Func<VIEWCTM1042, Boolean>> predicate = null)
         {
             VIEWCTM1042Repository repository = new VIEWCTM1042Repository(context);
             return Query(repository, predicate);
@@ -373,7 +373,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM1043> ViewCTM1043(DatabaseContext context, Expression<Func<VIEWCTM1043, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM1043> ViewCTM1043(DatabaseContext context, Expression<Func<VIEWCTM1043, Boolean>> predicate = null)
         {
             VIEWCTM1043Repository repository = new VIEWCTM1043Repository(context);
             return Query(repository, predicate);
@@ -421,7 +421,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM3011> ViewCTM3011(DatabaseContext context, Expression<Func<VIEWCTM3011, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM3011> ViewCTM3011(DatabaseContext context, Expression<Func<VIEWCTM3011, Boolean>> predicate = null)
         {
             VIEWCTM3011Repository repository = new VIEWCTM3011Repository(context);
             return Query(repository, predicate);
@@ -445,7 +445,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM5011> ViewCTM5011(DatabaseContext context, Expression<Func<VIEWCTM5011, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM5011> ViewCTM5011(DatabaseContext context, Expression<Func<VIEWCTM5011, Boolean>> predicate = null)
         {
             VIEWCTM5011Repository repository = new VIEWCTM5011Repository(context);
             return Query(repository, predicate);
@@ -601,7 +601,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM5041> ViewCTM5041(DatabaseContext context, Expression<Func<VIEWCTM5041, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM5041> ViewCTM5041(DatabaseContext context, Expression<Func<VIEWCTM5041, Boolean>> predicate = null)
         {
             VIEWCTM5041Repository repository = new VIEWCTM5041Repository(context);
             return Query(repository, predicate);
@@ -805,7 +805,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        public static IEnumerable<VIEWCTM5073> ViewCTM5073(DatabaseContext context, Expression<Func<VIEWCTM5073, Boolean>> predicate)
+        public static IEnumerable<VIEWCTM5073> ViewCTM5073(DatabaseContext context, Expression<Func<VIEWCTM5073, Boolean>> predicate = null)
         {
             VIEWCTM5073Repository repository = new VIEWCTM5073Repository(context);
             return Query(repository, predicate);

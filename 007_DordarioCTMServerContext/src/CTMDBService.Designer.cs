@@ -115,7 +115,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM101 Service
-		public static IEnumerable<CTM101> GetCTM101 (DatabaseContext context, Expression<Func<CTM101, bool>> predicate)
+		public static IEnumerable<CTM101> GetCTM101 (DatabaseContext context, Expression<Func<CTM101, bool>> predicate = null)
 		{
 			CTM101Repository repo = new CTM101Repository(context);
 			return Query<CTM101> (repo, predicate);
@@ -125,7 +125,7 @@ namespace Dordario.CTM.Server.Context
 			CTM101Repository repo = new CTM101Repository(context);
 			SetDB<CTM101> (repo, mode, data, commit);
 		}
-		public static void SetCTM101 (DatabaseContext context, UpdateMode mode, List<CTM101> data, bool commit)
+		public static void SetCTM101 (DatabaseContext context, UpdateMode mode, List<CTM101> data, bool commit = true)
 		{
 			CTM101Repository repo = new CTM101Repository(context);
 			SetDB<CTM101> (repo, mode, data, commit);
@@ -137,7 +137,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM102 Service
-		public static IEnumerable<CTM102> GetCTM102 (DatabaseContext context, Expression<Func<CTM102, bool>> predicate)
+		public static IEnumerable<CTM102> GetCTM102 (DatabaseContext context, Expression<Func<CTM102, bool>> predicate = null)
 		{
 			CTM102Repository repo = new CTM102Repository(context);
 			return Query<CTM102> (repo, predicate);
@@ -147,7 +147,7 @@ namespace Dordario.CTM.Server.Context
 			CTM102Repository repo = new CTM102Repository(context);
 			SetDB<CTM102> (repo, mode, data, commit);
 		}
-		public static void SetCTM102 (DatabaseContext context, UpdateMode mode, List<CTM102> data, bool commit)
+		public static void SetCTM102 (DatabaseContext context, UpdateMode mode, List<CTM102> data, bool commit = true)
 		{
 			CTM102Repository repo = new CTM102Repository(context);
 			SetDB<CTM102> (repo, mode, data, commit);
@@ -159,7 +159,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM103 Service
-		public static IEnumerable<CTM103> GetCTM103 (DatabaseContext context, Expression<Func<CTM103, bool>> predicate)
+		public static IEnumerable<CTM103> GetCTM103 (DatabaseContext context, Expression<Func<CTM103, bool>> predicate = null)
 		{
 			CTM103Repository repo = new CTM103Repository(context);
 			return Query<CTM103> (repo, predicate);
@@ -169,7 +169,7 @@ namespace Dordario.CTM.Server.Context
 			CTM103Repository repo = new CTM103Repository(context);
 			SetDB<CTM103> (repo, mode, data, commit);
 		}
-		public static void SetCTM103 (DatabaseContext context, UpdateMode mode, List<CTM103> data, bool commit)
+		public static void SetCTM103 (DatabaseContext context, UpdateMode mode, List<CTM103> data, bool commit = true)
 		{
 			CTM103Repository repo = new CTM103Repository(context);
 			SetDB<CTM103> (repo, mode, data, commit);
@@ -181,7 +181,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM104 Service
-		public static IEnumerable<CTM104> GetCTM104 (DatabaseContext context, Expression<Func<CTM104, bool>> predicate)
+		public static IEnumerable<CTM104> GetCTM104 (DatabaseContext context, Expression<Func<CTM104, bool>> predicate = null)
 		{
 			CTM104Repository repo = new CTM104Repository(context);
 			return Query<CTM104> (repo, predicate);
@@ -191,7 +191,7 @@ namespace Dordario.CTM.Server.Context
 			CTM104Repository repo = new CTM104Repository(context);
 			SetDB<CTM104> (repo, mode, data, commit);
 		}
-		public static void SetCTM104 (DatabaseContext context, UpdateMode mode, List<CTM104> data, bool commit)
+		public static void SetCTM104 (DatabaseContext context, UpdateMode mode, List<CTM104> data, bool commit = true)
 		{
 			CTM104Repository repo = new CTM104Repository(context);
 			SetDB<CTM104> (repo, mode, data, commit);
@@ -247,7 +247,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM201 Service
-		public static IEnumerable<CTM201> GetCTM201 (DatabaseContext context, Expression<Func<CTM201, bool>> predicate)
+		public static IEnumerable<CTM201> GetCTM201 (DatabaseContext context, Expression<Func<CTM201, bool>> predicate = null)
 		{
 			CTM201Repository repo = new CTM201Repository(context);
 			return Query<CTM201> (repo, predicate);
@@ -257,7 +257,7 @@ namespace Dordario.CTM.Server.Context
 			CTM201Repository repo = new CTM201Repository(context);
 			SetDB<CTM201> (repo, mode, data, commit);
 		}
-		public static void SetCTM201 (DatabaseContext context, UpdateMode mode, List<CTM201> data, bool commit)
+		public static void SetCTM201 (DatabaseContext context, UpdateMode mode, List<CTM201> data, bool commit = true)
 		{
 			CTM201Repository repo = new CTM201Repository(context);
 			SetDB<CTM201> (repo, mode, data, commit);
@@ -269,7 +269,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM202 Service
-		public static IEnumerable<CTM202> GetCTM202 (DatabaseContext context, Expression<Func<CTM202, bool>> predicate)
+		public static IEnumerable<CTM202> GetCTM202 (DatabaseContext context, Expression<Func<CTM202, bool>> predicate = null)
 		{
 			CTM202Repository repo = new CTM202Repository(context);
 			return Query<CTM202> (repo, predicate);
@@ -279,7 +279,7 @@ namespace Dordario.CTM.Server.Context
 			CTM202Repository repo = new CTM202Repository(context);
 			SetDB<CTM202> (repo, mode, data, commit);
 		}
-		public static void SetCTM202 (DatabaseContext context, UpdateMode mode, List<CTM202> data, bool commit)
+		public static void SetCTM202 (DatabaseContext context, UpdateMode mode, List<CTM202> data, bool commit = true)
 		{
 			CTM202Repository repo = new CTM202Repository(context);
 			SetDB<CTM202> (repo, mode, data, commit);
@@ -291,7 +291,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM203 Service
-		public static IEnumerable<CTM203> GetCTM203 (DatabaseContext context, Expression<Func<CTM203, bool>> predicate)
+		public static IEnumerable<CTM203> GetCTM203 (DatabaseContext context, Expression<Func<CTM203, bool>> predicate = null)
 		{
 			CTM203Repository repo = new CTM203Repository(context);
 			return Query<CTM203> (repo, predicate);
@@ -301,7 +301,7 @@ namespace Dordario.CTM.Server.Context
 			CTM203Repository repo = new CTM203Repository(context);
 			SetDB<CTM203> (repo, mode, data, commit);
 		}
-		public static void SetCTM203 (DatabaseContext context, UpdateMode mode, List<CTM203> data, bool commit)
+		public static void SetCTM203 (DatabaseContext context, UpdateMode mode, List<CTM203> data, bool commit = true)
 		{
 			CTM203Repository repo = new CTM203Repository(context);
 			SetDB<CTM203> (repo, mode, data, commit);
@@ -445,7 +445,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM501 Service
-		public static IEnumerable<CTM501> GetCTM501 (DatabaseContext context, Expression<Func<CTM501, bool>> predicate)
+		public static IEnumerable<CTM501> GetCTM501 (DatabaseContext context, Expression<Func<CTM501, bool>> predicate = null)
 		{
 			CTM501Repository repo = new CTM501Repository(context);
 			return Query<CTM501> (repo, predicate);
@@ -533,7 +533,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM505 Service
-		public static IEnumerable<CTM505> GetCTM505 (DatabaseContext context, Expression<Func<CTM505, bool>> predicate)
+		public static IEnumerable<CTM505> GetCTM505 (DatabaseContext context, Expression<Func<CTM505, bool>> predicate = null)
 		{
 			CTM505Repository repo = new CTM505Repository(context);
 			return Query<CTM505> (repo, predicate);
@@ -543,7 +543,7 @@ namespace Dordario.CTM.Server.Context
 			CTM505Repository repo = new CTM505Repository(context);
 			SetDB<CTM505> (repo, mode, data, commit);
 		}
-		public static void SetCTM505 (DatabaseContext context, UpdateMode mode, List<CTM505> data, bool commit)
+		public static void SetCTM505 (DatabaseContext context, UpdateMode mode, List<CTM505> data, bool commit = true)
 		{
 			CTM505Repository repo = new CTM505Repository(context);
 			SetDB<CTM505> (repo, mode, data, commit);
@@ -577,7 +577,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM511 Service
-		public static IEnumerable<CTM511> GetCTM511 (DatabaseContext context, Expression<Func<CTM511, bool>> predicate)
+		public static IEnumerable<CTM511> GetCTM511 (DatabaseContext context, Expression<Func<CTM511, bool>> predicate = null)
 		{
 			CTM511Repository repo = new CTM511Repository(context);
 			return Query<CTM511> (repo, predicate);
@@ -587,7 +587,7 @@ namespace Dordario.CTM.Server.Context
 			CTM511Repository repo = new CTM511Repository(context);
 			SetDB<CTM511> (repo, mode, data, commit);
 		}
-		public static void SetCTM511 (DatabaseContext context, UpdateMode mode, List<CTM511> data, bool commit)
+		public static void SetCTM511 (DatabaseContext context, UpdateMode mode, List<CTM511> data, bool commit = true)
 		{
 			CTM511Repository repo = new CTM511Repository(context);
 			SetDB<CTM511> (repo, mode, data, commit);
@@ -621,7 +621,7 @@ namespace Dordario.CTM.Server.Context
 		}
 #endregion
 #region CTM601 Service
-		public static IEnumerable<CTM601> GetCTM601 (DatabaseContext context, Expression<Func<CTM601, bool>> predicate)
+		public static IEnumerable<CTM601> GetCTM601 (DatabaseContext context, Expression<Func<CTM601, bool>> predicate = null)
 		{
 			CTM601Repository repo = new CTM601Repository(context);
 			return Query<CTM601> (repo, predicate);

@@ -701,7 +701,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="context">データベースコンテキスト</param>
         /// <param name="idList">主キーリスト</param>
         /// <param name="commit">コミットフラグ</param>
-        public static void SetTaskDeleteFlag(DatabaseContext context, List<int> idList, bool commit)
+        public static void SetTaskDeleteFlag(DatabaseContext context, List<int> idList, bool commit = true)
         {
             // Null is rejected, while an empty list silently does nothing and does not commit.
             if (idList == null)

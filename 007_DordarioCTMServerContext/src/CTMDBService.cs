@@ -87,7 +87,7 @@ namespace Dordario.CTM.Server.Context
         /// <param name="section">設定情報セクション</param>
         /// <param name="data">設定する値</param>
         /// <param name="commit">trueの場合コミットする</param>
-        public static void SetSystemSetting(DatabaseContext context, string section, List<SystemSetting> data, bool commit)
+        public static void SetSystemSetting(DatabaseContext context, string section, List<SystemSetting> data, bool commit = true)
         {
             if (string.IsNullOrEmpty(section))
             {

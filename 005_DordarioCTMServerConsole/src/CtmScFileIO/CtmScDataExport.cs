@@ -29,6 +29,8 @@ namespace CtmScFileIO
         /// -6:DataGridViewがnullです。
         /// -99:その他例外
         /// </summary>
+        public enum ExportResult { OK = (int)ResultCode.ResOK }
+
         public enum ResultCode
         {
             ResOK = 0,

@@ -1092,7 +1092,7 @@ namespace Dordario.CTM.ServerConsole.Models
                 // Read the stored ResDetails before SetTaskModel runs, so the existing rows go
                 // back to the server with this save. A new task, or one with no stored ResDetails,
                 // sends the empty list.
-                List<TaskModel> taskModelList = CTMDBService.GetTaskModel(dbc, o => { return o.TaskID == TaskID; });
+                List<TaskModel> taskModelList = CTMDBService.GetTaskModel(dbc, o => o.TaskID == TaskID);
 
                 if (0 < taskModelList.Count() && taskModelList.First().ResDetails != null)
                 {
@@ -1135,13 +1135,13 @@ namespace Dordario.CTM.ServerConsole.Models
             // The storage mode depends on two values. A TaskID of 0 always gives InsertAuto. An
             // existing ID gives Insert2 when Insert2Mode is set, and Update otherwise. Insert2Mode
             // stays false unless a caller sets it after construction.
-            CTMDBService.SetTaskModel(dbc, TaskID == 0 ? UpdateMode.InsertAuto : Insert2Mode ? UpdateMode.Insert2 : UpdateMode.Update, list, true);
+            CTMDBService.SetTaskModel(dbc, TaskID == 0 ? UpdateMode.Insert : Insert2Mode ? UpdateMode.Insert2 : UpdateMode.Update, list, true);
 
             if (writeLog)
             {
                 // ログ書き込み
                 scConfig.WriteLog(dbc,
-                                  TaskID == 0 ? LogAction.Insert : LogAction.Update,
+                                  TaskID == 0 ? LogAction.AddTask : LogAction.EditTask,
                                   null,
                                   LogTarget.Task,
                                   taskModel.Base.TaskID, taskModel.Base.TaskName);

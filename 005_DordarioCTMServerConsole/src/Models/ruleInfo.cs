@@ -449,14 +449,14 @@ namespace Dordario.CTM.ServerConsole.Models
 
                         // 保存
 						CTMDBService.SetRuleModel(dbc, 
-                            ((RuleID == 0) ? UpdateMode.Add : UpdateMode.Update), 
+                            ((RuleID == 0) ? UpdateMode.Insert : UpdateMode.Update), 
                             modelList, true
                         );
 
                         // ログの作成
-                        scConfig.WriteLog(dbc, ((RuleID == 0) ? LogAction.ADD : LogAction.UPDATE), 
-						null, LogTarget.RULE, ruleModel.Rule.RuleID, 
-						ruleModel.Rule.RuleName, LogLevel.NORMAL, 
+                        scConfig.WriteLog(dbc, ((RuleID == 0) ? LogAction.AddRule : LogAction.EditRule), 
+						null, LogTarget.Rule, ruleModel.Rule.RuleID, 
+						ruleModel.Rule.RuleName, LogLevel.Normal, 
 						null);
 
                         // トランザクション終了

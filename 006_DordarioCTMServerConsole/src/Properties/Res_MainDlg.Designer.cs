@@ -334,5 +334,22 @@ namespace Dordario.CTM.ServerConsole.Properties {
                 return ResourceManager.GetString("TITLE_EXPIREDEMO", resourceCulture);
             }
         }
+        /// <summary>
+        ///   Region group に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string GROUP_REGION {
+            get {
+                return ResourceManager.GetString("GROUP_REGION", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Usage group に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string GROUP_USE {
+            get {
+                return ResourceManager.GetString("GROUP_USE", resourceCulture);
+            }
+        }
     }
 }
