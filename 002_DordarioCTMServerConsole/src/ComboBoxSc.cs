@@ -24,6 +24,9 @@ namespace Dordario.CTM.ServerConsole
             : this()
         {
             this.Items.AddRange(items);
+            // Callers read SelectedIndex/SelectedItem without choosing one first (Import, Export,
+            // the group combo of _SubDlg_Config2), so the first item starts selected.
+            this.SelectedIndex = 0;
         }
     }
 }

@@ -431,25 +431,16 @@ namespace Dordario.CTM.ServerConsole
 		#region 無線LAN設定バーコード
 
 		/// <summary>
-		/// 選択した端末の無線LAN設定をCSVに書き出し、バーコード印刷ツールを起動する
+		/// 一覧の端末の無線LAN設定をCSVに書き出し、バーコード印刷ツールを起動する
 		/// </summary>
 		private void ExecWlanBarcode()
 		{
-			List<int> rowList = null;
 			List<int> idList = null;
 			List<VIEWCTM2011> results = null;
 			DataGridViewSc dgv = null;
 			int rowNo = 0;
 			string exePath = null;
 			string csvPath = null;
-
-			// 選択行の確認
-			rowList = GetSelectRows(ScreenType.Main);
-			if (rowList == null || rowList.Count == 0)
-			{
-				MessageBoxSc.Error(Res_Message.Error_NotSelectRow);
-				return;
-			}
 
 			// 実行確認
 			if (MessageBoxSc.Question(Res_Message.Question_ExecBarcodeConfigTool) != DialogResult.Yes)
@@ -465,50 +456,37 @@ namespace Dordario.CTM.ServerConsole
 				return;
 			}
 
-			// 選択した端末のIDリスト
-			idList = new List<int>();
-			foreach (int row in rowList)
-			{
-				idList.Add(GetKeyColId(ScreenType.Main, row));
-			}
-
-			// 選択した端末の設定をインポート形式で作成
-			dgv = CreateDataGridView();
 			try
 			{
-				using (DatabaseContext ctmContext = new DatabaseContext())
+				// An empty path means the personal folder could not be made; the tool then starts
+				// without a CSV (ServerConsoleConfig.GetWlanBarcodeCsvFullPath).
+				csvPath = scConfig.GetWlanBarcodeCsvFullPath();
+				if (csvPath != "")
 				{
-					results = CTMDBService.ViewCTM2011(ctmContext, o => idList.Contains(o.DeviceID))
-								.OrderBy(o => o.DeviceName).ToList();
+					// 一覧に表示中の端末の設定をインポート形式で作成
+					idList = new List<int>();
+					for (int row = 0; row < DgvMain.Rows.Count; row++)
+					{
+						idList.Add(GetKeyColId(ScreenType.Main, row));
+					}
+					using (DatabaseContext ctmContext = new DatabaseContext())
+					{
+						results = CTMDBService.ViewCTM2011(ctmContext, o => idList.Contains(o.DeviceID))
+									.OrderBy(o => o.DeviceName).ToList();
+					}
+					dgv = CreateDataGridView();
+					foreach (VIEWCTM2011 r in results)
+					{
+						rowNo = dgv.Rows.Add();
+						SetExportRow(dgv, rowNo, r);
+					}
+
+					// CSV出力（エンコードは設定値）
+					WriteWlanBarcodeCsv(dgv, csvPath, Encoding.GetEncoding(Conf_MainDialog.Default.WLANBARCODE_ENCODE));
 				}
-			}
-			catch (Exception ex)
-			{
-				MessageBoxSc.Error(Res_Message.Error_DbRead, ex);
-				return;
-			}
-			foreach (VIEWCTM2011 r in results)
-			{
-				rowNo = dgv.Rows.Add();
-				SetExportRow(dgv, rowNo, r);
-			}
 
-			// CSV出力（エンコードは設定値）
-			csvPath = scConfig.GetWlanBarcodeCsvFullPath();
-			try
-			{
-				WriteWlanBarcodeCsv(dgv, csvPath, Encoding.GetEncoding(Conf_MainDialog.Default.WLANBARCODE_ENCODE));
-			}
-			catch (Exception ex)
-			{
-				MessageBoxSc.Error(Res_Message.Error_CreateFile, ex);
-				return;
-			}
-
-			// バーコード印刷ツールの起動（CSVのパスを渡す）
-			try
-			{
-				Process.Start(exePath, "\"" + csvPath + "\"");
+				// バーコード印刷ツールの起動（CSVのパスを渡す）
+				Process.Start(exePath, csvPath == "" ? "" : "\"" + csvPath + "\"");
 			}
 			catch (Exception ex)
 			{
