@@ -324,6 +324,265 @@ namespace Dordario.CTM.ServerConsole
         }
 
         /// <summary>
+        /// 入力データ（1件ずつ登録）：新規の初期値をセット
+        /// </summary>
+        /// <remarks>The same defaults as a new row of the list (SetDataAllNewRow).</remarks>
+        protected override void SetDataOneNew()
+        {
+            this.deviceId.Text = string.Empty;
+            this.deviceName.Text = Res_Supervision_Terminal.NEW_DEVICE_NAME + string.Format("{0:D3}", registCount + 1);
+            this.serialNumber.Text = string.Empty;
+            this.modelName.Text = string.Empty;
+            this.deviceComment.Text = string.Empty;
+            this.groupRegion.SelectedValue = 0;
+            this.groupUsage.SelectedValue = 0;
+            this.ipMode.SelectedValue = 0;
+            this.ipAdress.Text = string.Empty;
+            this.mask.Text = string.Empty;
+            this.gateWay.Text = string.Empty;
+            this.dns1.Text = string.Empty;
+            this.dns2.Text = string.Empty;
+            this.wins1.Text = string.Empty;
+            this.wins2.Text = string.Empty;
+            this.wlanPower.SelectedValue = 2;
+            this.opPowerSave.SelectedValue = 2;
+            this.opBand.SelectedValue = string.Empty;
+            this.opRSSILevel.Text = string.Empty;
+            this.opChannel11bgn.Text = string.Empty;
+            this.opChannel11a.Text = string.Empty;
+            this.opScanWaitTime.Text = string.Empty;
+            this.opRAvailableTime.Text = string.Empty;
+            this.opRRSSISpan.Text = string.Empty;
+            this.ws1name.Text = string.Empty;
+            this.ws1secType.SelectedValue = 4;
+            this.ws1secMethod.SelectedValue = 5;
+            this.ws1secKeylength.SelectedValue = 0;
+            this.ws1Wepkey.Text = string.Empty;
+            this.ws1WepkeyIndex.SelectedValue = 5;
+            this.ws1Pskkey.Text = string.Empty;
+            this.ws1PeapUser.Text = string.Empty;
+            this.ws1PeapPass.Text = string.Empty;
+            this.ws1PeapDomain.Text = string.Empty;
+            this.ws1serverCert.SelectedValue = 2;
+            this.ws1EapTlsUser.Text = string.Empty;
+            this.ws1EapTlsCert.Text = string.Empty;
+            this.ws1EapTlsDomain.Text = string.Empty;
+            this.ws1EapTlsServerCert.SelectedValue = 2;
+            this.ws1EaPanName.Text = string.Empty;
+            this.ws1EaPTNLPac.Text = string.Empty;
+            this.ws1EaPMCHPac.Text = string.Empty;
+            this.ws1EaPProv.SelectedValue = 0;
+            this.ws2name.Text = string.Empty;
+            this.ws2secType.SelectedValue = 4;
+            this.ws2secMethod.SelectedValue = 5;
+            this.ws2secKeylength.SelectedValue = 0;
+            this.ws2Wepkey.Text = string.Empty;
+            this.ws2WepkeyIndex.SelectedValue = 5;
+            this.ws2Pskkey.Text = string.Empty;
+            this.ws2PeapUser.Text = string.Empty;
+            this.ws2PeapPass.Text = string.Empty;
+            this.ws2PeapDomain.Text = string.Empty;
+            this.ws2serverCert.SelectedValue = 2;
+            this.ws2EapTlsUser.Text = string.Empty;
+            this.ws2EapTlsCert.Text = string.Empty;
+            this.ws2EapTlsDomain.Text = string.Empty;
+            this.ws2EapTlsServerCert.SelectedValue = 2;
+            this.ws2EaPanName.Text = string.Empty;
+            this.ws2EaPTNLPac.Text = string.Empty;
+            this.ws2EaPMCHPac.Text = string.Empty;
+            this.ws2EaPProv.SelectedValue = 0;
+            this.ws3name.Text = string.Empty;
+            this.ws3secType.SelectedValue = 4;
+            this.ws3secMethod.SelectedValue = 5;
+            this.ws3secKeylength.SelectedValue = 0;
+            this.ws3Wepkey.Text = string.Empty;
+            this.ws3WepkeyIndex.SelectedValue = 5;
+            this.ws3Pskkey.Text = string.Empty;
+            this.ws3PeapUser.Text = string.Empty;
+            this.ws3PeapPass.Text = string.Empty;
+            this.ws3PeapDomain.Text = string.Empty;
+            this.ws3serverCert.SelectedValue = 2;
+            this.ws3EapTlsUser.Text = string.Empty;
+            this.ws3EapTlsCert.Text = string.Empty;
+            this.ws3EapTlsDomain.Text = string.Empty;
+            this.ws3EapTlsServerCert.SelectedValue = 2;
+            this.ws3EaPanName.Text = string.Empty;
+            this.ws3EaPTNLPac.Text = string.Empty;
+            this.ws3EaPMCHPac.Text = string.Empty;
+            this.ws3EaPProv.SelectedValue = 0;
+            this.lanIpmode.SelectedValue = 0;
+            this.lanIpadress.Text = string.Empty;
+            this.lanMask.Text = string.Empty;
+            this.lanGateWay.Text = string.Empty;
+            this.lanDsn1.Text = string.Empty;
+            this.lanDsn2.Text = string.Empty;
+            this.lanWins1.Text = string.Empty;
+            this.lanWins2.Text = string.Empty;
+            this.wanRasEntryName.Text = string.Empty;
+            this.wanRasProvider.Text = string.Empty;
+            this.wanRasUserName.Text = string.Empty;
+            this.wanRasPassword.Text = string.Empty;
+            this.wanRasAuth.SelectedValue = 0;
+            this.assetNumber.Text = string.Empty;
+            this.introductType.Text = string.Empty;
+            this.limitDate.Text = string.Empty;
+            this.purchaseLocation.Text = string.Empty;
+            this.intoroductLocation.Text = string.Empty;
+            this.supSelection1.Text = string.Empty;
+            this.supSelection2.Text = string.Empty;
+            this.supUser.Text = string.Empty;
+            this.introDate.Text = Conf_SubDlg_Config2.Default.Defalt_Date;
+            this.renewDate.Text = Conf_SubDlg_Config2.Default.Defalt_Date;
+            this.supFlg.SelectedValue = true;
+
+            ChangeConfitTitle(this.deviceName.Text);
+            // 新規は未保存のため変更ありとする
+            changeFlg = true;
+        }
+
+        /// <summary>
+        /// 入力データ（1件ずつ登録）：キーで指定した端末の値をセット
+        /// </summary>
+        /// <param name="key">端末ID</param>
+        /// <returns>取得に失敗した場合はfalse</returns>
+        protected override bool SetDataOneExist(int key)
+        {
+            bool ret = true;
+
+            try
+            {
+                using (DatabaseContext dbc = new DatabaseContext())
+                {
+                    foreach (VIEWCTM2011 c in CTMDBService.ViewCTM2011(dbc, o => o.DeviceID == key))
+                    {
+                        this.deviceId.Text = c.DeviceID.ToString();
+                        this.deviceName.Text = c.DeviceName;
+                        this.serialNumber.Text = c.SerialNo;
+                        this.modelName.Text = c.ModelName;
+                        this.deviceComment.Text = c.Comment;
+                        this.groupRegion.SelectedValue = c.PlaceGroupID;
+                        this.groupUsage.SelectedValue = c.UseGroupID;
+                        this.ipMode.SelectedValue = (int)c.WLANDHCP;
+                        this.ipAdress.Text = c.WLANIPAddress;
+                        this.mask.Text = c.WLANSubnetMask;
+                        this.gateWay.Text = c.WLANGateway;
+                        this.dns1.Text = c.WLANDNS1;
+                        this.dns2.Text = c.WLANDNS2;
+                        this.wins1.Text = c.WLANWINS1;
+                        this.wins2.Text = c.WLANWINS2;
+                        this.wlanPower.SelectedValue = (int)c.WLANPower;
+                        this.opPowerSave.SelectedValue = (int)c.OpPowerSave;
+                        this.opBand.SelectedValue = c.OpBand ?? string.Empty;
+                        this.opRSSILevel.Text = ConvertOpRssiLevelToInput(c.OpRSSILevel);
+                        this.opChannel11bgn.Text = ConvertOpChannel11bgnToInput(c.OpChannel11bgn);
+                        this.opChannel11a.Text = ConvertOpChannel11aToInput(c.OpChannel11a);
+                        this.opScanWaitTime.Text = ConvertNumToTextWithoutZero(c.OpScanWaitTime);
+                        this.opRAvailableTime.Text = ConvertNumToTextWithoutZero(c.OpRAvailableTime);
+                        this.opRRSSISpan.Text = ConvertNumToTextWithoutZero(c.OpRRSSISpan);
+                        this.ws1name.Text = c.SSID1Name;
+                        // The method list is rebuilt when the type changes, so the type is set first.
+                        this.ws1secType.SelectedValue = (int)c.SSID1Encryption;
+                        this.ws1secMethod.SelectedValue = (int)c.SSID1EncryptSys;
+                        this.ws1secKeylength.SelectedValue = (int)c.SSID1WEPKeyLen;
+                        this.ws1Wepkey.Text = c.SSID1WEPKey;
+                        this.ws1WepkeyIndex.SelectedValue = (int)c.SSID1WEPKeyIdx;
+                        this.ws1Pskkey.Text = c.SSID1PSKKey;
+                        this.ws1PeapUser.Text = c.SSID1PEAPUName;
+                        this.ws1PeapPass.Text = c.SSID1PEAPPWD;
+                        this.ws1PeapDomain.Text = c.SSID1PEAPDom;
+                        this.ws1serverCert.SelectedValue = (int)c.SSID1PEAPSvCer;
+                        this.ws1EapTlsUser.Text = c.SSID1EAPTLSUName;
+                        this.ws1EapTlsCert.Text = c.SSID1EAPTLSCer;
+                        this.ws1EapTlsDomain.Text = c.SSID1EAPTLSDom;
+                        this.ws1EapTlsServerCert.SelectedValue = (int)c.SSID1EAPTLSSvCer;
+                        this.ws1EaPanName.Text = c.SSID1EAPANName;
+                        this.ws1EaPTNLPac.Text = c.SSID1EAPTNLPac;
+                        this.ws1EaPMCHPac.Text = c.SSID1EAPMCHPac;
+                        this.ws1EaPProv.SelectedValue = (int)c.SSID1EAPProv;
+                        this.ws2name.Text = c.SSID2Name;
+                        // The method list is rebuilt when the type changes, so the type is set first.
+                        this.ws2secType.SelectedValue = (int)c.SSID2Encryption;
+                        this.ws2secMethod.SelectedValue = (int)c.SSID2EncryptSys;
+                        this.ws2secKeylength.SelectedValue = (int)c.SSID2WEPKeyLen;
+                        this.ws2Wepkey.Text = c.SSID2WEPKey;
+                        this.ws2WepkeyIndex.SelectedValue = (int)c.SSID2WEPKeyIdx;
+                        this.ws2Pskkey.Text = c.SSID2PSKKey;
+                        this.ws2PeapUser.Text = c.SSID2PEAPUName;
+                        this.ws2PeapPass.Text = c.SSID2PEAPPWD;
+                        this.ws2PeapDomain.Text = c.SSID2PEAPDom;
+                        this.ws2serverCert.SelectedValue = (int)c.SSID2PEAPSvCer;
+                        this.ws2EapTlsUser.Text = c.SSID2EAPTLSUName;
+                        this.ws2EapTlsCert.Text = c.SSID2EAPTLSCer;
+                        this.ws2EapTlsDomain.Text = c.SSID2EAPTLSDom;
+                        this.ws2EapTlsServerCert.SelectedValue = (int)c.SSID2EAPTLSSvCer;
+                        this.ws2EaPanName.Text = c.SSID2EAPANName;
+                        this.ws2EaPTNLPac.Text = c.SSID2EAPTNLPac;
+                        this.ws2EaPMCHPac.Text = c.SSID2EAPMCHPac;
+                        this.ws2EaPProv.SelectedValue = (int)c.SSID2EAPProv;
+                        this.ws3name.Text = c.SSID3Name;
+                        // The method list is rebuilt when the type changes, so the type is set first.
+                        this.ws3secType.SelectedValue = (int)c.SSID3Encryption;
+                        this.ws3secMethod.SelectedValue = (int)c.SSID3EncryptSys;
+                        this.ws3secKeylength.SelectedValue = (int)c.SSID3WEPKeyLen;
+                        this.ws3Wepkey.Text = c.SSID3WEPKey;
+                        this.ws3WepkeyIndex.SelectedValue = (int)c.SSID3WEPKeyIdx;
+                        this.ws3Pskkey.Text = c.SSID3PSKKey;
+                        this.ws3PeapUser.Text = c.SSID3PEAPUName;
+                        this.ws3PeapPass.Text = c.SSID3PEAPPWD;
+                        this.ws3PeapDomain.Text = c.SSID3PEAPDom;
+                        this.ws3serverCert.SelectedValue = (int)c.SSID3PEAPSvCer;
+                        this.ws3EapTlsUser.Text = c.SSID3EAPTLSUName;
+                        this.ws3EapTlsCert.Text = c.SSID3EAPTLSCer;
+                        this.ws3EapTlsDomain.Text = c.SSID3EAPTLSDom;
+                        this.ws3EapTlsServerCert.SelectedValue = (int)c.SSID3EAPTLSSvCer;
+                        this.ws3EaPanName.Text = c.SSID3EAPANName;
+                        this.ws3EaPTNLPac.Text = c.SSID3EAPTNLPac;
+                        this.ws3EaPMCHPac.Text = c.SSID3EAPMCHPac;
+                        this.ws3EaPProv.SelectedValue = (int)c.SSID3EAPProv;
+                        this.lanIpmode.SelectedValue = (int)c.LANDHCP;
+                        this.lanIpadress.Text = c.LANIPAddress;
+                        this.lanMask.Text = c.LANSubnetMask;
+                        this.lanGateWay.Text = c.LANGateway;
+                        this.lanDsn1.Text = c.LANDNS1;
+                        this.lanDsn2.Text = c.LANDNS2;
+                        this.lanWins1.Text = c.LANWINS1;
+                        this.lanWins2.Text = c.LANWINS2;
+                        this.wanRasEntryName.Text = c.WANRASEntryName;
+                        this.wanRasProvider.Text = c.WANRASProvider;
+                        this.wanRasUserName.Text = c.WANRASUserName;
+                        this.wanRasPassword.Text = c.WANRASPassword;
+                        this.wanRasAuth.SelectedValue = (int)c.WANRASAuth;
+                        this.assetNumber.Text = c.AssetMgtNo;
+                        this.introductType.Text = c.IntroForm;
+                        this.limitDate.Text = c.Deadline;
+                        this.purchaseLocation.Text = c.Purchase;
+                        this.intoroductLocation.Text = c.Destination;
+                        this.supSelection1.Text = c.MgtDept1;
+                        this.supSelection2.Text = c.MgtDept2;
+                        this.supUser.Text = c.MgtUserName;
+                        this.introDate.Text = GetDateFormat(c.IntroDate);
+                        this.renewDate.Text = GetDateFormat(c.UpdateDate);
+                        this.supFlg.SelectedValue = c.ManagedFlag;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBoxSc.Error(Res_Message.Error_DbRead, ex);
+                ret = false;
+            }
+
+            if (ret)
+            {
+                ChangeConfitTitle(this.deviceName.Text);
+                // 値のセットで立った変更フラグを戻す
+                changeFlg = false;
+            }
+
+            return ret;
+        }
+
+        /// <summary>
         /// 単一の追加パート
         /// </summary>
         /// <param name="dbc"></param>

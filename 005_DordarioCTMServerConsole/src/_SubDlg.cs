@@ -118,7 +118,7 @@ namespace Dordario.CTM.ServerConsole
                 case 27: return Res_SubDlg_ErrMessages.TASK_MODIFIED;
                 case 28: return Res_SubDlg_ErrMessages.RULE_MODIFIED;
                 case 30: return Res_SubDlg_ErrMessages.DEVICE_NAME_DUPLICATED;
-                case 36: return Res_SubDlg_ErrMessages.DELETE_DEVICE;
+                case 36: return Res_SubDlg_ErrMessages.COMMON_CHANGEDATA;
                 case 52: return Res_SubDlg_ErrMessages.OVER_COUNT;
                 case 53: return Res_SubDlg_ErrMessages.TARGET_MODIFIED;
                 case 54: return Res_SubDlg_ErrMessages.ADD_MNGFLGON_EXPIREDEMO;
