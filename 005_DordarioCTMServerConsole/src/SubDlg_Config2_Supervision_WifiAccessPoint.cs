@@ -921,11 +921,6 @@ namespace Dordario.CTM.ServerConsole
                 CTMDBService.SetCTM202(dbc, UpdateMode.Update, ctm202, true);
 
                 ret = UniqueCheck(dbc);
-                //監視対象の登録数チェック
-                if (ret)
-                {
-                    ret = CheckManagementFlgCount(dbc);
-                }
             }
             else
             {

@@ -7,6 +7,8 @@
 #   4. seeds the licence table CTM106 with the trial-start row a fresh install has
 #      (Flag 0, RegistrationDate = now; no licence key is made or stored), and the captions of
 #      the two group kinds (system setting CTM_Group) that the console shows from its start,
+#      and the ten user item captions (CTM_GenericItem) that the equipment register and the
+#      environment settings read,
 #   5. writes the environment file CTMSystemEnv.xml that DatabaseContext reads
 #      (Server=localhost, Provider=EF6PostgreSql, the password set in step 2).
 # Running it again gives a fresh, empty database and a new password.
@@ -55,6 +57,17 @@ VALUES ('', 0, 0, localtimestamp(0), 'setup', localtimestamp(0));
 INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
 VALUES ('CTM_Group', 'PlaceGroupName', 'Place group', 'setup', localtimestamp(0)),
        ('CTM_Group', 'UseGroupName', 'Use group', 'setup', localtimestamp(0));
+INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
+VALUES ('CTM_GenericItem', 'GenericItem01', 'User item 1', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem02', 'User item 2', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem03', 'User item 3', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem04', 'User item 4', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem05', 'User item 5', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem06', 'User item 6', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem07', 'User item 7', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem08', 'User item 8', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem09', 'User item 9', 'setup', localtimestamp(0)),
+       ('CTM_GenericItem', 'GenericItem10', 'User item 10', 'setup', localtimestamp(0));
 SQL
 
 # 5. environment file
