@@ -1568,7 +1568,7 @@ namespace Dordario.CTM.ServerConsole
                 {
                     // 接続に利用するIPアドレスの判定
                     ipAddr = GetIpAddrFromConnectTarget(dev.ConnectIP, dev.WLANIPAddress, dev.LANIPAddress,
-                        dev.LANCIPAddress, dev.WLANIPAddress);
+                        dev.LANCIPAddress, dev.WANIPAddress);
 
                     // IPアドレス記載がない場合次へ
                     if (ipAddr == null)
