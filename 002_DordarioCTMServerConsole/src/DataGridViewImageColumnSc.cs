@@ -1,3 +1,5 @@
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Dordario.CTM.ServerConsole
@@ -25,11 +27,26 @@ namespace Dordario.CTM.ServerConsole
             this.Name = name;
             this.HeaderText = headerText;
             this.Width = width;
+            this.CellTemplate = new EmptyImageCell();
             // A null NullValue makes empty cells draw nothing instead of the default missing-image
             // placeholder.
             this.DefaultCellStyle.NullValue = null;
             // Normal draws the image at its own size, without scaling to the cell.
             this.ImageLayout = DataGridViewImageCellLayout.Normal;
+        }
+
+        /// <summary>
+        /// Mono draws its missing-image icon for a null formatted value, whatever NullValue says.
+        /// An empty (transparent) image keeps a cell with no value empty there too.
+        /// </summary>
+        private class EmptyImageCell : DataGridViewImageCell
+        {
+            private static readonly Image empty = new Bitmap(1, 1);
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context) ?? empty;
+            }
         }
     }
 }

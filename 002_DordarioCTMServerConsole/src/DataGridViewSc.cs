@@ -78,7 +78,6 @@ namespace Dordario.CTM.ServerConsole
             if (readOnly)
             {
                 this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                this.RowHeadersVisible = false;
             }
         }
 
