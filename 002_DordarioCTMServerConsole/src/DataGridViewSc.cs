@@ -82,6 +82,37 @@ namespace Dordario.CTM.ServerConsole
         }
 
         /// <summary>
+        /// Mono's DataGridView shows no cell tooltips (only those of error marks), so the tooltip
+        /// of the cell under the mouse (state icons: connection, battery) is shown here there.
+        /// </summary>
+        private static readonly bool monoRuntime = Type.GetType("Mono.Runtime") != null;
+        private ToolTip cellToolTip;
+        private DataGridViewCell toolTipCell;
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (monoRuntime)
+            {
+                HitTestInfo hit = this.HitTest(e.X, e.Y);
+                DataGridViewCell cell = (hit.RowIndex >= 0 && hit.ColumnIndex >= 0) ? this[hit.ColumnIndex, hit.RowIndex] : null;
+                if (cell != toolTipCell)
+                {
+                    toolTipCell = cell;
+                    if (cellToolTip == null)
+                    {
+                        cellToolTip = new ToolTip();
+                    }
+                    cellToolTip.Hide(this);
+                    if (cell != null && !string.IsNullOrEmpty(cell.ToolTipText))
+                    {
+                        cellToolTip.Show(cell.ToolTipText, this, e.X + 12, e.Y + 18, 5000);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// 読み取り専用セルの背景色
         /// </summary>
         public static Color GetReadOnlyCellBackColor()
