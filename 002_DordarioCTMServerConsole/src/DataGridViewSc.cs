@@ -83,6 +83,20 @@ namespace Dordario.CTM.ServerConsole
         }
 
         /// <summary>
+        /// 左上のヘッダセル（これを使う一覧は行ヘッダに見出しを持つので、行ヘッダを表示する）
+        /// </summary>
+        public new DataGridViewHeaderCell TopLeftHeaderCell
+        {
+            get
+            {
+                // A list that names its corner cell (the terminal x application matrix) labels
+                // its rows in the row headers, so they are shown even on a read-only list.
+                this.RowHeadersVisible = true;
+                return base.TopLeftHeaderCell;
+            }
+        }
+
+        /// <summary>
         /// 読み取り専用セルの背景色
         /// </summary>
         public static Color GetReadOnlyCellBackColor()
