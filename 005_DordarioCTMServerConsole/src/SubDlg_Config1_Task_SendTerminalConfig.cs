@@ -442,7 +442,10 @@ namespace Dordario.CTM.ServerConsole
                     ti.Details.Add(detail);
                 }
             }
-            // 配信先（デバイスのみ）を設定
+            // 配信先（グループ・デバイス）を設定
+            // The use groups are kept (CTM504) as in the package task: the terminal register adds a
+            // terminal to the tasks of its use group and model (UpdateTermSettingTargetDevice).
+            ti.DeleteAllUserGroups();
             ti.DeleteAllDevices();
             List<TargetNodeInfo> filteredNode = GetCheckedNodeList();
             foreach (TargetNodeInfo parent_target in filteredNode)
@@ -450,6 +453,10 @@ namespace Dordario.CTM.ServerConsole
                 if (parent_target.Type == TargetNodeInfo.NodeType.Device)
                 {
                     ti.AddDevice(parent_target.ID);
+                }
+                else if (parent_target.Type == TargetNodeInfo.NodeType.Group)
+                {
+                    ti.AddUserGroup(parent_target.ID);
                 }
             }
         }

@@ -299,6 +299,13 @@ namespace Dordario.CTM.ServerConsole
                 this.bspt.mainPanel.AddControl(this.TreeGroup, PanelSc.PosType.Top);
                 this.TreeGroup.Dock = DockStyle.Fill;
             }
+            if (this.comboTarget == null)
+            {
+                // The task dialogs clear their confirm list (ClearTaskConfirm) after building the
+                // screen, so the saved targets are checked in the tree here, while it still holds them.
+                this.UpdateTargetTree();
+                this.OnTargetTreeViewUpdated();
+            }
 
             // 右側：設定内容
             this.bspc = new BasePanel(Conf_BasePanel.Default.TitlePanel_Height, 0);
