@@ -39,7 +39,8 @@ namespace Dordario.CTM.Server.Utility
         }
 
         /** 比較クエリメソッド */
-        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains");
+        // The string overload is named, since the runtime also has Contains(char).
+        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
         /// <summary>
         /// Type.EmptyTypes picks the parameterless overload; a lookup by name alone would be
         /// ambiguous because of the culture overload.
