@@ -423,11 +423,11 @@ CREATE TABLE ctm503 (
     taskid integer NOT NULL,
     sequenceno smallint NOT NULL,
     section text,
-    key text,
+    key text NOT NULL,
     value text,
     lastmodifyuser text,
     lastmodifydate timestamp without time zone NOT NULL,
-    CONSTRAINT pk_ctm503 PRIMARY KEY (taskid, sequenceno)
+    CONSTRAINT pk_ctm503 PRIMARY KEY (taskid, sequenceno, key)
 );
 
 -- CTM504

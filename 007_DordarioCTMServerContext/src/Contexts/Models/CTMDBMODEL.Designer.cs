@@ -6237,7 +6237,7 @@ namespace Dordario.CTM.Server.Context
         }
         private global::System.String _Section;
 
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.String Key
         {
             get
@@ -6247,7 +6247,7 @@ namespace Dordario.CTM.Server.Context
             set
             {
                 ReportPropertyChanging("Key");
-                _Key = StructuralObject.SetValidValue(value, true, "Key");
+                _Key = StructuralObject.SetValidValue(value, false, "Key");
                 ReportPropertyChanged("Key");
             }
         }
