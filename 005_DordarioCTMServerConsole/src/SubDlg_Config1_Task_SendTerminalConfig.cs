@@ -305,6 +305,11 @@ namespace Dordario.CTM.ServerConsole
                 {
                     detail = (taskInfo.Details == null) ? null :
                         taskInfo.Details.FirstOrDefault(o => o.Section == section && o.Key == prop.Name);
+                    // The edit and detail screens lock the list, so they list the task's own items only.
+                    if (scType != ScreenType.New && detail == null)
+                    {
+                        continue;
+                    }
                     rowNo = dgvConfig.Rows.Add();
                     dgvConfig[ColName.SECTION, rowNo].Value = section;
                     dgvConfig[ColName.KEY, rowNo].Value = prop.Name;
