@@ -289,6 +289,13 @@ namespace Dordario.CTM.ServerConsole
             this.TreeGroup.CheckBoxes = true;
             this.TreeGroup.AfterCheck += new TreeViewEventHandler(this.TreeGroupAfterCheck);
             this.TreeGroup.BeforeCheck += new TreeViewCancelEventHandler(this.TreeGroupBeforeCheck);
+            if (this.comboTarget == null)
+            {
+                // Task dialogs clear the loaded targets (ClearTaskConfirm) right after CreateDialog,
+                // so their tree is built and its checks restored here, while the targets are loaded.
+                this.UpdateTargetTree();
+                this.OnTargetTreeViewUpdated();
+            }
             if (this.scType == ScreenType.Detail && this.dgvTarget != null)
             {
                 // The detail screen lists the targets with their results instead of the tree.
