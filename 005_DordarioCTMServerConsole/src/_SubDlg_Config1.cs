@@ -568,12 +568,18 @@ namespace Dordario.CTM.ServerConsole
         #region 入力チェック
 
         /// <summary>
-        /// 使用できない記号のチェック（Validatingイベント）
+        /// 使用できない記号のチェック（Validatingイベント）。名称の欄に使うため、未入力もエラーにします。
         /// </summary>
         protected void Validating_SymbolCheck(object sender, CancelEventArgs e)
         {
             string msg;
             Control c = (Control)sender;
+            if (string.IsNullOrEmpty(c.Text))
+            {
+                this.errorProvider.SetError(c, Res_SubDlg_ErrMessages.EMPTY);
+                e.Cancel = true;
+                return;
+            }
             if (!this.CheckSymbol(c.Text, out msg))
             {
                 this.errorProvider.SetError(c, msg);
