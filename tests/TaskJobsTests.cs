@@ -184,6 +184,28 @@ namespace Tests
         }
 
         [Fact]
+        public void NewTaskDialogRefusesAnEmptyOrSymbolNameAndARelativeFolder()
+        {
+            using (var dlg = new SubDlg_Config1_Task_RecvData(sc, _SubDlg_Config1.ScreenType.New, null))
+            {
+                dlg.Show();
+                Func<string, Control> control = n => (Control)typeof(SubDlg_Config1_Task_RecvData).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                control("folderPath").Text = "/tmp/i9";
+                var results = new List<bool>();
+                foreach (string name in new[] { "", "a/b", "i9 ok" })
+                {
+                    control("taskName").Text = name;
+                    results.Add(dlg.ValidateChildren());
+                }
+                control("folderPath").Text = "i9";
+                results.Add(dlg.ValidateChildren());
+                Assert.Equal(new[] { false, false, true, false }, results.ToArray());
+                typeof(_SubDlg_Config1).GetField("flagConfirmExit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, false);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void TaskCountAndNameCheckCountOnlyLiveTasksOfTheSameKind()
         {
             int before = TaskInfo.GetTaskCount(TaskInfo.TaskType.RecvLog);

@@ -143,6 +143,13 @@ namespace Dordario.CTM.ServerConsole
             {
                 stretch = true;
             }
+            // A control the caller anchored to both sides, placed at the left frame, spans the panel
+            // width (the schedule panels of the data-collection dialog).
+            if (pos == PosType.Left && baseCtrl == null
+                && (ctrl.Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == (AnchorStyles.Left | AnchorStyles.Right))
+            {
+                stretch = true;
+            }
 
             if (pos == PosType.Below)
             {
