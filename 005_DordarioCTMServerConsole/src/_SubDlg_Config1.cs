@@ -568,12 +568,44 @@ namespace Dordario.CTM.ServerConsole
         #region 入力チェック
 
         /// <summary>
-        /// 使用できない記号のチェック（Validatingイベント）
+        /// 子コントロールの入力チェック（OKボタンから呼ばれる）
+        /// </summary>
+        /// <remarks>
+        /// Under Mono the data binding of a field clears the cancel flag that an earlier Validating
+        /// handler set, so an error that a check left on a field also fails the validation.
+        /// </remarks>
+        public override bool ValidateChildren()
+        {
+            bool ret = base.ValidateChildren();
+            Stack<Control> stack = new Stack<Control>(this.Controls.Cast<Control>());
+            while (stack.Count > 0)
+            {
+                Control c = stack.Pop();
+                if (!string.IsNullOrEmpty(this.errorProvider.GetError(c)))
+                {
+                    ret = false;
+                }
+                foreach (Control child in c.Controls)
+                {
+                    stack.Push(child);
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// 使用できない記号のチェック（Validatingイベント）。名称の欄に使うため、未入力もエラーにします。
         /// </summary>
         protected void Validating_SymbolCheck(object sender, CancelEventArgs e)
         {
             string msg;
             Control c = (Control)sender;
+            if (string.IsNullOrEmpty(c.Text))
+            {
+                this.errorProvider.SetError(c, Res_SubDlg_ErrMessages.EMPTY);
+                e.Cancel = true;
+                return;
+            }
             if (!this.CheckSymbol(c.Text, out msg))
             {
                 this.errorProvider.SetError(c, msg);

@@ -39,8 +39,7 @@ namespace Dordario.CTM.Server.Utility
         }
 
         /** 比較クエリメソッド */
-        // The string overload is named, since the runtime also has Contains(char).
-        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
+        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains", new[] { typeof(string) });
         /// <summary>
         /// Type.EmptyTypes picks the parameterless overload; a lookup by name alone would be
         /// ambiguous because of the culture overload.
