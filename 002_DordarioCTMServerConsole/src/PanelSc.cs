@@ -68,7 +68,6 @@ namespace Dordario.CTM.ServerConsole
             /// <summary>残りの領域全体（基準コントロールの下、または枠の左上から）</summary>
             Fill = 6,
             fill = Fill,
-            FillToTop = Fill,
             ExpandBottom = Fill,
 
             /// <summary>枠の右上</summary>
@@ -76,6 +75,9 @@ namespace Dordario.CTM.ServerConsole
 
             /// <summary>続けて配置（幅を広げるコントロールは基準の下、それ以外は基準の右）</summary>
             Below = 8,
+
+            /// <summary>枠の左上端（サイズは呼び出し側の設定のまま。はみ出した分はスクロール）</summary>
+            FillToTop = 9,
         }
 
         #endregion
@@ -223,6 +225,10 @@ namespace Dordario.CTM.ServerConsole
                     fill = true;
                     stretch = true;
                     anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                    break;
+                case PosType.FillToTop:
+                    x = 0;
+                    y = 0;
                     break;
                 default:
                     break;
