@@ -1,7 +1,8 @@
 // Stand-in for the Chart control of System.Windows.Forms.DataVisualization (the .NET Framework
 // chart control), which Mono ships only as a stub that throws. It draws, with GDI+, the first chart
 // area of the chart, its series as a pie, column or bar chart (the type the series names), the
-// titles and the first enabled legend. No 3D, no tooltips, no hit-testing, no other chart types.
+// titles and the first enabled legend, and shows a point's ToolTip text while the pointer is over
+// its slice or column. No 3D, no other hit-testing, no other chart types.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -38,6 +39,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Titles = new TitleCollection(this);
         }
 
+        /// <summary>Where each drawn point lies, from the last paint (for its tooltip).</summary>
+        private readonly List<KeyValuePair<GraphicsPath, DataPoint>> pointAreas = new List<KeyValuePair<GraphicsPath, DataPoint>>();
+        private readonly ToolTip pointToolTip = new ToolTip();
+        private DataPoint toolTipPoint;
+
         public ChartAreaCollection ChartAreas { get; private set; }
         public LegendCollection Legends { get; private set; }
         public SeriesCollection Series { get; private set; }
@@ -62,9 +68,55 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Draw(e.Graphics, ClientRectangle);
         }
 
+        /// <summary>Shows the ToolTip text of the point under the pointer, as the framework chart does.</summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            DataPoint point = PointAt(e.Location);
+            if (point == toolTipPoint)
+            {
+                return;
+            }
+            toolTipPoint = point;
+            if (point == null || string.IsNullOrEmpty(point.ToolTip))
+            {
+                pointToolTip.Hide(this);
+            }
+            else
+            {
+                pointToolTip.Show(point.ToolTip, this, e.X + 2, e.Y + 18);
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            toolTipPoint = null;
+            pointToolTip.Hide(this);
+        }
+
+        /// <summary>The point drawn at the location (client coordinates), or null.</summary>
+        private DataPoint PointAt(Point location)
+        {
+            DataPoint point = null;
+            foreach (KeyValuePair<GraphicsPath, DataPoint> area in pointAreas)
+            {
+                if (area.Key.IsVisible(location))
+                {
+                    point = area.Value;
+                }
+            }
+            return point;
+        }
+
         private void Draw(Graphics g, Rectangle bounds)
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;
+            foreach (KeyValuePair<GraphicsPath, DataPoint> drawn in pointAreas)
+            {
+                drawn.Key.Dispose();
+            }
+            pointAreas.Clear();
             using (SolidBrush back = new SolidBrush(BackColor))
             {
                 g.FillRectangle(back, bounds);
@@ -325,6 +377,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     g.FillPie(b, pie.X, pie.Y, pie.Width, pie.Height, angle, sweep);
                 }
+                GraphicsPath slice = new GraphicsPath();
+                slice.AddPie(pie.X, pie.Y, pie.Width, pie.Height, angle, sweep);
+                pointAreas.Add(new KeyValuePair<GraphicsPath, DataPoint>(slice, p));
                 if (outline)
                 {
                     using (Pen pen = MakePen(s.BorderColor, s.BorderDashStyle))
@@ -495,6 +550,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     g.FillRectangle(b, bar);
                 }
+                GraphicsPath column = new GraphicsPath();
+                column.AddRectangle(bar);
+                pointAreas.Add(new KeyValuePair<GraphicsPath, DataPoint>(column, p));
                 using (Pen pen = MakePen(s.BorderColor, s.BorderDashStyle))
                 {
                     if (pen != null && bar.Width > 0 && bar.Height > 0)
