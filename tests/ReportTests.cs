@@ -224,7 +224,7 @@ namespace Tests
                 .Where(r => r.Length > 0).ToArray();
         }
 
-        private static string[] Weekdays =
+        private static readonly string[] Weekdays =
             { "REP7_VAL_SUN", "REP7_VAL_MON", "REP7_VAL_TUE", "REP7_VAL_WED", "REP7_VAL_THU", "REP7_VAL_FRI", "REP7_VAL_SAT" };
 
         // ---- job 12: report list ----
