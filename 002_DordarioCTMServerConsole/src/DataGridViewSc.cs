@@ -145,6 +145,26 @@ namespace Dordario.CTM.ServerConsole
         }
 
         /// <summary>
+        /// 列の値で並べ替えます。
+        /// </summary>
+        /// <param name="dataGridViewColumn">並べ替える列</param>
+        /// <param name="direction">並べ替えの方向</param>
+        public new void Sort(DataGridViewColumn dataGridViewColumn, System.ComponentModel.ListSortDirection direction)
+        {
+            // Mono compares the display texts unless both cells are typed DateTime, so dates would
+            // sort as strings; Windows Forms compares the values. Date cells are typed first.
+            foreach (DataGridViewRow row in this.Rows)
+            {
+                DataGridViewCell cell = row.Cells[dataGridViewColumn.Index];
+                if (cell.Value is DateTime)
+                {
+                    cell.ValueType = typeof(DateTime);
+                }
+            }
+            base.Sort(dataGridViewColumn, direction);
+        }
+
+        /// <summary>
         /// 選択されている行の番号を取得します（昇順、選択なしは空のリスト）。
         /// </summary>
         public List<int> GetSelectRows()
