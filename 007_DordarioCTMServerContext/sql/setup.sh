@@ -7,6 +7,7 @@
 #   4. seeds the licence table CTM106 with the trial-start row a fresh install has
 #      (Flag 0, RegistrationDate = now; no licence key is made or stored), and the captions of
 #      the two group kinds (system setting CTM_Group) that the console shows from its start,
+#      and the other system settings the environment-settings dialog reads and writes,
 #   5. writes the environment file CTMSystemEnv.xml that DatabaseContext reads
 #      (Server=localhost, Provider=EF6PostgreSql, the password set in step 2).
 # Running it again gives a fresh, empty database and a new password.
@@ -55,6 +56,23 @@ VALUES ('', 0, 0, localtimestamp(0), 'setup', localtimestamp(0));
 INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
 VALUES ('CTM_Group', 'PlaceGroupName', 'Place group', 'setup', localtimestamp(0)),
        ('CTM_Group', 'UseGroupName', 'Use group', 'setup', localtimestamp(0));
+-- the rows the environment-settings pages read and write back by key (SubDlg_EnvConfig.4-.9);
+-- values are the console's defaults (Conf_EnvConfig), labels as the page names them, others empty
+INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
+SELECT 'CTM_GenericItem', 'GenericItem' || to_char(n, 'FM00'), 'User item ' || n, 'setup', localtimestamp(0)
+  FROM generate_series(1, 10) AS n;
+INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
+SELECT s, k, v, 'setup', localtimestamp(0) FROM (VALUES
+       ('CTM_MailServer', 'Host', ''), ('CTM_MailServer', 'Port', '25'),
+       ('CTM_MailServer', 'UserName', ''), ('CTM_MailServer', 'Password', ''),
+       ('CTM_MailServer', 'From', ''), ('CTM_MailServer', 'DisplayName', ''),
+       ('CTM_MailServer', 'Option01', '0'),
+       ('CTM_Agent', 'HTCommInterval', '10'), ('CTM_Agent', 'HTReRunCount', '3'),
+       ('CTM_Agent', 'HTReRunInterval', '10'), ('CTM_AccessPoint', 'APCommInterval', '10'),
+       ('CTM_DefaultPath', 'Data', ''), ('CTM_DefaultPath', 'Log', ''),
+       ('CTM_DefaultPath', 'Export', ''), ('CTM_DefaultPath', 'Import', ''),
+       ('CTM_Server', 'IPAddress', ''), ('CTM_Server', 'Port', '61611'),
+       ('CTM_BatteryLife', 'Enable', '0'), ('CTM_BatteryLife', 'DisplayPeriod', '30')) AS t(s, k, v);
 SQL
 
 # 5. environment file
