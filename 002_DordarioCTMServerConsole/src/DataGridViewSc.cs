@@ -83,6 +83,44 @@ namespace Dordario.CTM.ServerConsole
         }
 
         /// <summary>
+        /// 行コレクションを作成します（データソースに結び付いた行の削除をデータソースへ渡すもの）。
+        /// </summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRowCollection(this);
+        }
+
+        /// <summary>
+        /// Rows.RemoveAt on a bound grid deletes the bound item from the data source, as Windows
+        /// Forms does (Mono removes only the grid row and leaves the DataRow unchanged).
+        /// </summary>
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            private readonly DataGridView owner;
+
+            public BoundRowCollection(DataGridView owner) : base(owner)
+            {
+                this.owner = owner;
+            }
+
+            public override void RemoveAt(int index)
+            {
+                System.Data.DataRowView item = (this.owner.DataSource != null) ? this[index].DataBoundItem as System.Data.DataRowView : null;
+                if (item == null)
+                {
+                    base.RemoveAt(index);
+                    return;
+                }
+                int count = this.Count;
+                item.Delete();
+                if (this.Count == count)
+                {
+                    base.RemoveAt(index);
+                }
+            }
+        }
+
+        /// <summary>
         /// 読み取り専用セルの背景色
         /// </summary>
         public static Color GetReadOnlyCellBackColor()
