@@ -39,7 +39,7 @@ namespace Dordario.CTM.Server.Utility
         }
 
         /** 比較クエリメソッド */
-        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains");
+        private readonly MethodInfo Contains = typeof(string).GetMethod("Contains", new[] { typeof(string) });
         /// <summary>
         /// Type.EmptyTypes picks the parameterless overload; a lookup by name alone would be
         /// ambiguous because of the culture overload.
