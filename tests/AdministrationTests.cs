@@ -142,6 +142,8 @@ namespace Tests
             {
                 OnUiThread(() =>
                 {
+                    // A message box here would be a failure: it is answered and shown by the assertion.
+                    using (var boxes = new MessageBoxes(DialogResult.OK))
                     using (var dlg = Open(new SubDlg_EnvConfig(Admin())))
                     {
                         SelectPage(dlg, "USERITEM");
@@ -156,6 +158,7 @@ namespace Tests
                         number.Value = number.Value == 20 ? 21 : 20;
                         Apply(dlg);
                         Assert.Equal(number.Value.ToString(), Setting("CTM_Agent", "HTCommInterval"));
+                        Assert.Empty(boxes.Texts);
                         Assert.True(dlg.writeDbFlg);
                     }
                 });
@@ -192,6 +195,8 @@ namespace Tests
             {
                 OnUiThread(() =>
                 {
+                    // A message box here would be a failure: it is answered and shown by the assertion.
+                    using (var boxes = new MessageBoxes(DialogResult.OK))
                     using (var dlg = Open(new SubDlg_EnvConfig(Admin())))
                     {
                         SelectPage(dlg, "GROUPREGION");
@@ -213,6 +218,7 @@ namespace Tests
                         row.Selected = true;
                         Member<Button>(dlg, "btnDel").PerformClick();
                         Apply(dlg);
+                        Assert.Empty(boxes.Texts);
 
                         using (var dbc = new DatabaseContext())
                         {
@@ -228,6 +234,62 @@ namespace Tests
                 {
                     CTMDBService.SetCTM203(dbc, UpdateMode.Delete, CTMDBService.GetCTM203(dbc, d => d.DeviceID == equipment).ToList(), true);
                     CTMDBService.SetCTM104(dbc, UpdateMode.Delete, CTMDBService.GetCTM104(dbc, g => g.PlaceGroupName == name).ToList(), true);
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletingAUsageGroupRepointsItsEquipmentAndDeletesItsTasks()
+        {
+            string name = "AdministrationTests usage " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int equipment = 0, task = 0;
+            try
+            {
+                OnUiThread(() =>
+                {
+                    // A message box here would be a failure: it is answered and shown by the assertion.
+                    using (var boxes = new MessageBoxes(DialogResult.OK))
+                    using (var dlg = Open(new SubDlg_EnvConfig(Admin())))
+                    {
+                        SelectPage(dlg, "GROUPUSAGE");
+                        Member<Button>(dlg, "btnAdd").PerformClick();
+                        var table = Member<System.Data.DataTable>(dlg, "dtb");
+                        table.Rows[table.Rows.Count - 1]["NAME"] = name;
+                        Apply(dlg);
+
+                        int group;
+                        using (var dbc = new DatabaseContext())
+                        {
+                            group = CTMDBService.GetCTM103(dbc, g => g.UseGroupName == name).Single().UseGroupID;
+                            equipment = CTMDBService.CreateEquipment(dbc, new CTM203 { DeviceName = "AdministrationTests equipment", UseGroupID = group }, true);
+                            task = CTMDBService.CreateTask(dbc, new CTM501 { TaskName = "AdministrationTests package", Task = 7, EntryDateTime = DateTime.Now }, true);
+                            CTMDBService.SetCTM504(dbc, UpdateMode.Insert, new CTM504 { TaskID = task, UseGroupID = group }, true);
+                        }
+
+                        DataGridView grid = Member<DataGridView>(dlg, "dgv");
+                        grid.ClearSelection();
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NAME"].Value == name).Selected = true;
+                        Member<Button>(dlg, "btnDel").PerformClick();
+                        Apply(dlg);
+                        Assert.Empty(boxes.Texts);
+
+                        using (var dbc = new DatabaseContext())
+                        {
+                            Assert.Empty(CTMDBService.GetCTM103(dbc, g => g.UseGroupID == group));
+                            Assert.Equal(0, CTMDBService.GetCTM203(dbc, d => d.DeviceID == equipment).Single().UseGroupID);
+                            Assert.True(CTMDBService.GetCTM501(dbc, t => t.TaskID == task).Single().DeletedFlag);
+                        }
+                    }
+                });
+            }
+            finally
+            {
+                using (var dbc = new DatabaseContext())
+                {
+                    CTMDBService.SetCTM203(dbc, UpdateMode.Delete, CTMDBService.GetCTM203(dbc, d => d.DeviceID == equipment).ToList(), true);
+                    CTMDBService.SetCTM504(dbc, UpdateMode.Delete, CTMDBService.GetCTM504(dbc, t => t.TaskID == task).ToList(), true);
+                    CTMDBService.SetCTM501(dbc, UpdateMode.Delete, CTMDBService.GetCTM501(dbc, t => t.TaskID == task).ToList(), true);
+                    CTMDBService.SetCTM103(dbc, UpdateMode.Delete, CTMDBService.GetCTM103(dbc, g => g.UseGroupName == name).ToList(), true);
                 }
             }
         }
