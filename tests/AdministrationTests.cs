@@ -468,6 +468,7 @@ namespace Tests
                 OnUiThread(() =>
                 {
                     var sc = Admin();
+                    using (var boxes = new MessageBoxes(DialogResult.OK))
                     using (var dlg = Open(new SubDlg_Log(sc)))
                     {
                         using (var dbc = new DatabaseContext())
@@ -493,6 +494,7 @@ namespace Tests
                         object[] args = { file, CtmScFileIO.CtmScDataExport.ExportEncode.UTF8, 0, DateTime.Today, 1, null };
                         Assert.True((bool)Call(dlg, "ExecExportFromDgvFunc", args));
                         Assert.Equal(0, (int)args[2]);
+                        Assert.Empty(boxes.Texts);
                     }
                 });
                 Assert.Contains(detail, File.ReadAllText(file));
@@ -555,13 +557,11 @@ namespace Tests
             {
                 OnUiThread(() =>
                 {
+                    using (var boxes = new MessageBoxes(DialogResult.OK))
                     using (var dlg = Open(new SubDlg_OldDataDelete(Admin())))
                     {
-                        using (var boxes = new MessageBoxes(DialogResult.OK))
-                        {
-                            Member<Button>(dlg, "btnOk").PerformClick();
-                            Assert.Equal(new[] { Res_Message.Error_NotCheck }, boxes.Texts.Distinct().Where(t => t == Res_Message.Error_NotCheck));
-                        }
+                        Member<Button>(dlg, "btnOk").PerformClick();
+                        Assert.Equal(new[] { Res_Message.Error_NotCheck }, boxes.Texts.ToArray());
                         Assert.False(dlg.execFlg);
 
                         Member<DateTimePicker>(dlg, "dtpRange").Value = PurgeDate;
@@ -569,6 +569,7 @@ namespace Tests
                         Member<CheckBox>(dlg, "chkLog").Checked = true;
                         Member<Button>(dlg, "btnOk").PerformClick();
                         Assert.True(dlg.execFlg);
+                        Assert.Single(boxes.Texts);
                     }
                 });
                 using (var dbc = new DatabaseContext())
