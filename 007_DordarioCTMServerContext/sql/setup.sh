@@ -56,8 +56,10 @@ VALUES ('', 0, 0, localtimestamp(0), 'setup', localtimestamp(0));
 INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
 VALUES ('CTM_Group', 'PlaceGroupName', 'Place group', 'setup', localtimestamp(0)),
        ('CTM_Group', 'UseGroupName', 'Use group', 'setup', localtimestamp(0));
--- the rows the environment-settings pages read and write back by key (SubDlg_EnvConfig.4-.9);
--- values are the console's defaults (Conf_EnvConfig), labels as the page names them, others empty
+-- the rows the environment-settings pages read and write back by key (SubDlg_EnvConfig.4-.9), and
+-- the agent port and access point probe settings that the request and probe jobs read;
+-- values are the console's defaults (Conf_EnvConfig, Conf_MainDialog.TAPort_Default; the probe's
+-- retries as the terminals'), labels as the page names them, others empty
 INSERT INTO ctm101 (section, key, value, lastmodifyuser, lastmodifydate)
 SELECT 'CTM_GenericItem', 'GenericItem' || to_char(n, 'FM00'), 'User item ' || n, 'setup', localtimestamp(0)
   FROM generate_series(1, 10) AS n;
@@ -68,7 +70,9 @@ SELECT s, k, v, 'setup', localtimestamp(0) FROM (VALUES
        ('CTM_MailServer', 'From', ''), ('CTM_MailServer', 'DisplayName', ''),
        ('CTM_MailServer', 'Option01', '0'),
        ('CTM_Agent', 'HTCommInterval', '10'), ('CTM_Agent', 'HTReRunCount', '3'),
-       ('CTM_Agent', 'HTReRunInterval', '10'), ('CTM_AccessPoint', 'APCommInterval', '10'),
+       ('CTM_Agent', 'HTReRunInterval', '10'), ('CTM_Agent', 'TAPort', '61610'),
+       ('CTM_AccessPoint', 'APCommInterval', '10'),
+       ('CTM_AccessPoint', 'APReRunInterval', '10'), ('CTM_AccessPoint', 'APReRunCount', '3'),
        ('CTM_DefaultPath', 'Data', ''), ('CTM_DefaultPath', 'Log', ''),
        ('CTM_DefaultPath', 'Export', ''), ('CTM_DefaultPath', 'Import', ''),
        ('CTM_Server', 'IPAddress', ''), ('CTM_Server', 'Port', '61611'),
