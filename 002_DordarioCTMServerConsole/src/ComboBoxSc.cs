@@ -24,6 +24,11 @@ namespace Dordario.CTM.ServerConsole
             : this()
         {
             this.Items.AddRange(items);
+            // 先頭の項目を選択状態にする
+            if (items.Length > 0)
+            {
+                this.SelectedIndex = 0;
+            }
         }
     }
 }

@@ -120,10 +120,10 @@ namespace Dordario.CTM.ServerConsole
         private static string mutexNameForOnlyOneAdmin = @"Global\CTMServerConsoleAdmin";
 
         /// <summary>ユーザ単位の多重起動防止用Mutex</summary>
-        private static Mutex mutexForMultipleUser = null;
+        private static GlobalMutex mutexForMultipleUser = null;
 
         /// <summary>管理者単独実行用Mutex</summary>
-        private static Mutex mutexForOnlyOneAdmin = null;
+        private static GlobalMutex mutexForOnlyOneAdmin = null;
 
         // ファイルメニュー
         FileMenu fm;
@@ -892,7 +892,7 @@ namespace Dordario.CTM.ServerConsole
             try
             {
                 // ユーザ名を付けた名前付きMutexを獲得することで同一ユーザの複数起動を抑止する
-                MainDialog.mutexForMultipleUser = new Mutex(false, MainDialog.mutexNameForMultipleUser + userName);
+                MainDialog.mutexForMultipleUser = new GlobalMutex(false, MainDialog.mutexNameForMultipleUser + userName);
 
                 // WaitOneで、排他処理の開始を告げる
                 // 0 を指定しているため、すでに所有権が確保されているなら、false に。確保されていなければ、true になる。
@@ -1097,7 +1097,7 @@ namespace Dordario.CTM.ServerConsole
                 try
                 {
                     // 管理ユーザー用のMutexを獲得する
-                    MainDialog.mutexForOnlyOneAdmin = new Mutex(false, MainDialog.mutexNameForOnlyOneAdmin);
+                    MainDialog.mutexForOnlyOneAdmin = new GlobalMutex(false, MainDialog.mutexNameForOnlyOneAdmin);
 
                     // WaitOneで、排他処理の開始を告げる
                     // 0 を指定しているため、すでに所有権が確保されているなら、false に。確保されていなければ、true になる。
@@ -1156,7 +1156,7 @@ namespace Dordario.CTM.ServerConsole
                     try
                     {
                         // 管理ユーザー用のMutexを獲得する
-                        mutexForOnlyOneAdmin = new Mutex(false, mutexNameForOnlyOneAdmin);
+                        mutexForOnlyOneAdmin = new GlobalMutex(false, mutexNameForOnlyOneAdmin);
 
                         // WaitOneで、排他処理の開始を告げる
                         // 0 を指定しているため、すでに所有権が確保されているなら、false に。確保されていなければ、true になる。
