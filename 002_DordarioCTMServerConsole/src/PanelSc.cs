@@ -187,6 +187,11 @@ namespace Dordario.CTM.ServerConsole
                             x = baseCtrl.Right + this.marginInsideX;
                         }
                         y = baseCtrl.Top;
+                        // Beside a control of the bottom row, the two share the bottom line.
+                        if ((baseCtrl.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == AnchorStyles.Bottom)
+                        {
+                            y = baseCtrl.Bottom - ctrl.Height;
+                        }
                     }
                     else
                     {

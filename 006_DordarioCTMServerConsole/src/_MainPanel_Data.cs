@@ -2724,7 +2724,9 @@ namespace Dordario.CTM.ServerConsole
                 colInfoO = ci.colinfo[i];
                 // Column names are looked up from the saved layout. A name in the XML with no
                 // matching grid column makes this indexer throw.
-                dgv.Columns[colInfoO.name].DisplayIndex = i;
+                // Mono puts a column given an index that another column holds behind that column,
+                // so there each column in turn is sent past the last one (the same order at the end).
+                dgv.Columns[colInfoO.name].DisplayIndex = (Type.GetType("Mono.Runtime") != null) ? colCount : i;
                 dgv.Columns[colInfoO.name].Visible = colInfoO.visible;
                 dgv.Columns[colInfoO.name].Width = colInfoO.width;
                 dgv.Columns[colInfoO.name].Frozen = false;
