@@ -644,6 +644,64 @@ namespace Tests
         }
 
         [Fact]
+        public void ExportOfTheSentMailTakesOnlyTheChosenDateRange()
+        {
+            const int rule = 960604;
+            string path = Path.Combine(Path.GetTempPath(), "i6mail-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var dbc = new DatabaseContext())
+            {
+                CTMDBService.SetCTM601(dbc, UpdateMode.Insert, new CTM601 { RuleID = rule, RuleName = "i6 rule", Target = 1, Rule = 1, EntryDateTime = DateTime.Now }, true);
+                CTMDBService.SetCTM603(dbc, UpdateMode.Insert, new CTM603 { RuleID = rule, Target = 1, TargetID = Device, SendDateTime = DateTime.Now }, true);
+                CTMDBService.SetCTM603(dbc, UpdateMode.Insert, new CTM603 { RuleID = rule, Target = 1, TargetID = Device, SendDateTime = DateTime.Now.AddDays(-3) }, true);
+            }
+            try
+            {
+                WithSession(UserInfo("SENDMAIL", "SENDMAIL_RESULT", 0, -1), () => OnUiThread(() =>
+                {
+                    using (var answerer = new Answerer())
+                    {
+                        DateTimePicker start = null;
+                        NumericUpDown days = null;
+                        answerer.Handlers["SubDlg_Export"] = f =>
+                        {
+                            // the default range: from today, one day
+                            start = Find<DateTimePicker>(f);
+                            days = Find<NumericUpDown>(f);
+                            Find<TextBox>(f).Text = path;
+                            Find<ButtonSc>(f, b => b.Name == "OK").PerformClick();
+                        };
+                        MainDialog dlg = Start(answerer);
+                        try
+                        {
+                            MenuItem(dlg, "EXPORT").PerformClick();
+                            Pump();
+                            Assert.Equal(DateTime.Today, start.Value.Date);
+                            Assert.Equal(1, days.Value);
+                        }
+                        finally
+                        {
+                            dlg.Close();
+                        }
+                        Assert.Empty(answerer.Messages);
+                    }
+                }));
+                // of the rule's two mails only today's is in the file
+                string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("shift_jis"));
+                Assert.Single(lines, l => l.Contains("\"i6 rule\""));
+                Assert.Contains(DeviceName, lines.Single(l => l.Contains("\"i6 rule\"")));
+            }
+            finally
+            {
+                File.Delete(path);
+                using (var dbc = new DatabaseContext())
+                {
+                    CTMDBService.SetCTM603(dbc, UpdateMode.Delete, CTMDBService.GetCTM603(dbc, m => m.RuleID == rule).ToList(), true);
+                    CTMDBService.SetCTM601(dbc, UpdateMode.Delete, CTMDBService.GetCTM601(dbc, r => r.RuleID == rule).ToList(), true);
+                }
+            }
+        }
+
+        [Fact]
         public void VersionBoxShowsProductVersionCompanyAndCopyright()
         {
             WithSession(UserInfo("STATE", "STATE_TERMINAL", 0, -1), () => OnUiThread(() =>
