@@ -568,32 +568,6 @@ namespace Dordario.CTM.ServerConsole
         #region 入力チェック
 
         /// <summary>
-        /// 子コントロールの入力チェック（OKボタンから呼ばれる）
-        /// </summary>
-        /// <remarks>
-        /// Under Mono the data binding of a field clears the cancel flag that an earlier Validating
-        /// handler set, so an error that a check left on a field also fails the validation.
-        /// </remarks>
-        public override bool ValidateChildren()
-        {
-            bool ret = base.ValidateChildren();
-            Stack<Control> stack = new Stack<Control>(this.Controls.Cast<Control>());
-            while (stack.Count > 0)
-            {
-                Control c = stack.Pop();
-                if (!string.IsNullOrEmpty(this.errorProvider.GetError(c)))
-                {
-                    ret = false;
-                }
-                foreach (Control child in c.Controls)
-                {
-                    stack.Push(child);
-                }
-            }
-            return ret;
-        }
-
-        /// <summary>
         /// 使用できない記号のチェック（Validatingイベント）。名称の欄に使うため、未入力もエラーにします。
         /// </summary>
         protected void Validating_SymbolCheck(object sender, CancelEventArgs e)
