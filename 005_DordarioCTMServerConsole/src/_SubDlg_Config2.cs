@@ -1905,6 +1905,10 @@ namespace Dordario.CTM.ServerConsole
 
             try
             {
+                // The grid's current row can still be in an edit (its values only proposed, the
+                // row Unchanged), which GetChanges does not see; that edit is committed first.
+                this.BindingContext[mdt].EndCurrentEdit();
+
                 dbc = new DatabaseContext();
 
                 trn = dbc.BeginTransaction();
