@@ -294,8 +294,8 @@ namespace CtmScReport
                 {
                     Cms.Items.Add(ReportConf.ClipBoardList[i].Title, null, null);
                     Cms.Items[i].Tag = ReportConf.ClipBoardList[i].SelectID;
-                    Cms.ItemClicked += cms_ItemClicked;
                 }
+                Cms.ItemClicked += cms_ItemClicked;
                 ChartObj.ContextMenuStrip = Cms;
             }
             catch (Exception)
