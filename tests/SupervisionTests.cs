@@ -276,6 +276,30 @@ namespace Tests
         }
 
         [Fact]
+        public void ListApplySavesAndLogsOnlyTheEditedTerminal()
+        {
+            for (int i = 0; i < 3; i++) AddTerminal(TermA + i, Prefix + " list " + i, "127.0.0.4" + i);
+            OnUiThread(() =>
+            {
+                using (new MessageBoxes(DialogResult.Yes))
+                {
+                    var dlg = Open(new SubDlg_Config2_Supervision_Terminal(Admin(), _SubDlg_Config2.ScreenType.AddAll, -1));
+                    var grid = Member<DataGridView>(dlg, "dgvData");
+                    DataGridViewRow edited = grid.Rows.Cast<DataGridViewRow>().Single(r => Prefix + " list 1" == (grid["DeviceName", r.Index].Value as string));
+                    grid["Comment", edited.Index].Value = "edited";
+                    Click(dlg, "btnApply");
+                    dlg.Close();
+                }
+            });
+            using (var dbc = new DatabaseContext())
+            {
+                Assert.Equal("edited", CTMDBService.GetCTM201(dbc, t => t.DeviceID == TermA + 1).Single().Comment);
+                // the load's combo formatting pass must not leave the untouched rows to be saved again
+                Assert.Equal(new[] { TermA + 1 }, CTMDBService.GetCTM401(dbc, l => l.TargetID >= TermA && l.TargetID <= TermA + 2).Select(l => l.TargetID).Distinct().ToArray());
+            }
+        }
+
+        [Fact]
         public void ManagedTerminalsAreLimitedInTheTrialAndRefusedOnceItHasExpired()
         {
             OnUiThread(() =>

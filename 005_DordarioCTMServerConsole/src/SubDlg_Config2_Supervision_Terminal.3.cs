@@ -310,11 +310,11 @@ namespace Dordario.CTM.ServerConsole
             //若干正規化
             if (lret)
             {
-                //変更されていないとする
-                mdt.AcceptChanges();
-
                 //ComboBoxの設定
                 SetFormatDataGridViewComboCell(dgv);
+
+                //変更されていないとする（ComboBoxの設定が書いた値も含めて）
+                mdt.AcceptChanges();
             }
 
             // After a successful load, the bound table has AcceptChanges applied. Loaded rows then
