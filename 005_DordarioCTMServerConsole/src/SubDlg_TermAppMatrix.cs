@@ -143,8 +143,12 @@ namespace Dordario.CTM.ServerConsole
                 }
             }
 
-            // Row headers hold the target names, so they are resized after all rows exist.
-            dgv.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+            // Row headers hold the target names, so they are resized after all rows exist. With no
+            // rows there is nothing to fit (Mono then computes a width below its minimum and throws).
+            if (dgv.Rows.Count > 0)
+            {
+                dgv.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+            }
 
             return retFlg;
         }
