@@ -461,6 +461,44 @@ namespace Tests
         }
 
         [Fact]
+        public void ReloadKeepsTheShownScreenAndRefreshesIt()
+        {
+            WithSession(UserInfo("SUPERVISION", "SUPERVISION_WIFIACCESSPOINT", 0, -1), () => OnUiThread(() =>
+            {
+                using (var answerer = new Answerer())
+                {
+                    MainDialog dlg = Start(answerer);
+                    try
+                    {
+                        FieldInfo shown = typeof(MainDialog).GetField("mf", BindingFlags.NonPublic | BindingFlags.Instance);
+                        object before = shown.GetValue(dlg);
+                        Assert.Equal("MainPanel_Supervision_WifiAccessPoint", before.GetType().Name);
+
+                        using (var dbc = new DatabaseContext())
+                        {
+                            CTMDBService.SetCTM202(dbc, UpdateMode.Insert, new CTM202 { DeviceID = Device, DeviceName = "i6-AP-603", PlaceGroupID = Place, UseGroupID = Use, ManagedFlag = false, IPAddress = "127.0.0.1", MACAddress = "02:00:00:00:60:03" }, true);
+                        }
+
+                        MenuItem(dlg, "RELOAD").PerformClick();
+                        Pump();
+                        Assert.Same(before, shown.GetValue(dlg));
+                        Assert.Contains(MainGrid(dlg).Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "i6-AP-603".Equals(c.Value)));
+                        Assert.Contains(Find<TreeView>(dlg).Nodes.Cast<TreeNode>(), n => n.Name == "SUPERVISION_WIFIACCESSPOINT");
+                        Assert.Empty(answerer.Messages);
+                    }
+                    finally
+                    {
+                        dlg.Close();
+                        using (var dbc = new DatabaseContext())
+                        {
+                            CTMDBService.SetCTM202(dbc, UpdateMode.Delete, CTMDBService.GetCTM202(dbc, a => a.DeviceID == Device).ToList(), true);
+                        }
+                    }
+                }
+            }));
+        }
+
+        [Fact]
         public void SectionsDetailTreesAndGroupSplitsWithCaptionsFromTheSettings()
         {
             WithSession(UserInfo("STATE", "STATE_TERMINAL", 0, -1), () => OnUiThread(() =>

@@ -125,7 +125,9 @@ namespace Dordario.CTM.ServerConsole
             if (tv != null)
             {
                 // Nodes are cleared first so that SetDataToTreeNode repopulates an empty tree
-                // instead of appending duplicates.
+                // instead of appending duplicates. The selection is dropped before, since Mono
+                // moves it to a neighbour of a removed selected node, which opens that screen.
+                tv.SelectedNode = null;
                 tv.Nodes.Clear();
                 result = SetDataToTreeNode();
             }
