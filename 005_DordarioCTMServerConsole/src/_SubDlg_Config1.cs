@@ -543,6 +543,20 @@ namespace Dordario.CTM.ServerConsole
         }
 
         /// <summary>
+        /// 閉じる前の処理。OK以外（Cancel・閉じるボタン等）では入力チェックをせずに閉じます。
+        /// Mono checks the fields on every close and hands a failed check in as a cancelled close,
+        /// also after a button whose CausesValidation is false.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            if (this.Config1Result != Config1Result.OK)
+            {
+                e.Cancel = false;
+            }
+            base.OnClosing(e);
+        }
+
+        /// <summary>
         /// フォルダがなければ作成します。
         /// </summary>
         /// <param name="path">フォルダのパス</param>
