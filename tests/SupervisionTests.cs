@@ -300,6 +300,38 @@ namespace Tests
         }
 
         [Fact]
+        public void ListComboCellsShowTheCaptionsOfTheirItemsAndSaveTheChosenItemsValue()
+        {
+            AddTerminal(TermA, Prefix + " combo", "127.0.0.36");
+            OnUiThread(() =>
+            {
+                using (new MessageBoxes(DialogResult.Yes))
+                {
+                    var dlg = Open(new SubDlg_Config2_Supervision_Terminal(Admin(), _SubDlg_Config2.ScreenType.AddAll, -1));
+                    var grid = Member<DataGridView>(dlg, "dgvData");
+                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Prefix + " combo" == (grid["DeviceName", r.Index].Value as string)).Index;
+                    Assert.Equal(Resource("Res_SubDlg", "GROUP_UNREGIST"), grid["PlaceGroupID", row].FormattedValue);
+                    Assert.Equal(Resource("Res_SubDlg", "GROUP_UNREGIST"), grid["UseGroupID", row].FormattedValue);
+                    Assert.Equal(Resource("Res_Supervision_Terminal", "FIXATION"), grid["WLANDHCP", row].FormattedValue);
+
+                    // DHCP chosen in the cell's list
+                    grid.CurrentCell = grid["WLANDHCP", row];
+                    grid.BeginEdit(false);
+                    var combo = (ComboBox)grid.EditingControl;
+                    combo.SelectedIndex = combo.FindStringExact(Resource("Res_Supervision_Terminal", "DHCP"));
+                    grid.EndEdit();
+                    Assert.Equal(Resource("Res_Supervision_Terminal", "DHCP"), grid["WLANDHCP", row].FormattedValue);
+                    Click(dlg, "btnApply");
+                    dlg.Close();
+                }
+            });
+            using (var dbc = new DatabaseContext())
+            {
+                Assert.Equal(2, CTMDBService.GetCTM201(dbc, t => t.DeviceID == TermA).Single().WLANDHCP);
+            }
+        }
+
+        [Fact]
         public void ManagedTerminalsAreLimitedInTheTrialAndRefusedOnceItHasExpired()
         {
             OnUiThread(() =>

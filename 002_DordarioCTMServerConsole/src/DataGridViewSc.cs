@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Dordario.CTM.ServerConsole
@@ -109,6 +112,46 @@ namespace Dordario.CTM.ServerConsole
                         cellToolTip.Show(cell.ToolTipText, this, e.X + 12, e.Y + 18, 5000);
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// 列を追加します。選択肢（DataTable）を持つコンボボックス列のセルは、値を選択肢の表示文字列で
+        /// 表示し、選択された表示文字列を値に戻します。
+        /// Mono's combo cells do neither (they show the raw id and fail to store a chosen caption),
+        /// so under Mono such a column gets a cell that looks the value up in its item list.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewComboBoxColumn combo = e.Column as DataGridViewComboBoxColumn;
+            if (monoRuntime && combo != null && combo.DataSource is DataTable && !(combo.CellTemplate is ComboBoxCellSc))
+            {
+                combo.CellTemplate = new ComboBoxCellSc { DataSource = combo.DataSource, DisplayMember = combo.DisplayMember, ValueMember = combo.ValueMember };
+            }
+            base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// 選択肢の表示文字列と値を相互に変換するコンボボックスセル
+        /// </summary>
+        private sealed class ComboBoxCellSc : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                DataRow item = this.FindItem(this.ValueMember, value);
+                return (item != null) ? item[this.DisplayMember] : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                DataRow item = this.FindItem(this.DisplayMember, formattedValue);
+                return (item != null) ? item[this.ValueMember] : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            private DataRow FindItem(string member, object value)
+            {
+                DataTable items = this.DataSource as DataTable;
+                return (items == null || value == null) ? null : items.Rows.Cast<DataRow>().FirstOrDefault(r => value.Equals(r[member]));
             }
         }
 
