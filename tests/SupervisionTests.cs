@@ -276,6 +276,46 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportFileButtonPutsTheChosenFileInThePathField()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "SupervisionTests_pick.csv");
+            File.WriteAllText(file, "x");
+            string chosen = null;
+            OnUiThread(() =>
+            {
+                var dlg = Open(new SubDlg_Config2_Supervision_Terminal(Admin(), _SubDlg_Config2.ScreenType.AddAll, -1));
+                using (var answer = new FileDialogAnswer(file))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        SubDlg_Import import = Application.OpenForms.OfType<SubDlg_Import>().FirstOrDefault(f => f.Visible);
+                        if (import == null || chosen != null) return;
+                        chosen = "";
+                        import.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                Click(import, "btnFile");
+                                chosen = Member<TextBox>(import, "txtFile").Text;
+                            }
+                            catch (Exception ex)
+                            {
+                                chosen = ex.Message;
+                            }
+                            Click(import, "btnCancel");
+                        }));
+                    };
+                    timer.Start();
+                    Click(dlg, "btnImp");
+                }
+                dlg.Close();
+            });
+            File.Delete(file);
+            Assert.Equal(file, chosen);
+        }
+
+        [Fact]
         public void ListApplySavesAndLogsOnlyTheEditedTerminal()
         {
             for (int i = 0; i < 3; i++) AddTerminal(TermA + i, Prefix + " list " + i, "127.0.0.4" + i);

@@ -133,6 +133,31 @@ namespace Tests
         }
 
         [Fact]
+        public void DeliveryBrowseButtonPutsTheChosenFileInTheNewRow()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i9 deliver.dat");
+            System.IO.File.WriteAllText(file, "i9");
+            using (var dlg = new SubDlg_Config1_Task_SendData(new ServerConsoleConfig(null) { adminAuthority = true }, _SubDlg_Config1.ScreenType.New, null))
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Func<string, ButtonSc> button = n => (ButtonSc)typeof(SubDlg_Config1_Task_SendData).GetField("btn" + n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                button("Add").PerformClick();
+                Application.DoEvents();
+                using (var answer = new FileDialogAnswer(file))
+                {
+                    button("Ref").PerformClick();
+                    Assert.Equal(1, answer.Answered);
+                }
+                var grid = (DataGridView)typeof(SubDlg_Config1_Task_SendData).GetField("dgvFolder", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                Assert.Equal(file, grid.CurrentCell.EditedFormattedValue);
+                typeof(_SubDlg_Config1).GetField("flagConfirmExit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, false);
+                dlg.Close();
+            }
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void Job19_LogCollectionTerminalRemovalAndTaskDeletionFlagTheRowsThePanelsRead()
         {
             int id = SaveTask(TaskInfo.TaskType.RecvLog, "i9 logs", new string[0], Dev1, Dev2);
