@@ -372,6 +372,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ListComboCellEditStartsOnTheCellsItemAndKeepsTheValueWhenNothingIsChosen()
+        {
+            AddTerminal(TermA, Prefix + " combo", "127.0.0.36");
+            OnUiThread(() =>
+            {
+                using (new MessageBoxes(DialogResult.Yes))
+                {
+                    var dlg = Open(new SubDlg_Config2_Supervision_Terminal(Admin(), _SubDlg_Config2.ScreenType.AddAll, -1));
+                    var grid = Member<DataGridView>(dlg, "dgvData");
+                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Prefix + " combo" == (grid["DeviceName", r.Index].Value as string)).Index;
+
+                    // the cell holds Fixed IP, which is not the first item of its list
+                    grid.CurrentCell = grid["WLANDHCP", row];
+                    grid.BeginEdit(false);
+                    Assert.Equal(Resource("Res_Supervision_Terminal", "FIXATION"), ((ComboBox)grid.EditingControl).Text);
+                    grid.EndEdit();
+                    Assert.Equal((byte)1, grid["WLANDHCP", row].Value);
+                    dlg.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void ManagedTerminalsAreLimitedInTheTrialAndRefusedOnceItHasExpired()
         {
             OnUiThread(() =>

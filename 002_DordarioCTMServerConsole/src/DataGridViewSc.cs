@@ -148,6 +148,14 @@ namespace Dordario.CTM.ServerConsole
                 return (item != null) ? item[this.ValueMember] : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
 
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's list opens on its first item, so ending the edit without a choice stored that item.
+                ComboBox editingControl = (ComboBox)this.DataGridView.EditingControl;
+                editingControl.SelectedIndex = editingControl.FindStringExact(initialFormattedValue as string);
+            }
+
             private DataRow FindItem(string member, object value)
             {
                 DataTable items = this.DataSource as DataTable;
