@@ -407,10 +407,12 @@ namespace CtmScReport
                 }
 
                 // The old table is removed before the new one is added, so only one table is ever
-                // a child of the area panel. The old table is not disposed here.
-                TableAreaPanelObj.Controls.Remove(TableLayoutObj);
+                // a child of the area panel. The old table and its labels are disposed here.
+                TableLayoutPanel oldTable = TableLayoutObj;
+                TableAreaPanelObj.Controls.Remove(oldTable);
 
                 TableLayoutObj = tlp;
+                oldTable.Dispose();
 
                 TableAreaPanelObj.Controls.Add(TableLayoutObj);
 
@@ -493,8 +495,11 @@ namespace CtmScReport
                             {
                                 // In row 0 the span grows with each consecutive empty cell. For
                                 // example, "A","","" gives A a column span of 3. A leading empty
-                                // cell has no control to span, because c is still null.
-                                tlp.SetColumnSpan(c, count);
+                                // cell has no control to span, because c is still null, so it is skipped.
+                                if (c != null)
+                                {
+                                    tlp.SetColumnSpan(c, count);
+                                }
                             }
                             continue;
                         }
