@@ -238,7 +238,7 @@ namespace Tests
                 string addedLine = keptLine.Replace(kept, added).Replace("127.0.0.32", "127.0.0.33");
                 File.WriteAllLines(file, new[] { lines[0], lines[1], keptLine.Replace("127.0.0.32", "127.0.0.34"), addedLine }, sjis);
                 string badFile = file + ".bad.csv";
-                File.WriteAllLines(badFile, new[] { lines[0], lines[1], addedLine.Replace("127.0.0.33", "127.0.0.300") }, sjis);
+                File.WriteAllLines(badFile, new[] { lines[0], lines[1], keptLine.Replace("127.0.0.32", "127.0.0.34"), addedLine.Replace("127.0.0.33", "127.0.0.300") }, sjis);
 
                 using (var boxes = new MessageBoxes(DialogResult.Yes))
                 {
@@ -247,14 +247,20 @@ namespace Tests
                     var check = (CtmScDataImport.CheckTextFormatFunc)Delegate.CreateDelegate(typeof(CtmScDataImport.CheckTextFormatFunc), dlg, Method(dlg, "CheckTextFormat"));
                     ResultData result;
 
-                    // an address out of range is refused with its line, column and value
+                    // an address out of range is refused with its line, column and value, and the
+                    // line overwritten before it is put back in the list
                     CtmScDataImport.ExecImport(grid, badFile, CtmScDataImport.ImportEncode.AUTO, CtmScDataImport.ImportFirstColRow.NoAdd, CtmScDataImport.KeyMatch.WRITE, "DeviceName", out result, check, 0);
                     Assert.Equal((int)CtmScDataImport.ResultCode.ResNG_TextBoxInvalidValue, result.resultID);
                     Assert.Equal("127.0.0.300", result.errorValue);
+                    Assert.Equal("127.0.0.32", grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DeviceName"].Value == kept).Cells["WLANIPAddress"].Value);
                     // a name already in the list is an error when the key match says so
                     CtmScDataImport.ExecImport(grid, file, CtmScDataImport.ImportEncode.AUTO, CtmScDataImport.ImportFirstColRow.NoAdd, CtmScDataImport.KeyMatch.ERROR, "DeviceName", out result, check, 0);
                     Assert.Equal((int)CtmScDataImport.ResultCode.ResNG_SameKeyName, result.resultID);
                     Assert.Equal(kept, result.errorValue);
+                    // also on a line that holds only the name, fewer fields than the key's column number
+                    File.WriteAllLines(badFile, new[] { lines[0], lines[1], "\"" + kept + "\"" }, sjis);
+                    CtmScDataImport.ExecImport(grid, badFile, CtmScDataImport.ImportEncode.AUTO, CtmScDataImport.ImportFirstColRow.NoAdd, CtmScDataImport.KeyMatch.ERROR, "DeviceName", out result, check, 0);
+                    Assert.Equal((int)CtmScDataImport.ResultCode.ResNG_SameKeyName, result.resultID);
                     // overwrite: the known name is updated, the new one added
                     CtmScDataImport.ExecImport(grid, file, CtmScDataImport.ImportEncode.AUTO, CtmScDataImport.ImportFirstColRow.NoAdd, CtmScDataImport.KeyMatch.WRITE, "DeviceName", out result, check, 0);
                     Assert.True(result.resultID == 0, "import: " + result.resultID + " line " + result.errorRowNum + " column " + result.errorColNum + " value " + result.errorValue);

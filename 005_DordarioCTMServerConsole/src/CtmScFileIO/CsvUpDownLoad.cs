@@ -303,12 +303,12 @@ namespace CtmScFileIO
                     //重複チェック（キー値を探す）
                     bool isSkip = false;
                     int isUpdCnt = -1;
-                    for (int j = 0; j < cnt; j++)
+                    for (int j = 0; j < iColCnt; j++)
                     {
                         // The key is found by comparing grid column j with keyName, but the value
                         // is read from datas[j - minusIdx]. Columns before j that are read-only
                         // shift the CSV index left.
-                        if (resDataGridView.Columns[j].Name.Equals(keyName))
+                        if (resDataGridView.Columns[j].Name.Equals(keyName) && ColumnIdxList.IndexOf(j) < cnt)
                         {
                             //選択行分ループ
                             for (int i = 0; i < resDataGridView.Rows.Count; i++)
@@ -497,7 +497,8 @@ namespace CtmScFileIO
                     //何らかのエラーがあった場合、dataGridViewを元に戻す
                     if (changeFlg == true)
                     {
-                        dttBindingSource = dt.Copy();
+                        dttBindingSource.Clear();
+                        dttBindingSource.Merge(dt);
                     }
                 }
                 else
