@@ -175,10 +175,10 @@ namespace CtmScFileIO
                             if (string.IsNullOrEmpty(wkValue) == false)
                             {
                                 // Values that match IsNumeric are written bare. All other values
-                                // are wrapped in quotes. Embedded quotes are not doubled.
+                                // are wrapped in quotes. Embedded quotes are doubled.
                                 if (IsNumeric(wkValue) == false)
                                 {
-                                    lineBuff.Append("\"" + wkValue + "\"");
+                                    lineBuff.Append("\"" + wkValue.Replace("\"", "\"\"") + "\"");
                                 }
                                 else
                                 {
