@@ -265,6 +265,7 @@ namespace Dordario.CTM.ServerConsole.Models
             LastModifyUser = ruleModel.Rule.LastModifyUser;
 
             // 条件対象コンテナの情報を再設定
+            targetList.Clear();
             foreach (CTM602 ctm602 in ruleModel.TargetList)
             {
                 TargetInfo targetInfo = new TargetInfo();
