@@ -134,31 +134,31 @@ namespace Dordario.CTM.ServerConsole
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_IP_MODE), this.ipMode, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// IPアドレス
 			this.ipAdress = new TextBoxSc();
-			this.ipAdress.Name = "LANIPAddress";
+			this.ipAdress.Name = "WLANIPAddress";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_IP_ADRESSS), this.ipAdress, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// サブネットマスク
 			this.mask = new TextBoxSc();
-			this.mask.Name = "LANSubnetMask";
+			this.mask.Name = "WLANSubnetMask";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_MASK), this.mask, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// デフォルトゲートウェイ
 			this.gateWay = new TextBoxSc();
-			this.gateWay.Name = "LANGateway";
+			this.gateWay.Name = "WLANGateway";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_GATEWAY), this.gateWay, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// DNS1
 			this.dns1 = new TextBoxSc();
-			this.dns1.Name = "LANDNS1";
+			this.dns1.Name = "WLANDNS1";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_DNS1), this.dns1, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// DNS2
 			this.dns2 = new TextBoxSc();
-			this.dns2.Name = "LANDNS2";
+			this.dns2.Name = "WLANDNS2";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_DNS2), this.dns2, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// WINS1
 			this.wins1 = new TextBoxSc();
-			this.wins1.Name = "LANWINS1";
+			this.wins1.Name = "WLANWINS1";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_WINS1), this.wins1, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// WINS2
 			this.wins2 = new TextBoxSc();
-			this.wins2.Name = "LANWINS2";
+			this.wins2.Name = "WLANWINS2";
 			wirelessSettingScgbx.AddItems(new LabelSc(Res_Supervision_Terminal.WLAN_WINS2), this.wins2, 2, Conf_Supervision_Terminal.Default.Label_Width);
 			// WLAN電源
 			this.wlanPower = new ComboBoxSc();
