@@ -160,6 +160,12 @@ namespace Tests
                         Assert.Equal(number.Value.ToString(), Setting("CTM_Agent", "HTCommInterval"));
                         Assert.Empty(boxes.Texts);
                         Assert.True(dlg.writeDbFlg);
+
+                        // an edited mail server is an unapplied edit too: leaving its page asks first
+                        SelectPage(dlg, "SENDMAIL");
+                        Member<TextBox>(dlg, "txtMailHost").Text = "AdministrationTests host";
+                        SelectPage(dlg, "NETWORK");
+                        Assert.Equal(new[] { Res_Message.Question_CancelChangeValue }, boxes.Texts.ToArray());
                     }
                 });
                 using (var dbc = new DatabaseContext())

@@ -215,6 +215,13 @@ namespace Dordario.CTM.ServerConsole
             // Handlers are attached after loading so the initial fill does not mark changes or
             // toggle the credential boxes.
             this.txtMailFrom.TextChanged += CheckValueChanged;
+            this.txtMailHost.TextChanged += CheckValueChanged;
+            this.numMailPort.ValueChanged += CheckValueChanged;
+            this.txtMailUserName.TextChanged += CheckValueChanged;
+            this.txtMailPassword.TextChanged += CheckValueChanged;
+            this.txtMailDisplayName.TextChanged += CheckValueChanged;
+            this.rbAuth_Ari.CheckedChanged += CheckValueChanged;
+            this.rbAuth_Nasi.CheckedChanged += CheckValueChanged;
             this.dgv.CellValueChanged += new DataGridViewCellEventHandler(DataGridViewCellValueChanged);
             this.rbAuth_Ari.CheckedChanged += new EventHandler(rbAuth_Ari_CheckedChanged); 
             this.rbAuth_Nasi.CheckedChanged += new EventHandler(rbAuth_Nasi_CheckedChanged);
