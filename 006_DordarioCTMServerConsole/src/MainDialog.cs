@@ -185,9 +185,13 @@ namespace Dordario.CTM.ServerConsole
                 MainDialog.mutexForMultipleUser = null;
             }
             // The admin mutex is non-null only when this process acquired it in CheckAdminExec.
-            // Closing it lets the next registered admin start as administrator.
+            // Releasing and closing it lets the next registered admin start as administrator.
             if (MainDialog.mutexForOnlyOneAdmin != null)
             {
+                if (disposing)
+                {
+                    MainDialog.mutexForOnlyOneAdmin.ReleaseMutex();
+                }
                 MainDialog.mutexForOnlyOneAdmin.Close();
                 MainDialog.mutexForOnlyOneAdmin = null;
             }
@@ -1111,8 +1115,13 @@ namespace Dordario.CTM.ServerConsole
                 {
                     // Mutex獲得失敗
                     MessageBoxSc.Error(Res_Message.Error_Unknown);
-                    // The mutex object created just above stays in the static field even when
-                    // WaitOne failed. Dispose later closes it.
+                    // The mutex object created just above is closed at once when WaitOne failed,
+                    // so the static field is set only while this process owns it.
+                    if (MainDialog.mutexForOnlyOneAdmin != null)
+                    {
+                        MainDialog.mutexForOnlyOneAdmin.Close();
+                        MainDialog.mutexForOnlyOneAdmin = null;
+                    }
                     ret = false;
                     return ret;
                 }
@@ -1184,6 +1193,11 @@ namespace Dordario.CTM.ServerConsole
                         MessageBoxSc.Warning(msgStr);
                         AdminExecFlg = false;
                         isMutex = false;
+                        if (mutexForOnlyOneAdmin != null)
+                        {
+                            mutexForOnlyOneAdmin.Close();
+                            mutexForOnlyOneAdmin = null;
+                        }
                     }
 
                     if (isMutex == true)

@@ -4,7 +4,7 @@
 // Windows) and adds a POSIX record lock (fcntl, through FileStream.Lock) on a file named after the
 // mutex in the temporary folder, which no other process can take while this one holds it; the
 // kernel drops that lock when the process ends, as Windows abandons a mutex. Only the members the
-// console's MainDialog uses: the constructor, WaitOne(int, bool) and Close().
+// console's MainDialog uses: the constructor, WaitOne(int, bool), ReleaseMutex() and Close().
 using System;
 using System.IO;
 using System.Threading;
@@ -47,6 +47,16 @@ namespace Dordario.CTM.ServerConsole
             }
             lockFile = fs;
             return true;
+        }
+
+        public void ReleaseMutex()
+        {
+            if (lockFile != null)
+            {
+                lockFile.Close();
+                lockFile = null;
+            }
+            mutex.ReleaseMutex();
         }
 
         public void Close()
