@@ -212,9 +212,9 @@ namespace Dordario.CTM.Server.Context
             }
 
             // SequenceNo starts at 1 for each call and follows the order of appList. Three apps
-            // become rows 1, 2 and 3 for this task and terminal. seqNo is a byte, so the numbering
-            // is kept within the byte range of the column.
-            byte seqNo = 1;
+            // become rows 1, 2 and 3 for this task and terminal. seqNo is an int counter, and each
+            // number is checked to stay within the byte range of the column.
+            int seqNo = 1;
             List<CTM512> ctm512List = new List<CTM512>();
             // An empty appList is allowed and produces an empty new list. The stored rows are
             // still read and passed to UpdateTaskModel against that empty list.
@@ -223,7 +223,7 @@ namespace Dordario.CTM.Server.Context
                 CTM512 entity = new CTM512();
                 entity.TaskID = taskID;
                 entity.DeviceID = deviceID;
-                entity.SequenceNo = seqNo++;
+                entity.SequenceNo = checked((byte)seqNo++);
                 // ExecDate is DateTime.Today, which is the local date at midnight with no time
                 // part. All rows written in one call share the same date.
                 entity.ExecDate = DateTime.Today;
