@@ -184,80 +184,80 @@ namespace Dordario.CTM.Server.Context
                     entity.WLANWINS2 = string.Empty;
                     break;
             }
-            // Each of these nullable ints is cast directly to byte. A null value throws
-            // InvalidOperationException, so every numeric property must be set before this call.
+            // Each of these nullable ints is cast to byte. A null value is stored as the column's
+            // not-set value, which the reader turns back into null.
             // Values above 255 are truncated in an unchecked context.
-            entity.WLANPower = (byte)wlan.Power;
-            entity.OpPowerSave = (byte)wlan.Option_PowerSave_Enable;
+            entity.WLANPower = (byte)(wlan.Power ?? 0x02);
+            entity.OpPowerSave = (byte)(wlan.Option_PowerSave_Enable ?? 0x02);
             entity.OpBand = NullOrEmptyToEmpty(wlan.Option_Band);
-            entity.OpRSSILevel = (byte)wlan.Option_RSSILevel;
+            entity.OpRSSILevel = (byte)(wlan.Option_RSSILevel ?? 0x03);
             entity.OpChannel11bgn = NullOrEmptyToEmpty(wlan.Option_Channel_11bgn);
             entity.OpChannel11a = NullOrEmptyToEmpty(wlan.Option_Channel_11a);
-            entity.OpScanWaitTime = (byte)wlan.Option_Scan_WaitTime;
-            entity.OpRAvailableTime = (byte)wlan.Option_Roaming_AvailableTime;
-            entity.OpRRSSISpan = (byte)wlan.Option_Roaming_RSSISpan;
+            entity.OpScanWaitTime = (byte)(wlan.Option_Scan_WaitTime ?? 0x00);
+            entity.OpRAvailableTime = (byte)(wlan.Option_Roaming_AvailableTime ?? 0x00);
+            entity.OpRRSSISpan = (byte)(wlan.Option_Roaming_RSSISpan ?? 0x00);
 
             // String columns never receive null here. A null or empty value is stored as an empty
             // string, and the reader turns it back into null.
             entity.SSID1Name = NullOrEmptyToEmpty(wlan.SSID1_Name);
-            entity.SSID1Encryption = (byte)wlan.SSID1_Security;
-            entity.SSID1EncryptSys = (byte)wlan.SSID1_Authentication;
-            entity.SSID1WEPKeyLen = (byte)wlan.SSID1_WEP_KeyLength;
+            entity.SSID1Encryption = (byte)(wlan.SSID1_Security ?? 0x04);
+            entity.SSID1EncryptSys = (byte)(wlan.SSID1_Authentication ?? 0x05);
+            entity.SSID1WEPKeyLen = (byte)(wlan.SSID1_WEP_KeyLength ?? 0x00);
             entity.SSID1WEPKey = NullOrEmptyToEmpty(wlan.SSID1_WEP_Key);
-            entity.SSID1WEPKeyIdx = (byte)wlan.SSID1_WEP_KeyIndex;
+            entity.SSID1WEPKeyIdx = (byte)(wlan.SSID1_WEP_KeyIndex ?? 0x05);
             entity.SSID1PSKKey = NullOrEmptyToEmpty(wlan.SSID1_PSK_Key);
             entity.SSID1PEAPUName = NullOrEmptyToEmpty(wlan.SSID1_PEAP_UserName);
             entity.SSID1PEAPPWD = NullOrEmptyToEmpty(wlan.SSID1_PEAP_Password);
             entity.SSID1PEAPDom = NullOrEmptyToEmpty(wlan.SSID1_PEAP_Domain);
-            entity.SSID1PEAPSvCer = (byte)wlan.SSID1_PEAP_Validate;
+            entity.SSID1PEAPSvCer = (byte)(wlan.SSID1_PEAP_Validate ?? 0x02);
             entity.SSID1EAPTLSUName = NullOrEmptyToEmpty(wlan.SSID1_EAPTLS_User);
             entity.SSID1EAPTLSCer = NullOrEmptyToEmpty(wlan.SSID1_EAPTLS_Certificate);
             entity.SSID1EAPTLSDom = NullOrEmptyToEmpty(wlan.SSID1_EAPTLS_Domain);
-            entity.SSID1EAPTLSSvCer = (byte)wlan.SSID1_EAPTLS_Validate;
+            entity.SSID1EAPTLSSvCer = (byte)(wlan.SSID1_EAPTLS_Validate ?? 0x02);
             entity.SSID1EAPANName = NullOrEmptyToEmpty(wlan.SSID1_EAP_ANName);
             entity.SSID1EAPTNLPac = NullOrEmptyToEmpty(wlan.SSID1_EAP_TNLPac);
             entity.SSID1EAPMCHPac = NullOrEmptyToEmpty(wlan.SSID1_EAP_MCHPac);
-            entity.SSID1EAPProv = (byte)wlan.SSID1_EAP_Prov;
+            entity.SSID1EAPProv = (byte)(wlan.SSID1_EAP_Prov ?? 0x00);
 
             entity.SSID2Name = NullOrEmptyToEmpty(wlan.SSID2_Name);
-            entity.SSID2Encryption = (byte)wlan.SSID2_Security;
-            entity.SSID2EncryptSys = (byte)wlan.SSID2_Authentication;
-            entity.SSID2WEPKeyLen = (byte)wlan.SSID2_WEP_KeyLength;
+            entity.SSID2Encryption = (byte)(wlan.SSID2_Security ?? 0x04);
+            entity.SSID2EncryptSys = (byte)(wlan.SSID2_Authentication ?? 0x05);
+            entity.SSID2WEPKeyLen = (byte)(wlan.SSID2_WEP_KeyLength ?? 0x00);
             entity.SSID2WEPKey = NullOrEmptyToEmpty(wlan.SSID2_WEP_Key);
-            entity.SSID2WEPKeyIdx = (byte)wlan.SSID2_WEP_KeyIndex;
+            entity.SSID2WEPKeyIdx = (byte)(wlan.SSID2_WEP_KeyIndex ?? 0x05);
             entity.SSID2PSKKey = NullOrEmptyToEmpty(wlan.SSID2_PSK_Key);
             entity.SSID2PEAPUName = NullOrEmptyToEmpty(wlan.SSID2_PEAP_UserName);
             entity.SSID2PEAPPWD = NullOrEmptyToEmpty(wlan.SSID2_PEAP_Password);
             entity.SSID2PEAPDom = NullOrEmptyToEmpty(wlan.SSID2_PEAP_Domain);
-            entity.SSID2PEAPSvCer = (byte)wlan.SSID2_PEAP_Validate;
+            entity.SSID2PEAPSvCer = (byte)(wlan.SSID2_PEAP_Validate ?? 0x02);
             entity.SSID2EAPTLSUName = NullOrEmptyToEmpty(wlan.SSID2_EAPTLS_User);
             entity.SSID2EAPTLSCer = NullOrEmptyToEmpty(wlan.SSID2_EAPTLS_Certificate);
             entity.SSID2EAPTLSDom = NullOrEmptyToEmpty(wlan.SSID2_EAPTLS_Domain);
-            entity.SSID2EAPTLSSvCer = (byte)wlan.SSID2_EAPTLS_Validate;
+            entity.SSID2EAPTLSSvCer = (byte)(wlan.SSID2_EAPTLS_Validate ?? 0x02);
             entity.SSID2EAPANName = NullOrEmptyToEmpty(wlan.SSID2_EAP_ANName);
             entity.SSID2EAPTNLPac = NullOrEmptyToEmpty(wlan.SSID2_EAP_TNLPac);
             entity.SSID2EAPMCHPac = NullOrEmptyToEmpty(wlan.SSID2_EAP_MCHPac);
-            entity.SSID2EAPProv = (byte)wlan.SSID2_EAP_Prov;
+            entity.SSID2EAPProv = (byte)(wlan.SSID2_EAP_Prov ?? 0x00);
 
             entity.SSID3Name = NullOrEmptyToEmpty(wlan.SSID3_Name);
-            entity.SSID3Encryption = (byte)wlan.SSID3_Security;
-            entity.SSID3EncryptSys = (byte)wlan.SSID3_Authentication;
-            entity.SSID3WEPKeyLen = (byte)wlan.SSID3_WEP_KeyLength;
+            entity.SSID3Encryption = (byte)(wlan.SSID3_Security ?? 0x04);
+            entity.SSID3EncryptSys = (byte)(wlan.SSID3_Authentication ?? 0x05);
+            entity.SSID3WEPKeyLen = (byte)(wlan.SSID3_WEP_KeyLength ?? 0x00);
             entity.SSID3WEPKey = NullOrEmptyToEmpty(wlan.SSID3_WEP_Key);
-            entity.SSID3WEPKeyIdx = (byte)wlan.SSID3_WEP_KeyIndex;
+            entity.SSID3WEPKeyIdx = (byte)(wlan.SSID3_WEP_KeyIndex ?? 0x05);
             entity.SSID3PSKKey = NullOrEmptyToEmpty(wlan.SSID3_PSK_Key);
             entity.SSID3PEAPUName = NullOrEmptyToEmpty(wlan.SSID3_PEAP_UserName);
             entity.SSID3PEAPPWD = NullOrEmptyToEmpty(wlan.SSID3_PEAP_Password);
             entity.SSID3PEAPDom = NullOrEmptyToEmpty(wlan.SSID3_PEAP_Domain);
-            entity.SSID3PEAPSvCer = (byte)wlan.SSID3_PEAP_Validate;
+            entity.SSID3PEAPSvCer = (byte)(wlan.SSID3_PEAP_Validate ?? 0x02);
             entity.SSID3EAPTLSUName = NullOrEmptyToEmpty(wlan.SSID3_EAPTLS_User);
             entity.SSID3EAPTLSCer = NullOrEmptyToEmpty(wlan.SSID3_EAPTLS_Certificate);
             entity.SSID3EAPTLSDom = NullOrEmptyToEmpty(wlan.SSID3_EAPTLS_Domain);
-            entity.SSID3EAPTLSSvCer = (byte)wlan.SSID3_EAPTLS_Validate;
+            entity.SSID3EAPTLSSvCer = (byte)(wlan.SSID3_EAPTLS_Validate ?? 0x02);
             entity.SSID3EAPANName = NullOrEmptyToEmpty(wlan.SSID3_EAP_ANName);
             entity.SSID3EAPTNLPac = NullOrEmptyToEmpty(wlan.SSID3_EAP_TNLPac);
             entity.SSID3EAPMCHPac = NullOrEmptyToEmpty(wlan.SSID3_EAP_MCHPac);
-            entity.SSID3EAPProv = (byte)wlan.SSID3_EAP_Prov;
+            entity.SSID3EAPProv = (byte)(wlan.SSID3_EAP_Prov ?? 0x00);
         }
 
         #endregion
@@ -377,9 +377,9 @@ namespace Dordario.CTM.Server.Context
             entity.WANRASProvider = NullOrEmptyToEmpty(wan.RAS_Provider);
             entity.WANRASUserName = NullOrEmptyToEmpty(wan.RAS_UserName);
             entity.WANRASPassword = NullOrEmptyToEmpty(wan.RAS_Password);
-            // A null authentication value throws on this cast, so the caller must set it before
-            // calling.
-            entity.WANRASAuth = (byte)wan.RAS_Authentication;
+            // A null authentication value is stored as the not-set value 0, which the reader
+            // turns back into null.
+            entity.WANRASAuth = (byte)(wan.RAS_Authentication ?? 0x00);
         }
 
         #endregion
