@@ -126,8 +126,8 @@ namespace Dordario.CTM.Server.Context
 
                 CTM502 taskDetailRecord = (from c in taskDetailRepository.QueryByWhere((c) => c.TaskID == record.TaskID && c.ExecKind == execKind)
                                            select c).FirstOrDefault();
-                // A missing detail row raises an error only for ExecKind 0.
-                if (taskDetailRecord == null && execKind == 0)
+                // A missing detail row raises an error for any ExecKind.
+                if (taskDetailRecord == null)
                 {
                     if (context != null)
                     {
