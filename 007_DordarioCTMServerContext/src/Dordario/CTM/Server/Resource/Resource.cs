@@ -302,6 +302,7 @@ namespace Dordario.CTM.Server.Resource
 
 					try
 					{
+						Directory.CreateDirectory(Path.GetDirectoryName(filename));
 						XmlDocument doc = new XmlDocument();
 						XmlDeclaration decl = doc.CreateXmlDeclaration("1.0", "UTF-8", null);
 						XmlElement root = doc.CreateElement(rootName);
