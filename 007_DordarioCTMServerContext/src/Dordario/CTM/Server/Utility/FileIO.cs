@@ -61,7 +61,7 @@ namespace Dordario.CTM.Server.Utility
         {
             try
             {
-                int len = buffer.Length;
+                int len = Math.Max(buffer.Length, 1);
                 StreamWriter fs = new StreamWriter(filePath, append, this.m_Encode, len);
                 fs.Write(buffer);
                 fs.Close();
