@@ -524,7 +524,7 @@ namespace Dordario.CTM.ServerConsole
 						object val = dgv[i, row].Value;
 						if (val != null && val.ToString().Length > 0)
 						{
-							lineBuff.Append("\"" + val.ToString() + "\"");
+							lineBuff.Append("\"" + val.ToString().Replace("\"", "\"\"") + "\"");
 						}
 					}
 					writer.WriteLine(lineBuff.ToString());
