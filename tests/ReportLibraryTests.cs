@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The report library (004) with the settings it ships (env\*.xml, copied beside this
+    /// The report library (CtmScReport) with the settings it ships (env\*.xml, copied beside this
     /// assembly by the build). Needs a display (xvfb-run) and MONO_IOMAP=all, as run.sh gives.
     /// </summary>
     public class ReportLibraryTests
@@ -32,7 +32,7 @@ namespace Tests
         /// <summary>A file of the console's Properties folder in this checkout.</summary>
         private static string ConsoleProperties(string file, [CallerFilePath] string here = "")
         {
-            return Path.Combine(Path.GetDirectoryName(here), "..", "006_DordarioCTMServerConsole", "src", "Properties", file);
+            return Path.Combine(Path.GetDirectoryName(here), "..", "ServerConsole", "src", "Properties", file);
         }
 
         /// <summary>The console's report strings, from its .resx.</summary>

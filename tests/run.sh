@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the solution and runs every test under Mono; prints "N passed, N failed" at the end.
-# The database tests need the setup first: bash 007_DordarioCTMServerContext/sql/setup.sh
+# The database tests need the setup first: bash CTMServerLibrary/sql/setup.sh
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build CTM.slnx -nologo -v q || exit 1

@@ -1,6 +1,6 @@
 // Stand-in for part of System.Windows.Forms.DataVisualization.Charting (the .NET Framework chart
 // control), which Mono ships only as a stub that throws. It holds just the members and enum values
-// that 004_CtmScReport/src/ParentGraph.cs uses, with the numbers of the framework enums (the
+// that CtmScReport/src/ParentGraph.cs uses, with the numbers of the framework enums (the
 // report settings store them as ints). The drawing is in Chart.cs.
 using System.Collections.ObjectModel;
 using System.Drawing;

@@ -1,5 +1,5 @@
 #!/bin/bash
-# Database setup for the data library (007): PostgreSQL 15 stands in for the SQL Server database
+# Database setup for the data library (CTMServerLibrary): PostgreSQL 15 stands in for the SQL Server database
 # the code was written for. Run as root. It
 #   1. starts the PostgreSQL 15 cluster "main" if it is not running,
 #   2. creates (or re-keys) the login role CTMDB and drops and recreates the database CTMDB,
