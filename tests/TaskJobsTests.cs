@@ -237,15 +237,15 @@ namespace Tests
             int id = SaveTask(TaskInfo.TaskType.RecvLog, "i9 limit", new string[0], Dev1);
 
             Assert.Equal(before + 1, TaskInfo.GetTaskCount(TaskInfo.TaskType.RecvLog));
-            Assert.True(TaskInfo.IsTaskNameUnique(TaskInfo.TaskType.RecvLog, "i9 limit"));
-            Assert.False(TaskInfo.IsTaskNameUnique(TaskInfo.TaskType.RecvData, "i9 limit"));
+            Assert.True(TaskInfo.IsTaskNameUsed(TaskInfo.TaskType.RecvLog, "i9 limit"));
+            Assert.False(TaskInfo.IsTaskNameUsed(TaskInfo.TaskType.RecvData, "i9 limit"));
 
             using (var dbc = new DatabaseContext())
             {
                 CTMDBService.SetTaskDeleteFlag(dbc, new List<int> { id }, true);
             }
             Assert.Equal(before, TaskInfo.GetTaskCount(TaskInfo.TaskType.RecvLog));
-            Assert.False(TaskInfo.IsTaskNameUnique(TaskInfo.TaskType.RecvLog, "i9 limit"));
+            Assert.False(TaskInfo.IsTaskNameUsed(TaskInfo.TaskType.RecvLog, "i9 limit"));
         }
     }
 }

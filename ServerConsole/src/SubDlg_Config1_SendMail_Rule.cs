@@ -692,7 +692,7 @@ namespace Dordario.CTM.ServerConsole
                 return;
             }
             // 一意チェック
-            if (scType == ScreenType.Add && RuleInfo.IsRuleNameUnique(ruleInfo.RuleName))
+            if (scType == ScreenType.Add && RuleInfo.IsRuleNameUsed(ruleInfo.RuleName))
             {
                 MessageBoxSc.Error(_SubDlg.GetErrMessages(26));
                 return;

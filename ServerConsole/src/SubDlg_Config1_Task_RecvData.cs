@@ -619,7 +619,7 @@ namespace Dordario.CTM.ServerConsole
                 // 新規登録の場合
                 if (this.scType == ScreenType.New)
                 {
-                    if (TaskInfo.IsTaskNameUnique(this.taskInfo.Task, this.taskInfo.TaskName))
+                    if (TaskInfo.IsTaskNameUsed(this.taskInfo.Task, this.taskInfo.TaskName))
                     {
                         MessageBoxSc.Error(GetErrMessages(23));
                         return;

@@ -298,7 +298,7 @@ namespace Dordario.CTM.ServerConsole
             if (ValidateChildren())
             {
                 // 重複チェック
-                if (scType == ScreenType.New && Models.TaskInfo.IsTaskNameUnique(taskInfo.Task, taskInfo.TaskName))
+                if (scType == ScreenType.New && Models.TaskInfo.IsTaskNameUsed(taskInfo.Task, taskInfo.TaskName))
                 {
                     MessageBoxSc.Error(_SubDlg.GetErrMessages(23));
                 }

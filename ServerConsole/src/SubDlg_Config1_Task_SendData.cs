@@ -565,7 +565,7 @@ namespace Dordario.CTM.ServerConsole
             {
                 // 登録時は、同名のタスクがすでにあったら、エラー
                 if(scType == ScreenType.Add
-                    && TaskInfo.IsTaskNameUnique(taskInfo.Task, taskInfo.TaskName))
+                    && TaskInfo.IsTaskNameUsed(taskInfo.Task, taskInfo.TaskName))
                 {
                     MessageBoxSc.Error(GetErrMessages(23));
                 }

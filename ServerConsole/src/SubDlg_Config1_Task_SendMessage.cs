@@ -341,11 +341,11 @@ namespace Dordario.CTM.ServerConsole
             // 登録(保存)：「新規作成」か「編集」時
             if (scType == ScreenType.New || scType == ScreenType.Edit)
             {
-                // The task name check with IsTaskNameUnique is done only when a task is created.
+                // The task name check with IsTaskNameUsed is done only when a task is created.
                 if(scType == ScreenType.New)
                 {
                     // タスク情報が重複しているかチェック
-                    if(Models.TaskInfo.IsTaskNameUnique(taskInfo.Task, taskInfo.TaskName))
+                    if(Models.TaskInfo.IsTaskNameUsed(taskInfo.Task, taskInfo.TaskName))
     	            {
                         MessageBoxSc.Error(GetErrMessages(23));
                         // 再入力時にカーソルを戻す

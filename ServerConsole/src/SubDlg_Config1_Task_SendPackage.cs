@@ -969,7 +969,7 @@ namespace Dordario.CTM.ServerConsole
             {
                 //タスク名の重複確認（新規作成の場合のみ）
                 if ((scType == ScreenType.New) &&
-                    TaskInfo.IsTaskNameUnique(taskInfo.Task, taskInfo.TaskName))
+                    TaskInfo.IsTaskNameUsed(taskInfo.Task, taskInfo.TaskName))
                 {
                     // タスク名の重複
                     MessageBoxSc.Error(GetErrMessages(23));

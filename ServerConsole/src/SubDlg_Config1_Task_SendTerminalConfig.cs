@@ -378,7 +378,7 @@ namespace Dordario.CTM.ServerConsole
                 if (scType == ScreenType.New)
                 {
                     // タスク情報が重複しているかチェック
-                    if (Models.TaskInfo.IsTaskNameUnique(taskInfo.Task, taskInfo.TaskName))
+                    if (Models.TaskInfo.IsTaskNameUsed(taskInfo.Task, taskInfo.TaskName))
                     {
                         MessageBoxSc.Error(GetErrMessages(23));
                         // 再入力時にカーソルを戻す

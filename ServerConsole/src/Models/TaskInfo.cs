@@ -1451,10 +1451,9 @@ namespace Dordario.CTM.ServerConsole.Models
         /// <param name="taskName">対象タスク名</param>
         /// <param name="taskKind">タスク種別</param>
         /// <returns>true：タスク名は被っている、false：タスク名は被っていない</returns>
-        public static bool IsTaskNameUnique(byte taskKind, string taskName)
+        public static bool IsTaskNameUsed(byte taskKind, string taskName)
         {
-            // This returns true when an undeleted task of the same type already has this name, so
-            // true means the name is taken.
+            // Only undeleted tasks of the same type count.
             using (DatabaseContext dbc = new DatabaseContext())
             {
                 // 同一タスク種別で名前が被って無いかチェック

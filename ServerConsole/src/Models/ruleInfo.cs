@@ -530,10 +530,8 @@ namespace Dordario.CTM.ServerConsole.Models
         /// </summary>
         /// <param name="ruleName">ルール名称</param>
         /// <returns>true:同名のルールが存在する false:存在しない</returns>
-        public static Boolean IsRuleNameUnique(String ruleName)
+        public static Boolean IsRuleNameUsed(String ruleName)
         {
-            // Despite the name, returns true when a rule with this exact name already exists, i.e.
-            // when the name is not free.
             using (DatabaseContext dbc = new DatabaseContext())
             {
                 // ルール名称が一致するルール情報(CTM601)を取得
