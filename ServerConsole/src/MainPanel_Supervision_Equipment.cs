@@ -408,8 +408,8 @@ namespace Dordario.CTM.ServerConsole
 								dgv, expPath, 
 								enc,
 								true,  // CSVヘッダ出力
-								false, // export::true,  import::false,
-								false ); // Servername列の出力
+								false, // 行ヘッダ出力
+								false ); // ファイルへの追記
 					// encRet keeps the code from ExecExport so the caller can tell an export
 					// failure from a DB-read failure, which leaves encRet at 0.
 					if ( encRet != 0 ) ret = false;
@@ -451,8 +451,8 @@ namespace Dordario.CTM.ServerConsole
 								dgv, expPath, 
 								enc, 
 								true,  // CSVヘッダ出力
-								false, // export::true,  import::false,
-								false); // Servername列の出力
+								false, // 行ヘッダ出力
+								false); // ファイルへの追記
 				if ( encRet != 0 ) ret = false;
 				else
 				{
@@ -533,14 +533,14 @@ namespace Dordario.CTM.ServerConsole
 								}
 
 								// Batch rows go out with the header flag false, because the
-								// header-only call above already wrote it. The Servername flag is
-								// true here but false for the header call.
+								// header-only call above already wrote it. The append flag is true
+								// here, so each batch goes after the header and the batches before it.
 								encRet = CtmScDataExport.ExecExport( 
 										dgv, expPath, 
 										enc,
 										false, //  CSVヘッダ出力
-										false, //  true(export),  false(import)
-										true ); //  Servername列の出力
+										false, //  行ヘッダ出力
+										true ); //  ファイルへの追記
 								if ( encRet != 0 ) ret = false;
 							}
 						}
