@@ -120,7 +120,7 @@ namespace Tests
             }
         }
 
-        // ---- 30. environment settings ----
+        // ---- environment settings ----
 
         [Fact]
         public void EnvironmentSettingsApplyWritesThePageAndRearmsTheEnvironmentWriteTasks()
@@ -331,7 +331,7 @@ namespace Tests
             });
         }
 
-        // ---- 31. licence ----
+        // ---- licence ----
 
         [Fact]
         public void LicenceDialogShowsTheStateAndRefusesAnInvalidKey()
@@ -462,7 +462,7 @@ namespace Tests
             }
         }
 
-        // ---- 32. operation log ----
+        // ---- operation log ----
 
         [Fact]
         public void LogViewerShowsTheActionPagesAndExportsTheDay()
@@ -515,7 +515,7 @@ namespace Tests
             }
         }
 
-        // ---- 33. old data purge ----
+        // ---- old data purge ----
 
         private static readonly DateTime PurgeDate = new DateTime(2019, 6, 1);
         private const int PurgeId = 391300002;

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Monitoring jobs of the console (issue 7): the terminal status list, "request latest
+    /// Monitoring jobs of the console: the terminal status list, "request latest
     /// information" to the terminal agents, remote display, the access point status list and the
     /// access point probe. The panels are the console's own (internal) classes, reached by
     /// reflection; every row the tests write has its own ids (119007xxx, 129007xxx, 5x9007001).
@@ -152,7 +152,7 @@ namespace Tests
                 .GetProperty(key, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null);
         }
 
-        // ---- job 7: terminal status list ----
+        // ---- terminal status list ----
 
         [Fact]
         public void TerminalStatusListShowsTheGroupsTerminalsWithRouteDiskAndAddressMismatch()
@@ -201,7 +201,7 @@ namespace Tests
             }
         }
 
-        // ---- job 8: request latest information ----
+        // ---- request latest information ----
 
         [Fact]
         public void RequestLatestInformationSendsEachManagedTerminalOneRequestOnTheAgentPort()
@@ -265,7 +265,7 @@ namespace Tests
             Assert.Null(choose(null, "", null, "x", null));
         }
 
-        // ---- job 9: remote display ----
+        // ---- remote display ----
 
         [Fact]
         public void RemoteDisplayAsksForTheRouteWhenSeveralAddressesAndStartsTheClient()
@@ -321,7 +321,7 @@ namespace Tests
             }
         }
 
-        // ---- job 10: access point status list ----
+        // ---- access point status list ----
 
         [Fact]
         public void AccessPointStatusListShowsEachRecordedState()
@@ -353,7 +353,7 @@ namespace Tests
             }
         }
 
-        // ---- job 11: probe access points ----
+        // ---- probe access points ----
 
         [Fact]
         public void ProbingRecordsConnectedForAnAnsweringAccessPointAndUnconnectedWhenThePingFails()

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Report jobs of the console (issue 8): the report list, reports 1-9 drawn from the report
+    /// Report jobs of the console: the report list, reports 1-9 drawn from the report
     /// routines, the report filters saved in the user's file, and copying a report to the
     /// clipboard; then the bucket rules of the routines. The panels are the console's own
     /// (internal) classes, reached by reflection. Every row written has its own ids (1x9008xxx);
@@ -227,7 +227,7 @@ namespace Tests
         private static readonly string[] Weekdays =
             { "REP7_VAL_SUN", "REP7_VAL_MON", "REP7_VAL_TUE", "REP7_VAL_WED", "REP7_VAL_THU", "REP7_VAL_FRI", "REP7_VAL_SAT" };
 
-        // ---- job 12: report list ----
+        // ---- report list ----
 
         private readonly List<int> opened = new List<int>();
 
@@ -259,7 +259,7 @@ namespace Tests
             }
         }
 
-        // ---- job 13: reports 1-9 ----
+        // ---- reports 1-9 ----
 
         [Fact]
         public void ReportsShowTheCountsOfTheEnteredDataWithTheTerminalsBehindThemInTheTooltips()
@@ -323,7 +323,7 @@ namespace Tests
                 Assert.Empty(Points(Report(sc, 9)));
             }
         }
-        // ---- job 14: report filters ----
+        // ---- report filters ----
 
         [Fact]
         public void Report3DialogChoosesGroupTypeAndGroupsWhichAreSavedAndUsedAtTheNextStart()
@@ -372,7 +372,7 @@ namespace Tests
             }
         }
 
-        // ---- job 15: copy to the clipboard ----
+        // ---- copy to the clipboard ----
 
         private static void ClickCopy(object report, ContextMenuStrip menu, int selectId)
         {

@@ -17,7 +17,7 @@ using FormsTimer = System.Windows.Forms.Timer;
 namespace Tests
 {
     /// <summary>
-    /// The console's session jobs (issue 6), driven through MainDialog as Program.Main starts it:
+    /// The console's session jobs, driven through MainDialog as Program.Main starts it:
     /// start-up, reload, navigation, column editing, CSV export and the version box. Message boxes
     /// and sub-dialogs are answered from a timer on the UI thread, as a user would click them.
     /// The console runs as the user of this test process and keeps its per-user files under that

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The console's asset registers (issue 12): terminals (one by one, list with CSV import, the
+    /// The console's asset registers: terminals (one by one, list with CSV import, the
     /// automatic tasks, the managed-flag limits), the Wi-Fi barcode button, access points and
     /// equipment. The dialogs are shown modeless and driven through their own buttons; the panel is
     /// the console's own (internal) class, reached by reflection. Rows made here are named
@@ -163,7 +163,7 @@ namespace Tests
             }
         }
 
-        // ---- 26. terminal register ----
+        // ---- terminal register ----
 
         [Fact]
         public void TerminalAddedOneByOneGetsItsTasksLoadsBackAndLeavesWithThemOnDelete()
@@ -454,7 +454,7 @@ namespace Tests
             });
         }
 
-        // ---- 27. Wi-Fi barcode button ----
+        // ---- Wi-Fi barcode button ----
 
         [Fact]
         public void BarcodeButtonHandsTheListedTerminalsToTheBarcodeToolAsCsv()
@@ -499,7 +499,7 @@ namespace Tests
             });
         }
 
-        // ---- 28. access point register ----
+        // ---- access point register ----
 
         [Fact]
         public void AccessPointAddedInTheDialogLoadsBackAndIsDeleted()
@@ -542,7 +542,7 @@ namespace Tests
             });
         }
 
-        // ---- 29. equipment register ----
+        // ---- equipment register ----
 
         [Fact]
         public void EquipmentAddedInTheDialogIsRegistered()
