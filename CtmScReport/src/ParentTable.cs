@@ -408,11 +408,10 @@ namespace CtmScReport
 
                 // The old table is removed before the new one is added, so only one table is ever
                 // a child of the area panel. The old table and its labels are disposed here.
-                TableLayoutPanel oldTable = TableLayoutObj;
-                TableAreaPanelObj.Controls.Remove(oldTable);
+                TableAreaPanelObj.Controls.Remove(TableLayoutObj);
+                TableLayoutObj.Dispose();
 
                 TableLayoutObj = tlp;
-                oldTable.Dispose();
 
                 TableAreaPanelObj.Controls.Add(TableLayoutObj);
 
