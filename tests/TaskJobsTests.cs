@@ -78,7 +78,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job16_NetworkSettingsTaskOfATerminalIsListedPerTerminalAndByGroup()
+        public void NetworkSettingsTaskOfATerminalIsListedPerTerminalAndByGroup()
         {
             using (var dbc = new DatabaseContext())
             {
@@ -96,7 +96,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job17_DataCollectionEditDialogShowsTheSavedTaskWithItsTerminalsUnderTheirGroups()
+        public void DataCollectionEditDialogShowsTheSavedTaskWithItsTerminalsUnderTheirGroups()
         {
             int id = SaveTask(TaskInfo.TaskType.RecvData, "i9 collect", new[] { @"\Data\scan.csv" }, Dev1, Dev2);
 
@@ -119,7 +119,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job18_DataDeliveryTaskSendsAndDeploysEachFileOnEachTerminal()
+        public void DataDeliveryTaskSendsAndDeploysEachFileOnEachTerminal()
         {
             int id = SaveTask(TaskInfo.TaskType.SendData, "i9 deliver", new[] { "/tmp/a.txt", "/tmp/b.txt" }, Dev1, Dev2);
 
@@ -158,7 +158,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job19_LogCollectionTerminalRemovalAndTaskDeletionFlagTheRowsThePanelsRead()
+        public void LogCollectionTerminalRemovalAndTaskDeletionFlagTheRowsThePanelsRead()
         {
             int id = SaveTask(TaskInfo.TaskType.RecvLog, "i9 logs", new string[0], Dev1, Dev2);
 
