@@ -216,6 +216,23 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdateWithTheValuesAlreadyStoredLeavesTheRowUnstamped()
+        {
+            AddTerminal(TermA, Prefix + " same", "127.0.0.51");
+            CTM201 stored;
+            using (var dbc = new DatabaseContext())
+            {
+                stored = CTMDBService.GetCTM201(dbc, t => t.DeviceID == TermA).Single();
+            }
+            using (var dbc = new DatabaseContext())
+            {
+                // the row as another context read it: equal text in other string instances
+                CTMDBService.SetCTM201(dbc, UpdateMode.Update, stored, true);
+                Assert.Equal(stored.LastModifyDate, CTMDBService.GetCTM201(dbc, t => t.DeviceID == TermA).Single().LastModifyDate);
+            }
+        }
+
+        [Fact]
         public void ExportedTerminalFileImportsIntoTheListWithItsFormatChecksAndSavesNewTerminalsWithTasks()
         {
             string kept = Prefix + " kept", added = Prefix + " added";

@@ -202,9 +202,9 @@ namespace Dordario.CTM.Server.Context
                 {
                     if (valueType == typeof(string))
                     {
-                        // This compares references, not text, so two equal strings held in
-                        // different instances still count as changed and are written back.
-                        if (oldValue != value)
+                        // Text is compared, so equal strings held in different instances are
+                        // not written back.
+                        if (oldValue.Equals(value) == false)
                         {
                             ret = true;
                         }
