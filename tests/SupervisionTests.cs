@@ -233,6 +233,44 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeIsGroupedByUsageUnderTheCaptionConfiguredForIt()
+        {
+            const int Use = 529012001;
+            string caption = null;
+            using (var dbc = new DatabaseContext())
+            {
+                CTMDBService.SetCTM103(dbc, UpdateMode.Insert, new CTM103 { UseGroupID = Use, UseGroupName = Prefix + " use" }, true);
+                // the usage caption renamed, as the environment settings allow
+                List<SystemSetting> captions = CTMDBService.GetSystemSetting(dbc, "CTM_Group");
+                SystemSetting usage = captions.Single(c => c.Key == "UseGroupName");
+                caption = usage.Value;
+                usage.Value = Prefix + " usage";
+                CTMDBService.SetSystemSetting(dbc, "CTM_Group", captions);
+            }
+            try
+            {
+                OnUiThread(() =>
+                {
+                    var dlg = Open(new SubDlg_Config2_Supervision_Terminal(Admin(), _SubDlg_Config2.ScreenType.AddOne, -1));
+                    Member<ComboBox>(dlg, "cmbEditDisp").SelectedItem = Prefix + " usage";
+                    Application.DoEvents();
+                    Assert.Contains(Prefix + " use", Member<TreeView>(dlg, "treeDeviceList").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    dlg.Close();
+                });
+            }
+            finally
+            {
+                using (var dbc = new DatabaseContext())
+                {
+                    List<SystemSetting> captions = CTMDBService.GetSystemSetting(dbc, "CTM_Group");
+                    captions.Single(c => c.Key == "UseGroupName").Value = caption;
+                    CTMDBService.SetSystemSetting(dbc, "CTM_Group", captions);
+                    CTMDBService.SetCTM103(dbc, UpdateMode.Delete, CTMDBService.GetCTM103(dbc, g => g.UseGroupID == Use).ToList(), true);
+                }
+            }
+        }
+
+        [Fact]
         public void ExportedTerminalFileImportsIntoTheListWithItsFormatChecksAndSavesNewTerminalsWithTasks()
         {
             string kept = Prefix + " kept", added = Prefix + " added";

@@ -602,9 +602,9 @@ namespace Dordario.CTM.ServerConsole
             {
                 dbc = new DatabaseContext();
 
-                // Only the usage caption selects the usage tree. Any other text, including the
-                // place caption, builds the place tree.
-                if (selecttype == Res_SubDlg.GROUP_USAGE)
+                // Only the configured usage caption selects the usage tree. Any other text,
+                // including the place caption, builds the place tree.
+                if (selecttype == mUserInfo.UseGroupName)
                 {
                     //===============================
                     //用途
