@@ -2236,15 +2236,22 @@ namespace Dordario.CTM.ServerConsole
                 trn = dbc.BeginTransaction();
 
                 ret = DataOneDeleteParts(dbc, deviceid);
-                scConfig.WriteLog(dbc, LogAction.DeleteManagement, null, logtarget, deviceid, this.deviceName.Text);
-                trn.Commit();
+                if (ret)
+                {
+                    scConfig.WriteLog(dbc, LogAction.DeleteManagement, null, logtarget, deviceid, this.deviceName.Text);
+                    trn.Commit();
 
-                // The count is reduced only after the delete is committed.
-                registCount = registCount - 1;
+                    // The count is reduced only after the delete is committed.
+                    registCount = registCount - 1;
 
-                Config2Result = Config2Result.Modify;
+                    Config2Result = Config2Result.Modify;
 
-                ret = true;
+                    ret = true;
+                }
+                else
+                {
+                    trn.Rollback();
+                }
             }
             catch (Exception e)
             {
