@@ -2245,8 +2245,6 @@ namespace Dordario.CTM.ServerConsole
                     registCount = registCount - 1;
 
                     Config2Result = Config2Result.Modify;
-
-                    ret = true;
                 }
                 else
                 {
